@@ -1,0 +1,18 @@
+namespace InsERT
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Explicit values start at 1, so default(ProduktEnum), which is 0, matches no named product.
+    /// </summary>
+    [TypeIdentifier("f1e91071-83cc-4766-90ba-e038b005ace5", "InsERT.ProduktEnum")]
+    public enum ProduktEnum
+    {
+        gtaProduktSubiekt = 1,
+        gtaProduktRachmistrz = 2,
+        gtaProduktRewizor = 3,
+        gtaProduktGratyfikant = 4,
+        gtaProduktMikroGratyfikant = 5,
+        gtaProduktGestor = 6
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.SqlClient;
+using System.Xml.Serialization;
+
+namespace SubiektErrorHandling
+{
+    public partial class InsertErrorList
+    {
+    }
+}
