@@ -159,7 +159,8 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                     else
                     {
                         var t = produkty[towar.ID.Value];
-                        t.NazwaGrupy = t.NazwaGrupy + ";" + towar.NazwaGrupy;   
+                        if (!string.IsNullOrEmpty(towar.NazwaGrupy))
+                            t.NazwaGrupy = string.IsNullOrEmpty(t.NazwaGrupy) ? towar.NazwaGrupy : t.NazwaGrupy + ";" + towar.NazwaGrupy;   
                     }
                     var producent = DataHelper.dbs("producent", reader);
                     if (!string.IsNullOrEmpty(producent))
@@ -292,9 +293,8 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
         }
 
         /// <summary>
-        /// This is the lighter export, without descriptions, producers, weight or pictures. Each
-        /// row is added directly, so a product returned in several group rows is added once per
-        /// row.
+        /// This is the lighter export, without descriptions, producers, weight or pictures. A
+        /// product returned in several group rows is added once.
         /// </summary>
         public void SaveMiniXML(ref DictionaryExt<int, SynchronizatorECommerce2Ksiegowy.Towar> listaTowarow)
         {
@@ -356,8 +356,9 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                     towar.CenaNetto = DataHelper.dbd("TwC_Wartosc", reader);
                     towar.StanDostepnyTowaru = DataHelper.dbd("ilosc", reader);
                     towar.CenaBrutto = towar.CenaNetto.WyliczBrutto(towar.StawkaVAT);
-                    // No duplicate check is made here, unlike the full export.
-                    listaTowarow.Add(towar.ID.Value, towar);
+                    // A product in several groups comes once per group row; its first row is kept.
+                    if (!listaTowarow.ContainsKey(towar.ID.Value))
+                        listaTowarow.Add(towar.ID.Value, towar);
                 }
             }
             finally

@@ -449,6 +449,18 @@ namespace XLProvider
         /// <param name="or"></param>
         public static void DodajZamowienie(ZamowienieGlobal or)
         {
+            // Finds the customer, creating it if needed. This can throw before any API call is
+            // made.
+            KeyValuePair<int?, string> kontrahent = PobierzIDSymbolKlienta(or.Klient.NIP, or.Klient.Adres.Email, or.Klient);
+
+            DodajZamowienie(or, kontrahent);
+        }
+
+        /// <summary>
+        /// Zapisuje zamówienie dla znalezionego kontrahenta (Key = ID, Value = akronim)
+        /// </summary>
+        public static void DodajZamowienie(ZamowienieGlobal or, KeyValuePair<int?, string> kontrahent)
+        {
             // Any setting other than "Netto" sends flag "2" to the document header.
             bool ObliczenieNetto = Konfiguracja.Instancja.ObliczanieCenyWg == "Netto";
 
@@ -459,12 +471,8 @@ namespace XLProvider
             //Pobierz numer firmy
             int xlIDFirma = (int)Konfiguracja.Instancja.FirmaID;
 
-            // Finds the customer, creating it if needed. This can throw before any API call is
-            // made.
-            KeyValuePair<int?, string> kontrahent = PobierzIDSymbolKlienta(or.Klient.NIP, or.Klient.Adres.Email, or.Klient);
 
-
-            if (!kontrahent.Key.HasValue || !kontrahent.Key.HasValue)
+            if (!kontrahent.Key.HasValue || string.IsNullOrEmpty(kontrahent.Value))
                 throw new Exception($"W systemie ERP nie znaleziono klienta o nr NIP: {or.Klient.NIP} i adresie email: {or.Klient.Adres.Email}");
 
             var xlIDklient = kontrahent.Key.Value;
@@ -477,8 +485,8 @@ namespace XLProvider
             Log.Tip($"ID magazynu: {idMagazynu}", true);
             Log.Tip($"Firma ID: {xlIDFirma}", true);
 
-            // The header info is built but no call here opens the header, and _infoDocumentHeader
-            // is never assigned in this class, so the check below sees only its initial value.
+            // The header built below is opened in the API session; the API gives back the
+            // document's handle in orderNumber and fills Numer, Rok and GIDNumer of the header.
             cdn_api.cdn_api.XLPolaczenie(
                        new XLPolaczenieInfo_21
                        {
@@ -507,6 +515,8 @@ namespace XLProvider
 
             Log.Tip($"Dokument numer 1: {infoDokumentZamNag.Numer}");
 
+            _infoDocumentHeader = cdn_api.cdn_api.XLNowyDokumentZam(SessionId, ref orderNumber, infoDokumentZamNag);
+
             Log.Tip($"Dokument numer 3: {infoDokumentZamNag.Numer}");
 
             // Function 8 is the header call in the API error numbering used here.
@@ -533,7 +543,7 @@ namespace XLProvider
                     infoAddItem.Towar = towar.Symbol;
                     infoAddItem.Wartosc = (towar.WartoscNetto.ToString());
 
-                    // Lines are added to document number orderNumber, which stays 0 here. Any line
+                    // Lines are added to the document opened above (handle orderNumber). Any line
                     // error is wrapped with the product symbol, so the first bad line stops the
                     // rest.
                     _infoAddItem = cdn_api.cdn_api.XLDodajPozycjeZam(orderNumber, infoAddItem);
