@@ -19,22 +19,21 @@ namespace SynchronizatorECommerce2Ksiegowy
     {
         
         /// <summary>
-        /// Writes the feed with one offer per product and at most one photo link each. The
-        /// wysylacZdjecia argument is overridden to true whenever the shop's FTP upload directory
-        /// exists, so passing false does not stop photo handling.
+        /// Writes the feed (in the profile's folder unless the name is a full path) with one offer
+        /// per product and at most one photo link each, when wysylacZdjecia is set.
         /// </summary>
         public static void ToNokaut(this List<Towar> towary, string nazwaPliku = "nokaut.xml", bool wysylacZdjecia = false)
         {
             // The file is deleted first, although the StreamWriter below would overwrite it
             // anyway.
+            nazwaPliku = Path.Combine(Konfiguracja.KatalogWybranegoProfilu, nazwaPliku);
             if (File.Exists(nazwaPliku)) File.Delete(nazwaPliku);
             List<string> FTPZdjecia = new List<string>();
             // The remote photo list is fetched once per export, so that each photo already on the
             // server is skipped instead of uploaded again for every product.
-            if (FTP.FtpDirectoryExists(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
+            if (wysylacZdjecia && FTP.FtpDirectoryExists(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
             {
                 FTPZdjecia = Program.ProviderSklepowy.PobierzListeZdjec();
-                wysylacZdjecia = true;
             }
             
             if (Konfiguracja.Debug)
@@ -76,7 +75,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                         if (plikIstnieje != null && !FTPZdjecia.Contains(zdjecie))
                         {
                             if (Konfiguracja.Debug) Log.Tip(string.Format("Wysyłanie zdjęcia {1} dla {0}", pojedynczyTowar.Symbol, zdjecie));
-                            FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie);
+                            FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                         }
                         // The link is set even if the upload was skipped because the file already
                         // exists on the server. When the local file is missing, the offer gets an
@@ -180,6 +179,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         /// </summary>
         public static void ToCeneo(this List<Towar> towary, string nazwaPliku = "ceneo.xml", bool wysylacZdjecia = false, List<string> FTPZdjecia = null)
         {
+            nazwaPliku = Path.Combine(Konfiguracja.KatalogWybranegoProfilu, nazwaPliku);
             StreamWriter sw = new StreamWriter(nazwaPliku);
             sw.WriteLine(Ceneo.CeneoXML.XML);
             foreach (Towar pojedynczyTowar in towary)
@@ -212,8 +212,8 @@ namespace SynchronizatorECommerce2Ksiegowy
                     }
                     if(pojedynczyTowar.HttpZdjęcia.Count >= 1)
                     {
-                        // This main link is in the ZdjecieGlowne format, but a matched local file
-                        // below replaces it with a bare URL.
+                        // This main link is in the ZdjecieGlowne format; a matched local file below
+                        // replaces it with its own link in the same format.
                         zdjecieStandard = string.Format(CeneoXML.ZdjecieGlowne, pojedynczyTowar.HttpZdjęcia.First().Value);
                     }
                     if(pojedynczyTowar.Zdjęcia.Count > 0)
@@ -226,17 +226,17 @@ namespace SynchronizatorECommerce2Ksiegowy
                         if (plikIstnieje != null && FTPZdjecia != null && !FTPZdjecia.Contains(zdjecie))
                         {
                             if (Konfiguracja.Debug) Log.Tip(string.Format("Wysyłanie zdjęcia {1} dla {0}", pojedynczyTowar.Symbol, zdjecie));
-                            FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie);
+                            FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                         }
                         if (plikIstnieje != null)
                         {
                             if (Konfiguracja.CzyMaByćInnyLinkZamiastFTP)
                             {
-                                zdjecieStandard = Konfiguracja.InnyLinkZamiastFTP + zdjecie;
+                                zdjecieStandard = string.Format(CeneoXML.ZdjecieGlowne, Konfiguracja.InnyLinkZamiastFTP + zdjecie);
                             }
                             else
                             {
-                                zdjecieStandard = Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow().Replace("ftp://", "http://") + zdjecie;
+                                zdjecieStandard = string.Format(CeneoXML.ZdjecieGlowne, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow().Replace("ftp://", "http://") + zdjecie);
                             }
                             if (Konfiguracja.Debug) Log.Tip(string.Format("Link do zdjęcia dla  {0}:{1}", pojedynczyTowar.Symbol, zdjecieStandard));
                         }
@@ -274,6 +274,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         {
             try
             {
+                nazwaPliku = Path.Combine(Konfiguracja.KatalogWybranegoProfilu, nazwaPliku);
                 if(File.Exists(nazwaPliku)) File.Delete(nazwaPliku);
                 Encoding iso = Encoding.GetEncoding(28592);
                 StreamWriter sw = new StreamWriter(nazwaPliku, false, iso);
@@ -312,7 +313,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                                 if (plikIstnieje != null && !FTPzdjecia.Contains(zdjecie))
                                 {
                                     if (Konfiguracja.Debug) Log.Tip(string.Format("Wysyłanie zdjęcia {1} dla {0}", pojedynczyTowar.Symbol, zdjecie));
-                                    FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie);
+                                    FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                                 }
                                 if (plikIstnieje != null)
                                 {
@@ -365,9 +366,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                     foreach (Towar towar in towary)
                     {
                         // The net price is lowered by the percentage in ZmniejszCeneZeSklepu. For
-                        // example 100 with a 15 percent reduction gives 100 * (85/100) = 85. If
-                        // the setting is an integer type, the division truncates: 85/100 becomes 0
-                        // and the price becomes 0.
+                        // example 100 with a 15 percent reduction gives 100 * (85/100) = 85.
                         decimal cena = towar.CenaNetto * ((100 - Konfiguracja.ZmniejszCeneZeSklepu) / 100); 
                         offer += string.Format(
                             CynevexXML.Offer, 
@@ -375,7 +374,6 @@ namespace SynchronizatorECommerce2Ksiegowy
                             "",
                             SecurityElement.Escape(towar.NazwaTowaru),
                             SecurityElement.Escape(towar.NazwaGrupy),
-                            SecurityElement.Escape(towar.SymbolUDostawcy),
                             SecurityElement.Escape(towar.ProducentNazwa),
                             towar.PodstawowyKodKreskowy,
                             cena.ToString().Replace(",", "."),
@@ -428,8 +426,8 @@ namespace SynchronizatorECommerce2Ksiegowy
         }
 
         /// <summary>
-        /// Builds the accounting orders XML in memory. The nazwaPliku argument is ignored and the
-        /// output always goes to zamowienia.xml in the profile directory.
+        /// Builds the accounting orders XML in memory and writes it to nazwaPliku in the profile
+        /// directory.
         /// </summary>
         public static void ToZamowienie(this List<ZamowienieGlobal> zamowienia, string nazwaPliku = "zamowienia.xml")
         {
@@ -475,7 +473,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                         WartoscCData(pojedynczeZamowienie.AdresDostawy.KodPocztowy),
                         WartoscCData(pojedynczeZamowienie.AdresDostawy.Miasto),
                         WartoscCData(pojedynczeZamowienie.AdresDostawy.Panstwo),
-                        "",
+                        WartoscCData(pojedynczeZamowienie.AdresDostawy.Email),
                         WartoscTekst(pojedynczeZamowienie.AdresDostawy.Telefon)
                         );
                 }
@@ -504,13 +502,13 @@ namespace SynchronizatorECommerce2Ksiegowy
                         WartoscCData(pojedynczeZamowienie.Uwagi),
                         adresDostawy,
                         WartoscCData(pojedynczeZamowienie.Klient.Adres.Telefon),
-                        "",
-                        ""
+                        WartoscCData(pojedynczeZamowienie.TypDokumentu),
+                        WartoscTekst(pojedynczeZamowienie.SymbolMagazynu)
                         );
             }
             xml += "</zamowienia>";
             // File.WriteAllText writes UTF-8 without a BOM, which matches the declared encoding.
-            File.WriteAllText(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", xml);
+            File.WriteAllText(Path.Combine(Konfiguracja.KatalogWybranegoProfilu, nazwaPliku), xml);
         }
 
         /// <summary>

@@ -9,6 +9,15 @@ namespace SynchronizatorECommerce2Ksiegowy
     public static class FTP
     {
         /// <summary>
+        /// Adres serwera FTP musi zaczynać się od ftp:// i mieć nazwę serwera.
+        /// </summary>
+        public static bool CzyPoprawnyAdresFTP(string adres)
+        {
+            Uri uri;
+            return !string.IsNullOrEmpty(adres) && adres.StartsWith("ftp://", StringComparison.OrdinalIgnoreCase)
+                && Uri.TryCreate(adres, UriKind.Absolute, out uri) && uri.Host != "";
+        }
+        /// <summary>
         /// Writes "&lt;path&gt;.zip" beside the file at maximum compression. The empty archive
         /// directory puts the entry at the zip root under its own file name.
         /// </summary>
@@ -100,9 +109,10 @@ namespace SynchronizatorECommerce2Ksiegowy
                         // Skips the "." and ".." entries that detailed listings contain.
                         if (!fileReadLine.EndsWith("."))
                         {
-                            // Keeps the text after the last space of each LIST line as the name.
-                            // For "-rw-r--r-- 1 u g 120 Jan 1 a.jpg" that is "a.jpg".
-                            result.Add(fileReadLine.Split(' ')[fileReadLine.Split(' ').Count() - 1]);
+                            // Keeps the text after the eighth field of each LIST line as the name.
+                            // For "-rw-r--r-- 1 u g 120 Jan 1 10:00 a b.jpg" that is "a b.jpg".
+                            var pola = fileReadLine.Split(new[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+                            result.Add(pola[pola.Length - 1]);
                         }
 
                         fileReadLine = reader.ReadLine();
@@ -138,10 +148,10 @@ namespace SynchronizatorECommerce2Ksiegowy
             }
             catch (WebException ex)
             {
-                // The cast assumes the exception carries an FTP response.
-                response = (FtpWebResponse)ex.Response;
+                // Without an FTP response (timeout, unknown host) the file counts as present.
+                response = ex.Response as FtpWebResponse;
 
-                if (response.StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+                if (response != null && response.StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
                     return false;
 
             }
@@ -333,11 +343,9 @@ namespace SynchronizatorECommerce2Ksiegowy
                 FtpWebResponse response = (FtpWebResponse)Request.GetResponse();
                 response.Close();
             }
-            catch
+            catch (WebException ex)
             {
-                // Every failure of the delete request, whatever its cause, is reported with this
-                // login-data message.
-                throw new Exception("Niepoprawne dane logowania do serwera FTP!");
+                throw new Exception("Nie udało się usunąć pliku " + filenameOnServer + " z serwera FTP: " + ex.Message, ex);
             }
 
 
@@ -354,9 +362,8 @@ namespace SynchronizatorECommerce2Ksiegowy
 
             Log.Tip("Pobieranie listy zdjęć ze sklepu");
             List<string> allfiles = GetFilesInDirectory(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow());
-            // Writes the listing to a relative path, which resolves against the current working
-            // directory, and replaces the file on every call.
-            File.WriteAllLines("zawartoscFTPpliki.txt", allfiles.ToArray());
+            // Writes the listing into the profile's folder, replacing the file on every call.
+            File.WriteAllLines(Konfiguracja.KatalogWybranegoProfilu + "zawartoscFTPpliki.txt", allfiles.ToArray());
             return allfiles;
         }
     }

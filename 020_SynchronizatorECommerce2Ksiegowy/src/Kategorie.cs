@@ -98,10 +98,9 @@ namespace SynchronizatorECommerce2Ksiegowy
         /// <param name="nazwaNadrzednejKategorii">Nazwa kategorii nadrzędnej.</param>
         private static void DodajPodkategorie(XElement podkategoriaXML, int poziom, string nazwaNadrzednejKategorii)
         {
-            // Descendants reaches every nested element with this level's name, not only direct
-            // children. An element such as podkategoria2 can therefore be found under more than
-            // one ancestor and added more than once.
-            var l = podkategoriaXML.Descendants("podkategoria" + poziom);
+            // Only direct children of this level, so each subcategory is added once, under its
+            // own parent's path.
+            var l = podkategoriaXML.Elements("podkategoria" + poziom);
             Kategoria kategoria;
             string nazwa;
 
@@ -213,28 +212,38 @@ namespace SynchronizatorECommerce2Ksiegowy
                     }
                     break;
                 case 2: // wybiera najmniejszą
-                    // Here both keys must be present. A missing or null producer or category
-                    // throws an exception instead of falling back.
-                    nowaCenaProducenta = Kategorie.ListaProducentów[producent].ObliczNowąCenę(cena);
-                    nowaCenaKategorii = Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
+                    // A missing producer or category rule leaves the price from the other rule;
+                    // with neither, the price stays unchanged.
+                    if (!String.IsNullOrEmpty(producent) && Kategorie.ListaProducentów.ContainsKey(producent))
+                        nowaCenaProducenta = Kategorie.ListaProducentów[producent].ObliczNowąCenę(cena);
+                    else if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
+                        return Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
+                    else
+                        break;
+                    if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
+                        nowaCenaKategorii = Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
+                    else
+                        return nowaCenaProducenta;
 
-                    // If both results are equal, neither branch returns; the switch exits and the
-                    // original price is returned, not the equal recalculated one. For example, 100
-                    // changed to 110 by both rules gives 100.
+                    // Equal results give that recalculated price.
                     if (nowaCenaKategorii < nowaCenaProducenta)
                         return nowaCenaKategorii;
-                    else if (nowaCenaProducenta < nowaCenaKategorii)
-                        return nowaCenaProducenta;
-                    break;
+                    return nowaCenaProducenta;
                 case 3: //wybiera najwyższą
-                    nowaCenaProducenta = Kategorie.ListaProducentów[producent].ObliczNowąCenę(cena);
-                    nowaCenaKategorii = Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
+                    if (!String.IsNullOrEmpty(producent) && Kategorie.ListaProducentów.ContainsKey(producent))
+                        nowaCenaProducenta = Kategorie.ListaProducentów[producent].ObliczNowąCenę(cena);
+                    else if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
+                        return Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
+                    else
+                        break;
+                    if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
+                        nowaCenaKategorii = Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
+                    else
+                        return nowaCenaProducenta;
 
                     if (nowaCenaKategorii > nowaCenaProducenta)
                         return nowaCenaKategorii;
-                    else if (nowaCenaProducenta > nowaCenaKategorii)
-                        return nowaCenaProducenta;
-                    break;
+                    return nowaCenaProducenta;
             }
             // Also reached for any unknown SposóbLiczeniaCen value.
             return cena;
