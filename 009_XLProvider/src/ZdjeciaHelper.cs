@@ -27,8 +27,8 @@ namespace XLProvider
                 {
                     // The folder is the profile directory plus the lower-cased provider name plus
                     // "_zdjecia", e.g. "...\xl_zdjecia\".
-                    string folderGlowny = Konfiguracja.Instancja.KatalogWybranegoProfilu + Program.Providerzy[Konfiguracja.Instancja.Prowajder].Nazwa().ToLower() + "_zdjecia\\";
-                    string folderMiniaturki = folderGlowny + "miniaturki\\";
+                    string folderGlowny = Konfiguracja.Instancja.KatalogWybranegoProfilu + Program.Providerzy[Konfiguracja.Instancja.Prowajder].Nazwa().ToLower() + "_zdjecia" + Path.DirectorySeparatorChar;
+                    string folderMiniaturki = folderGlowny + "miniaturki" + Path.DirectorySeparatorChar;
                     string nazwaPlikuTymczasowego = idZdjecia + ".tmp";
                     string filePath = folderGlowny + nazwaPlikuTymczasowego;
 

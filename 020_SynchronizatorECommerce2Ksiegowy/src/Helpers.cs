@@ -355,19 +355,20 @@ namespace SynchronizatorECommerce2Ksiegowy
         }
 
         /// <summary>
-        /// Wysyła na serwer FTP sklepu (AdresFTPWrzuceniaPlikow) zdjęcia towaru z dysku, których tam jeszcze nie
-        /// ma (wszystkie, gdy nadpisz).
+        /// Wysyła na serwer FTP sklepu (AdresFTPWrzuceniaPlikow) zdjęcia towaru z dysku (nazwy plików z katalogów
+        /// zdjęć lub pełne ścieżki), których tam jeszcze nie ma (wszystkie, gdy nadpisz).
         /// </summary>
         public void WrzucZdjeciaTowaruNaFTP(List<string> zdjecia, bool nadpisz, List<string> zdjeciaNaFTP)
         {
             var pliki = Helpers.ListaPlikow;
             foreach (var zdjecie in zdjecia)
             {
-                if (!nadpisz && zdjeciaNaFTP != null && zdjeciaNaFTP.Any(z => z.Equals(zdjecie, StringComparison.OrdinalIgnoreCase))) continue;
-                string plik = pliki.FirstOrDefault(p => Path.GetFileName(p).Equals(zdjecie, StringComparison.OrdinalIgnoreCase));
+                string nazwa = Path.GetFileName(zdjecie);
+                if (!nadpisz && zdjeciaNaFTP != null && zdjeciaNaFTP.Any(z => z.Equals(nazwa, StringComparison.OrdinalIgnoreCase))) continue;
+                string plik = File.Exists(zdjecie) ? zdjecie : pliki.FirstOrDefault(p => Path.GetFileName(p).Equals(nazwa, StringComparison.OrdinalIgnoreCase));
                 if (plik == null) continue;
-                FTP.UploadFTP(plik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
-                zdjeciaNaFTP?.Add(zdjecie);
+                FTP.UploadFTP(plik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwa, false);
+                zdjeciaNaFTP?.Add(nazwa);
             }
         }
 
@@ -394,15 +395,15 @@ namespace SynchronizatorECommerce2Ksiegowy
             return Directory.GetFiles(katalog, nazwaBezRozszerzenia + ".*").OrderBy(p => p).FirstOrDefault();
         }
 
-        /// <summary>Rozszerzenie pliku graficznego według jego zawartości (.jpg, .png, .gif, .bmp).</summary>
+        /// <summary>Rozszerzenie pliku graficznego według jego zawartości (jpg, png, gif, bmp), bez kropki.</summary>
         public string PobierzRozszerzeniePlikuGraficznego(string sciezka)
         {
             using (var obraz = Image.FromFile(sciezka))
             {
-                if (obraz.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Png)) return ".png";
-                if (obraz.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Gif)) return ".gif";
-                if (obraz.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp)) return ".bmp";
-                return ".jpg";
+                if (obraz.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Png)) return "png";
+                if (obraz.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Gif)) return "gif";
+                if (obraz.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Bmp)) return "bmp";
+                return "jpg";
             }
         }
 

@@ -74,16 +74,6 @@ namespace cdn_api
         public static readonly Dictionary<int, KartaKontrahenta> Kontrahenci = new Dictionary<int, KartaKontrahenta>();
         public static int Polaczenia;
 
-        /// <summary>Forgets everything (a fresh API).</summary>
-        public static void Wyczysc()
-        {
-            lock (blokada)
-            {
-                Wywolania.Clear(); Sesje.Clear(); Dokumenty.Clear(); Kontrahenci.Clear();
-                Polaczenia = ostatniaSesja = ostatniDokument = ostatniKontrahent = 0;
-            }
-        }
-
         private static int Wynik(string wywolanie, int wynik)
         {
             Wywolania.Add(wywolanie + " = " + wynik);

@@ -84,6 +84,18 @@ namespace Evrotec
             }
         }
 
+        /// <summary>
+        /// Wartości zaznaczonych wpisów (tekst wpisu bez wartości) połączone znakiem Separator.
+        /// </summary>
+        public string SelectedValues
+        {
+            get
+            {
+                if (lista.Items.Count == 0) return string.Join(Separator.ToString(), oczekujace);
+                return string.Join(Separator.ToString(), lista.CheckedItems.Cast<WpisUstawienia>().Select(w => w.Wartosc != null ? w.Wartosc.ToString() : w.Tekst));
+            }
+        }
+
         public char Separator { get; set; } = ';';
 
         public string Label
