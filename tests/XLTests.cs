@@ -63,8 +63,14 @@ namespace Tests
             int dokumenty = Api.Dokumenty.Count, kontrahenci = Api.Kontrahenci.Count;
 
             Assert.False(Program.UruchomZadania(new[] { "duza", "mala" }));
+            string log = File.ReadAllText(Konfiguracja.KatalogWybranegoProfilu + "log.txt");
+            Assert.Contains("Tworzenie dużej paczki (XL)", log);
+            Assert.Contains("Zadanie duza nie powiodło się: Snix_Connect", log);
+            Assert.Contains("Zadanie mala nie powiodło się: Snix_Connect", log);
+            Assert.False(File.Exists(Konfiguracja.KatalogWybranegoProfilu + "towary.xml"));
+
             var zamowienie = Zamowienie(new Towar { Symbol = "A1", Ilosc = 1, WartoscNetto = 10 });
-            Assert.ThrowsAny<Exception>(() => provider.ImportZamowienia(zamowienie));
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => provider.ImportZamowienia(zamowienie));
             Assert.Null(zamowienie.NowyDokument);
             Assert.Equal(dokumenty, Api.Dokumenty.Count);
             Assert.Equal(kontrahenci, Api.Kontrahenci.Count);
@@ -74,7 +80,7 @@ namespace Tests
             Assert.Empty(provider.SymboleMagazynow());
             Assert.Equal(bledy + 1, Log.LiczbaBledow);
             Assert.Empty(provider.NazwyCen());
-            Assert.ThrowsAny<Exception>(() => provider.TestujKonfiguracjeBazaDanych());
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => provider.TestujKonfiguracjeBazaDanych());
         }
 
         [Fact]
@@ -150,6 +156,25 @@ namespace Tests
             Assert.Empty(zdjecia);
             // A second export finds the files already in the profile.
             Assert.Equal(pliki, ZdjeciaHelper.PrzeniesZdjeciaDoWrzucenia(towar, zdjecia));
+        }
+
+        [Fact]
+        public void DataHelperCzytaKolumnyZNULL()
+        {
+            // Columns as the export query gives them: smallint group, float weight, decimal price, and NULLs from left joins.
+            var tabela = new System.Data.DataTable();
+            tabela.Columns.Add("Kategoria", typeof(short));
+            tabela.Columns.Add("Twr_WagaBrutto", typeof(double));
+            tabela.Columns.Add("TwC_Wartosc", typeof(decimal));
+            tabela.Columns.Add("opis", typeof(string));
+            tabela.Rows.Add((short)12, 1.25, 19.99m, "Opis");
+            tabela.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
+            var r = tabela.CreateDataReader();
+
+            Assert.True(r.Read());
+            Assert.Equal(new object[] { 12, 1.25m, 19.99m, "Opis" }, new object[] { DataHelper.dbi("Kategoria", r), DataHelper.dbd("Twr_WagaBrutto", r), DataHelper.dbd("TwC_Wartosc", r), DataHelper.dbs("opis", r) });
+            Assert.True(r.Read());
+            Assert.Equal(new object[] { 0, 0m, 0m, "" }, new object[] { DataHelper.dbi("Kategoria", r), DataHelper.dbd("Twr_WagaBrutto", r), DataHelper.dbd("TwC_Wartosc", r), DataHelper.dbs("opis", r) });
         }
 
         private static T Kontrolka<T>(Control zakladka, string nazwa) where T : Control

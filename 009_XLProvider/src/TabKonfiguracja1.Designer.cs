@@ -443,7 +443,7 @@ namespace XLProvider
 			this.XL_TypDokumentuWstawianegoDoSystemu.DefaultValue = null;
 			this.XL_TypDokumentuWstawianegoDoSystemu.DifficultyLevel = Evrotec.DifficultyLevels.Difficulty.Basic;
 			this.XL_TypDokumentuWstawianegoDoSystemu.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.XL_TypDokumentuWstawianegoDoSystemu.IsRequired = true;
+			this.XL_TypDokumentuWstawianegoDoSystemu.IsRequired = false;
 			this.XL_TypDokumentuWstawianegoDoSystemu.Label = "Typ dokumentu wstawianego do systemu ERP";
 			this.XL_TypDokumentuWstawianegoDoSystemu.Location = new System.Drawing.Point(3, 89);
 			this.XL_TypDokumentuWstawianegoDoSystemu.MinimumSize = new System.Drawing.Size(231, 0);
