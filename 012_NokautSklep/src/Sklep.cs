@@ -5,6 +5,7 @@ using SynchronizatorECommerce2Ksiegowy;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Interfejsy = SynchronizatorECommerce2Ksiegowy.Interfejsy;
 
 namespace NokautSklep
 {

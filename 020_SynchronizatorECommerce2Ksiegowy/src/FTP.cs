@@ -168,10 +168,12 @@ namespace SynchronizatorECommerce2Ksiegowy
         /// <summary>
         /// Checks with NLST. If the server answers 550 and dontCreate is false, it tries to create
         /// the directory and then checks once more with dontCreate set, so it recurses at most one
-        /// level. Any other error, or an error without a response, gives false.
+        /// level. Any other error, an error without a response, or a path that is not an ftp://
+        /// address (no server set) gives false.
         /// </summary>
         public static bool FtpDirectoryExists(string directoryPath, bool dontCreate)
         {
+            if (!CzyPoprawnyAdresFTP(directoryPath)) return false;
             try
             {
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(directoryPath);

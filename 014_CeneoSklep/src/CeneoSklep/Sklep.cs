@@ -337,5 +337,12 @@ namespace CeneoSklep
 		{
 			return new List<Towar>();
 		}
+
+        // The feed has no orders and no add-ons.
+        public string AdresFTPPobieraniaZamowien() { return ""; }
+        public string AdresWywolaniaPobieraniaZamowien() { return ""; }
+        public void PobierzZamowienia() { }
+        public List<SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki> ListaDodatkow() { return new List<SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki>(); }
+        public void DodajDodatek(SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki dodatek) { }
 	}
 }
