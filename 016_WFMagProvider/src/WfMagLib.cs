@@ -145,7 +145,7 @@ namespace WFMagProvider
         {
             try
             {
-                return (IDictionary<string, string>)((IEnumerable<ObiektKeyValuePair<string, string>>)WfMagLib.WFdb.ExecuteQuery<ObiektKeyValuePair<string, string>>(string.Format("select 'Key'=ID_FORMY_DOSTAWY, 'Value'=NAZWA FROM FORMA_DOSTAWY WHERE ID_FIRMY = {0}", (object)WfMagLib.GetFirmaID()), new object[0])).ToDictionary<ObiektKeyValuePair<string, string>, string, string>((Func<ObiektKeyValuePair<string, string>, string>)(a => a.Key), (Func<ObiektKeyValuePair<string, string>, string>)(a => a.Value));
+                return (IDictionary<string, string>)((IEnumerable<ObiektKeyValuePair<decimal, string>>)WfMagLib.WFdb.ExecuteQuery<ObiektKeyValuePair<decimal, string>>(string.Format("select 'Key'=ID_FORMY_DOSTAWY, 'Value'=NAZWA FROM FORMA_DOSTAWY WHERE ID_FIRMY = {0}", (object)WfMagLib.GetFirmaID()), new object[0])).ToDictionary<ObiektKeyValuePair<decimal, string>, string, string>((Func<ObiektKeyValuePair<decimal, string>, string>)(a => a.Key.ToString()), (Func<ObiektKeyValuePair<decimal, string>, string>)(a => a.Value));
             }
             catch
             {
@@ -340,9 +340,8 @@ namespace WFMagProvider
             }
             stringBuilder.Append(" , STAN as Ilosc");
             // When the promotional price ID is numeric and above 0, only products with a positive
-            // promotional gross price are exported. The condition text has no leading space and is
-            // appended straight after the last filter.
-            string sql = string.Format(str3 + (result2 > 0 ? "AND CP.CENA_BRUTTO > 0" : ""), (object)((object)stringBuilder).ToString(), (object)result1, (object)result2, (object)((IEnumerable<string>)list).First<string>());
+            // promotional gross price are exported.
+            string sql = string.Format(str3 + (result2 > 0 ? " AND CP.CENA_BRUTTO > 0" : ""), (object)((object)stringBuilder).ToString(), (object)result1, (object)result2, (object)((IEnumerable<string>)list).First<string>());
             List<Towar> list1 = ((IEnumerable<Towar>)WfMagLib.WFdb.ExecuteQuery<Towar>(sql, new object[0])).ToList<Towar>();
             foreach (Towar towar in list1)
             {
@@ -1234,9 +1233,9 @@ namespace WFMagProvider
                 ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@id_typu", (object)typDokumentuHandlowego.Value);
                 ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@numer", (object)"<auto>");
                 ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_format", (object)numberFormat);
-                ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_okresnumeracji", sqlParameter23.Value);
-                ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_auto", sqlParameter25.Value);
-                ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_niezalezna", sqlParameter27.Value);
+                ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_okresnumeracji", sqlParameter35.Value);
+                ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_auto", sqlParameter37.Value);
+                ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@num_niezalezna", sqlParameter39.Value);
                 ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@id_firmy", (object)firmaId);
                 ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@id_mag", (object)num3);
                 ((SqlParameterCollection)sqlCommand.Parameters).AddWithValue("@forma_platnosci", (object)Helpers.Instancja.PobierzPlatnoscDoZamowienia(o, true));
