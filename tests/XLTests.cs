@@ -17,20 +17,15 @@ namespace Tests
     /// 009_XLProvider. SQL Server does not run here: the database is set to 127.0.0.1 port 1, where
     /// nothing listens, so everything that reads the database stops at the connection.
     /// </summary>
-    [Collection("Konfiguracja")]
     public class XLTests
     {
         // Nothing listens on port 1; the short timeout keeps each failed connection under a second.
         private const string Serwer = "127.0.0.1,1;Connect Timeout=1";
 
         /// <summary>New profile with the CSV shop and the XL provider, plug-ins loaded as the host loads them.</summary>
-        private static IProviderKsiegowy Profil()
+        private static IProviderKsiegowy ProfilXL()
         {
-            string katalog = Path.Combine(Path.GetTempPath(), "xl_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Konfiguracja.WybierzProfil(katalog);
-            Konfiguracja.Instancja.Sklep = "CSVSklep";
-            Konfiguracja.Prowajder = "XL";
-            Program.ZaladujWtyczki(AppDomain.CurrentDomain.BaseDirectory);
+            Profil.Nowy("CSVSklep", "XL");
             var k = Konfiguracja.Instancja;
             k.SerwerBazyDanychSystemuKsiegowego = Serwer;
             k.NazwaPodmiotuSystemuKsiegowegoBazyDanych = "CDNXL_Firma";
@@ -59,7 +54,7 @@ namespace Tests
         [Fact]
         public void ZadaniaBezBazyKoncząSięNaPołączeniu()
         {
-            var provider = Profil();
+            var provider = ProfilXL();
             int dokumenty = Api.Dokumenty.Count, kontrahenci = Api.Kontrahenci.Count;
 
             Assert.False(Program.UruchomZadania(new[] { "duza", "mala" }));
@@ -86,7 +81,7 @@ namespace Tests
         [Fact]
         public void ZamówienieOtwieraNagłówekIDodajePozycjeDoNiego()
         {
-            Profil();
+            ProfilXL();
             var zamowienie = Zamowienie(new Towar { Symbol = "A1", Ilosc = 2, WartoscNetto = 20.5m }, new Towar { Symbol = "B2", Ilosc = 1, WartoscNetto = 7 });
 
             XLLib.DodajZamowienie(zamowienie, new KeyValuePair<int?, string>(7, "KOWALSKI"));
@@ -108,7 +103,7 @@ namespace Tests
         [Fact]
         public void ZamówienieZBłędemNieKończyDokumentu()
         {
-            Profil();
+            ProfilXL();
             int wywolania = Api.Wywolania.Count;
             var blad = Assert.ThrowsAny<Exception>(() => XLLib.DodajZamowienie(Zamowienie(), new KeyValuePair<int?, string>(7, "")));
             Assert.Contains("nie znaleziono klienta", blad.Message);
@@ -138,7 +133,7 @@ namespace Tests
         [Fact]
         public void ZdjęciaZBazyZapisująSięWProfilu()
         {
-            Profil();
+            ProfilXL();
             byte[] skompresowane = Png(4), zwykle = Png(5);
             var towar = new Towar { ID = 1, Symbol = "A1", IDZdjec = new List<int> { 5, 6, 7 } };
             var zdjecia = new Dictionary<int, ListaZdjec>
@@ -185,7 +180,7 @@ namespace Tests
         [Fact]
         public void ZakładkaZapisujeUstawieniaIZgłaszaNiedostępnąBazę()
         {
-            var provider = Profil();
+            var provider = ProfilXL();
             var zakladka = provider.PobierzTabyKonfiguracja().Single();
             ((ITabTest)zakladka).NazwaProvidera("XL");
             Kontrolka<CustomTextBox>(zakladka, "XL_BazaSerwer").TextBox = Serwer;
