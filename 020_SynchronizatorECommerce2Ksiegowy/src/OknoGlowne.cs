@@ -61,6 +61,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             wyborProvidera.SelectedIndexChanged += (s, e) => { Konfiguracja.Prowajder = (string)wyborProvidera.SelectedItem; PokazZakladki(); };
             Log.Okno = this;
             FormClosed += (s, e) => Log.Okno = null;
+            Disposed += (s, e) => { if (Log.Okno == this) Log.Okno = null; };
             PokazZakladki();
         }
 
