@@ -5,6 +5,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
 using SynchronizatorECommerce2Ksiegowy;
+using Interfejsy = SynchronizatorECommerce2Ksiegowy.Interfejsy;
 using iStoreSklep;
 using iStoreSklep.test;
 using System.Drawing;
@@ -339,8 +340,9 @@ namespace iStoreSklep
                     if (idprodukt > 0)
                     {
                         // Links the accounting ID to the new store ID so later runs update this
-                        // product instead of adding it again. The cast assumes produkt.ID is set.
-                        TabelaIdentyfikatorowHelpers.DodajIdentyfikator((int)produkt.ID, idprodukt, produkt.Provider);
+                        // product instead of adding it again. A product without an ID is found by symbol.
+                        if (produkt.ID.HasValue)
+                            TabelaIdentyfikatorowHelpers.DodajIdentyfikator((int)produkt.ID, idprodukt, produkt.Provider);
                         produkt.IDSklepu = idprodukt;
                         Log.Tip(string.Format("Towar o symbolu {0} został dodany poprawnie, ma ID {1}", produkt.Symbol, idprodukt.ToString()));
 
@@ -539,7 +541,8 @@ namespace iStoreSklep
                         tax, unit, glowna, ref languages, propertiesIds, valuesIds);
                     if (idprodukt > 0)
                     {
-                        TabelaIdentyfikatorowHelpers.DodajIdentyfikator((int)produkt.ID, idprodukt, produkt.Provider);
+                        if (produkt.ID.HasValue)
+                            TabelaIdentyfikatorowHelpers.DodajIdentyfikator((int)produkt.ID, idprodukt, produkt.Provider);
                         produkt.IDSklepu = idprodukt;
                         // The name is set to the family name so the lookup below can find this
                         // freshly added product in the sklepowe list by family and price.
@@ -871,7 +874,7 @@ namespace iStoreSklep
             int ostatnieidzamowienia = Konfiguracja.OstatnieZaimportowaneZamowienie;
             string symbolJęzyka = defaultLanguage != null ? defaultLanguage.Symbol : languages.First().Symbol;
             var orders =
-                iStoreLib.getOrdersFrom(ostatnieidzamowienia == 0 ? 0 : ostatnieidzamowienia - 1);
+                iStoreLib.getOrdersFrom(ostatnieidzamowienia);
 
             string zamowienia = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <zamowienia>";
@@ -983,7 +986,7 @@ namespace iStoreSklep
             zamowienia += @"</zamowienia>";
             // The whole XML file is replaced on each run. Values placed outside CDATA, such as nip
             // and platnoscNazwa, are written without escaping.
-            File.WriteAllText(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", zamowienia);
+            System.IO.File.WriteAllText(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", zamowienia);
 
             iStoreLib.Klucz = null;
         }

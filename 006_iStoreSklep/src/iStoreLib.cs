@@ -951,10 +951,17 @@ namespace iStoreSklep
 
         public static List<Order> getOrdersFromDate(string dataod, int idOstatniegoZamowienia)
         {
-            // Only one page of at most 10 IDs is requested, so later orders in the range are not
-            // returned by this call. Only IDs greater than the last known one are loaded.
-            var ordersIds = API.getOrders(Klucz, dataod, DateTime.Now.ToShortDateString(), 1, 10);
-            var orders = new List<Order>(ordersIds.Length);
+            // Every page of IDs in the range is read. Only IDs greater than the last known one are
+            // loaded.
+            var ordersIds = new List<int>();
+            for (int offset = 1; ; offset += 10)
+            {
+                var strona = API.getOrders(Klucz, dataod, DateTime.Now.ToShortDateString(), offset, 10);
+                ordersIds.AddRange(strona);
+                if (strona.Length < 10)
+                    break;
+            }
+            var orders = new List<Order>(ordersIds.Count);
             foreach (var id in ordersIds)
             {
                 if (id > idOstatniegoZamowienia)
