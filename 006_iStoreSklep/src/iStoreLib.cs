@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using EvroTec.Sync.Core.Extensions;
 using SynchronizatorECommerce2Ksiegowy;
 using iStoreSklep.test;
 using System.Web;
