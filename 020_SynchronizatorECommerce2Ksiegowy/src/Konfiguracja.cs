@@ -27,6 +27,9 @@ namespace SynchronizatorECommerce2Ksiegowy
             _instancja = new UstawieniaProfilu(katalog);
         }
 
+        /// <summary>Usuwa powiązania ID towarów ERP z produktami sklepu profilu (przed ponownym łączeniem po symbolu).</summary>
+        public static void ZresetujBazeID() { sqlite.IdentyfikatoryProduktowID.Instancja.UsunWszystkie(); }
+
         public static string KatalogWybranegoProfilu { get { return Instancja.KatalogWybranegoProfilu; } }
         public static string PelnyAdresSklepuHttp { get { return Instancja.PelnyAdresSklepuHttp; } }
         public static string CSV_start { get { return Instancja.CSV_start; } }
