@@ -26,6 +26,8 @@ namespace Tests
 
         public SerwerIStore()
         {
+            try { using (new System.Net.Sockets.TcpClient("127.0.0.1", Port)) throw new Exception("Port " + Port + " jest zajęty przez inny serwer"); }
+            catch (System.Net.Sockets.SocketException) { }
             string stuby = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "iStore"));
             proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(stuby, "istore_api.py") + "\" --port " + Port + " --dane \"" + Path.Combine(stuby, "dane.json") + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });

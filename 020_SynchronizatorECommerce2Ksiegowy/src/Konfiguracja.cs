@@ -151,6 +151,9 @@ namespace SynchronizatorECommerce2Ksiegowy
     {
         public const string NazwaPlikuUstawien = "ustawienia.xml";
         private readonly Dictionary<string, string> ustawienia = new Dictionary<string, string>();
+        // Passwords read from the file are decrypted when first read, not while the profile loads (Crypto's salt
+        // comes from Konfiguracja.Instancja, which is not this profile yet then).
+        private readonly HashSet<string> zaszyfrowane = new HashSet<string>();
 
         public UstawieniaProfilu(string katalog)
         {
@@ -160,7 +163,10 @@ namespace SynchronizatorECommerce2Ksiegowy
             Directory.CreateDirectory(katalog);
             if (File.Exists(katalog + NazwaPlikuUstawien))
                 foreach (var u in XDocument.Load(katalog + NazwaPlikuUstawien).Root.Elements("ustawienie"))
-                    ustawienia[u.Attribute("klucz").Value] = CzyHaslo(u.Attribute("klucz").Value) ? Odszyfruj(u.Value) : u.Value;
+                {
+                    ustawienia[u.Attribute("klucz").Value] = u.Value;
+                    if (CzyHaslo(u.Attribute("klucz").Value)) zaszyfrowane.Add(u.Attribute("klucz").Value);
+                }
         }
 
         /// <summary>Profil domyślny: katalog "profil" obok programu.</summary>
@@ -175,7 +181,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         public void Zapisz()
         {
             new XElement("ustawienia", ustawienia.OrderBy(u => u.Key).Select(u => new XElement("ustawienie",
-                new XAttribute("klucz", u.Key), CzyHaslo(u.Key) ? Crypto.Encrypt(u.Value, Konfiguracja.KluczDoSzyfrowania) : u.Value)))
+                new XAttribute("klucz", u.Key), CzyHaslo(u.Key) && !zaszyfrowane.Contains(u.Key) ? Crypto.Encrypt(u.Value, Konfiguracja.KluczDoSzyfrowania) : u.Value)))
                 .Save(KatalogWybranegoProfilu + NazwaPlikuUstawien);
         }
 
@@ -194,11 +200,13 @@ namespace SynchronizatorECommerce2Ksiegowy
         public string PobierzUstawienie(string klucz, string domyslna)
         {
             string wartosc;
+            if (zaszyfrowane.Remove(klucz)) ustawienia[klucz] = Odszyfruj(ustawienia[klucz]);
             return ustawienia.TryGetValue(klucz, out wartosc) ? wartosc : domyslna;
         }
 
         public void ZapiszUstawienie(string klucz, string wartosc)
         {
+            zaszyfrowane.Remove(klucz);
             ustawienia[klucz] = wartosc ?? "";
         }
 
