@@ -233,7 +233,9 @@ namespace Tests
                 var kubek = Produkt(stan, "KUB-01");
                 Assert.Equal(19.99, Convert.ToDouble(kubek["Brutto"]), 3);
                 Assert.False((bool)kubek["Active"]);
+                Assert.Equal(0.0, Convert.ToDouble(((Dictionary<string, object>)((object[])kubek["Variants"]).Single())["Quantity"]));
                 Assert.Equal(9.72, Convert.ToDouble(Produkt(stan, "BEZ-ID")["Brutto"]), 3);
+                Assert.Equal(4.0, Convert.ToDouble(((Dictionary<string, object>)((object[])Produkt(stan, "BEZ-ID")["Variants"]).Single())["Quantity"]));
                 Assert.Equal(3, Tabela(stan, "produkty").Count);
             }
         }
@@ -249,8 +251,9 @@ namespace Tests
                 var klient = new { Nip = "525-000-00-00", Email = "anna@example.pl", Phone = "500",
                     ContactAddress = new { FirstName = "Anna", LastName = "Nowak", Street = "Leśna 2", Postcode = "30-001", City = "Kraków", CountrySymbol = "pl" },
                     InvoiceAddress = new { FirstName = "Anna", LastName = "Nowak", Name = "Nowak sp. z o.o.", Street = "Rynek 1", Postcode = "30-002", City = "Kraków", CountrySymbol = "pl" } };
+                serwer.Dodaj(new { PaymentServiceType = new[] { new { Id = 3, Names = new[] { new { Name = "Karta & BLIK", Symbol = "pl" } } } } });
                 serwer.Dodaj(new { Order = new[] { new { Id = 502, SentDate = wczoraj, Brutto = 49, Netto = 39.84, DeliveryPrice = 0, Comments = "", Invoice = true,
-                    DeliveryCompanyId = 2, PaymentServiceTypeId = 2, Client = klient,
+                    DeliveryCompanyId = 2, PaymentServiceTypeId = 3, Client = klient,
                     Positions = new[] { new { Symbol = "KOS-M", Name = "Koszulka Basic", Quantity = 1, Netto = 39.84, Brutto = 49, Properties = new Dictionary<string, string> { { "Rozmiar", "M" } } } } } } });
 
                 Zadania.Zamowienia();
@@ -259,7 +262,7 @@ namespace Tests
                 var faktura = provider.Zapisane.Single(z => z.Numer == "502");
                 Assert.Equal("Faktura", faktura.TypDokumentu);
                 Assert.Equal("Nowak sp. z o.o.", faktura.Klient.Firma);
-                Assert.Equal("Za pobraniem", faktura.PlatnoscNazwa);
+                Assert.Equal("Karta & BLIK", faktura.PlatnoscNazwa);
                 Assert.Equal(new[] { Pole("Rozmiar", "M") }, faktura.Towary.Single().PolaWlasne);
                 Assert.Equal(24.6m, provider.Zapisane.Single(z => z.Numer == "501").Towary.Single().CenaBrutto);
                 Assert.Equal(502, Konfiguracja.OstatnieZaimportowaneZamowienie);

@@ -961,7 +961,7 @@ namespace iStoreSklep
 				<kwota_netto>{order.Netto}</kwota_netto>
 				<klient>					
 					<firma><![CDATA[{firma}]]></firma>
-					<nip>{nip}</nip>
+					<nip><![CDATA[{nip}]]></nip>
 					<imie_nazwisko><![CDATA[{imienazwisko}]]></imie_nazwisko>
 					<adres><![CDATA[{adres}]]></adres>
 					<kod_pocztowy><![CDATA[{kod}]]></kod_pocztowy>
@@ -977,15 +977,14 @@ namespace iStoreSklep
 					<brutto>{wysylkaCena}</brutto>
 					<nazwa><![CDATA[{wysylkaNazwa}]]></nazwa>
 				</wysylka>
-				<platnosc_nazwa>{platnoscNazwa}</platnosc_nazwa>
+				<platnosc_nazwa><![CDATA[{platnoscNazwa}]]></platnosc_nazwa>
 				<uwagi><![CDATA[{order.Comments}]]></uwagi>
                 <typ_dokumentu><![CDATA[{typDocymenu}]]></typ_dokumentu>
     </zamowienie>";
             }
 
             zamowienia += @"</zamowienia>";
-            // The whole XML file is replaced on each run. Values placed outside CDATA, such as nip
-            // and platnoscNazwa, are written without escaping.
+            // The whole XML file is replaced on each run.
             System.IO.File.WriteAllText(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", zamowienia);
 
             iStoreLib.Klucz = null;

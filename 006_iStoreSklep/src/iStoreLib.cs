@@ -832,13 +832,18 @@ namespace iStoreSklep
         }
 
         /// <summary>
-        /// Quick update: only activity, availability, prices and the promotion change; everything
-        /// else is sent back as it was read from the shop.
+        /// Quick update: only activity, availability, prices, the promotion and the stock of a
+        /// product's single variant change; everything else is sent back as it was read from the shop.
         /// </summary>
         public static int saveProduct(Towar towar, Product towarNaSklepie, ref List<Language> języki)
         {
             towarNaSklepie.Active = towar.StanDostepnyTowaru > 0;
             towarNaSklepie.Available = towar.StanDostepnyTowaru > 0;
+            if (towarNaSklepie.Variants != null && towarNaSklepie.Variants.Length == 1)
+            {
+                towarNaSklepie.Variants[0].Available = towar.StanDostepnyTowaru > 0;
+                towarNaSklepie.Variants[0].Quantity = (float)towar.StanDostepnyTowaru;
+            }
 
             towarNaSklepie.Brutto = (float)towar.CenaBrutto;
             towarNaSklepie.Netto = (float)towar.CenaNetto;
