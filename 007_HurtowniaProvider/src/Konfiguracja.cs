@@ -7,7 +7,7 @@ namespace HurtowniaProvider
     /// Every link is stored under a key prefixed with the current provider, so each provider keeps
     /// its own feed addresses; unset links read as empty.
     /// </summary>
-    public static class Konfiguracja
+    public class Konfiguracja : SynchronizatorECommerce2Ksiegowy.Konfiguracja
     {
         /// <summary>
         /// Link do produktów.

@@ -273,7 +273,7 @@ namespace HurtowniaProvider
                         string tempNazwaGrupy = "";
                         foreach (string kat in tempKategoria.Split(separator))
                         {
-                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " " + separator + " ") + kat.Trim();
+                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " / ") + kat.Trim();
                         }
 
                         // While products without a shop category are withheld, a category that is
@@ -708,7 +708,7 @@ namespace HurtowniaProvider
                         string tempNazwaGrupy = "";
                         foreach (string kat in tempKategoria.Split(separator))
                         {
-                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " " + separator + " ") + kat.Trim();
+                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " / ") + kat.Trim();
                         }
 
                         if (Konfiguracja.NieWysylajTowarowBezKategoriiNaSklepie &&

@@ -242,7 +242,7 @@ namespace HurtowniaProvider
             if (!innyProvider)
             {
                 adres = Helpers.PoprawAdresLinka(SynchronizatorECommerce2Ksiegowy.Konfiguracja.SerwerBazyDanychSystemuKsiegowego, true);
-                xml = Wywolania.PobierzXMLZeStrony(adres + "towaryMini.xml");
+                xml = Wywolania.PobierzXMLZeStrony(adres + "towaryMaly.xml");
             }
             else
             {

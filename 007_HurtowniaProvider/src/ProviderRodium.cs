@@ -66,6 +66,7 @@ namespace HurtowniaProvider
                 // gives 122.00 and 10.01 gives 12.2122, which becomes 12.21. Any price rule
                 // applied later starts from these two values.
                 towar.CenaBrutto = decimal.Round(towar.CenaNetto * 1.22m, 2);
+                towar.StawkaVAT = 22;
 
                 towar.ID = i++;
 
@@ -98,7 +99,7 @@ namespace HurtowniaProvider
                     if (KategorieModel.ListaCen.ContainsKey(towar.Symbol.ToLower()))
                     {
                         towar.CenaBrutto = KategorieModel.ObliczNowąCenę(cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaCen[towar.Symbol.ToLower()].PrzeliczanieCen.PoziomCeny, towar.CenaBrutto, towar.Symbol.ToLower());
-                        towar.CenaNetto = KategorieModel.ObliczNowąCenę(cenNetto, cenaBrutto, cenaBrutto, KategorieModel.ListaCen[towar.Symbol.ToLower()].PrzeliczanieCen.PoziomCeny, towar.CenaNetto, towar.Symbol.ToLower(), towar.StawkaVAT);
+                        towar.CenaNetto = KategorieModel.ObliczNowąCenę(cenNetto, cenNetto, cenNetto, KategorieModel.ListaCen[towar.Symbol.ToLower()].PrzeliczanieCen.PoziomCeny, towar.CenaNetto, towar.Symbol.ToLower(), towar.StawkaVAT);
                         przeliczOstatecznaCene = true;
                     }
 
@@ -112,7 +113,7 @@ namespace HurtowniaProvider
                         var separator = nazwaKategorii.Contains("/") ? '/' : '\\';
                         string nowaNazwaKategorii = "";
                         foreach (var kat in nazwaKategorii.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries))
-                            nowaNazwaKategorii += (!String.IsNullOrEmpty(nowaNazwaKategorii) ? " " + separator + " " : "") + kat.Trim();
+                            nowaNazwaKategorii += (!String.IsNullOrEmpty(nowaNazwaKategorii) ? " / " : "") + kat.Trim();
 
                         // When products without a shop category are withheld, this category is
                         // skipped if it is unmapped or mapped to an empty shop category. Such a
@@ -397,6 +398,7 @@ namespace HurtowniaProvider
                 // therefore comes from different elements in the two files.
                 towar.Symbol = row.Element("kod").Value;
                 towar.StanDostepnyTowaru = Helpers.ParserPrzecinekKropka(row.Element("na_stanie").Value);
+                towar.CenaNetto = Helpers.ParserPrzecinekKropka(row.Element("cena").Value);
                 towar.CenaBrutto = decimal.Round(towar.CenaNetto * 1.22m, 2);
 
 
@@ -420,7 +422,7 @@ namespace HurtowniaProvider
                     continue;
                 }
                 decimal cenaBrutto = towar.CenaBrutto;
-                decimal cenaNetto = towar.CenaBrutto;
+                decimal cenaNetto = towar.CenaNetto;
 
                 foreach (var kategoria in kategorie)
                 {
@@ -430,15 +432,15 @@ namespace HurtowniaProvider
                     // Empty segments are kept here, unlike in SaveFullXML, so a path with doubled
                     // separators can produce a name that differs from the one built there.
                     foreach (var kat in nazwaKategorii.Split(separator))
-                        nowaNazwaKategorii += (!String.IsNullOrEmpty(nowaNazwaKategorii) ? " " + separator + " " : "") + kat.Trim();
+                        nowaNazwaKategorii += (!String.IsNullOrEmpty(nowaNazwaKategorii) ? " / " : "") + kat.Trim();
 
                     if (Konfiguracja.NieWysylajTowarowBezKategoriiNaSklepie && ((KategorieModel.ListaKategorii.ContainsKey(nowaNazwaKategorii) && string.IsNullOrEmpty(KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu)) || !KategorieModel.ListaKategorii.ContainsKey(nowaNazwaKategorii)))
                         continue;
                     if (KategorieModel.ListaKategorii.ContainsKey(nowaNazwaKategorii))
                     {
                         towar.NazwaGrupy += (String.IsNullOrEmpty(KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu) ? nowaNazwaKategorii : KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu) + ";";
-                        decimal nowyCenaBrutto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaNetto, cenaNetto, cenaNetto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
-                        decimal nowaCenaNetto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
+                        decimal nowyCenaBrutto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
+                        decimal nowaCenaNetto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaNetto, cenaNetto, cenaNetto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
                         if (szukaj)
                         {
                             if (nowyCenaBrutto > towar.CenaBrutto)
@@ -496,7 +498,6 @@ towar.StanDostepnyTowaru,
 towar.CenaNetto.ToString("F2"),
 towar.CenaBrutto.ToString("F2"),
 towar.DodatkowyOpisXML(),
-"",
 Konfiguracja.Prowajder,
 ""));
                 Log.StatusPerformStep(++k);

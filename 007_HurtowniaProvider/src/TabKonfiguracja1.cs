@@ -13,6 +13,7 @@ using BrightIdeasSoftware;
 using HurtowniaProvider.Model;
 using Evrotec;
 using SynchronizatorECommerce2Ksiegowy;
+using Kategorie = HurtowniaProvider.Model.Kategorie;
 
 
 
@@ -979,6 +980,7 @@ namespace HurtowniaProvider
                 case 0:
                     if (treeListView.SelectedItem != null)
                     {
+                        int usuwana = (treeListView.SelectedItem.RowObject as Kategorie).ID;
                         treeListView.RemoveObject(treeListView.SelectedObject);
                         foreach (object o in treeListView.Roots)
                         {
@@ -986,7 +988,7 @@ namespace HurtowniaProvider
                             // Removing a row from the view does not detach a nested node from its
                             // parent's Dzieci. PrzeszukajDzieci searches all roots by ID and
                             // removes it there.
-                            PrzeszukajDzieci(kategoria, (treeListView.SelectedItem.RowObject as Kategorie).ID, treeListView);
+                            PrzeszukajDzieci(kategoria, usuwana, treeListView);
                         }
                     }
                     break;
@@ -994,11 +996,12 @@ namespace HurtowniaProvider
                 case 2:
                     if (treeKategorieSklep.SelectedObject != null)
                     {
+                        int usuwana = (treeKategorieSklep.SelectedItem.RowObject as Kategorie).ID;
                         treeKategorieSklep.RemoveObject(treeKategorieSklep.SelectedObject);
                         foreach (object o in treeKategorieSklep.Roots)
                         {
                             kategoria = (Kategorie)o;
-                            PrzeszukajDzieci(kategoria, (treeKategorieSklep.SelectedItem.RowObject as Kategorie).ID, treeKategorieSklep);
+                            PrzeszukajDzieci(kategoria, usuwana, treeKategorieSklep);
                         }
                     }
                     break;
@@ -1025,8 +1028,8 @@ namespace HurtowniaProvider
                             kat.Dzieci.RemoveAt(i);
                             drzewo.RefreshObject(kat.Parent);
                             drzewo.RefreshObject(kat);
-                            drzewo.RefreshItem(treeListView.SelectedItem);
-                            treeListView.BuildList(true);
+                            drzewo.RefreshItem(drzewo.SelectedItem);
+                            drzewo.BuildList(true);
                             break;
                         }
 

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using HurtowniaProvider.Model;
 using SynchronizatorECommerce2Ksiegowy;
+using Kategorie = HurtowniaProvider.Model.Kategorie;
 
 #endregion
 

@@ -9,7 +9,7 @@ namespace HurtowniaProvider.Model
     /// <summary>
     /// Static rule tables for the selected profile, shared by the whole process. Categories are
     /// keyed by full path "Parent / Child", manufacturers by name, and product rules by lowercased
-    /// symbol. The loaders only add or overwrite entries and never clear.
+    /// symbol. Each loader empties its table first, so rules deleted from the files are gone.
     /// </summary>
     public class KategorieModel
     {
@@ -38,6 +38,7 @@ namespace HurtowniaProvider.Model
         /// </summary>
         public static void OdczytajKategorie(string nazwaDostawcy)
         {
+            ListaKategorii.Clear();
             if (File.Exists(Konfiguracja.KatalogWybranegoProfilu + nazwaDostawcy + "_kategorie.xml"))
             {
                 XDocument xmldokument = XDocument.Load(Konfiguracja.KatalogWybranegoProfilu + nazwaDostawcy + "_kategorie.xml");
@@ -130,12 +131,13 @@ namespace HurtowniaProvider.Model
         /// <summary>
         /// Each line needs at least six ';'-separated fields: symbol; client price; amount; price
         /// level; change kind; rounding flag. Fewer fields throw IndexOutOfRangeException, and a
-        /// non-boolean flag throws FormatException, so a header row fails too. A symbol already
-        /// present, including one from an earlier load, makes Add throw.
+        /// non-boolean flag throws FormatException, so a header row fails too. A symbol repeated
+        /// in the file makes Add throw.
         /// </summary>
         public static void OdczytajCeny(string nazwaDostawcy)
         {
             string sciezka = Konfiguracja.KatalogWybranegoProfilu + nazwaDostawcy + "_ceny.csv";
+            ListaCen.Clear();
             if (File.Exists(sciezka))
             {
                 StreamReader sr = new StreamReader(sciezka);
@@ -156,12 +158,11 @@ namespace HurtowniaProvider.Model
         }
 
         /// <summary>
-        /// Same layout as categories, plus a required nieEksportuj flag. Unlike categories,
-        /// RodzajZmiany is set only for "procent" or "złotych", so any other opcje leaves it null
-        /// and the rule never changes a price.
+        /// Same layout as categories, plus a required nieEksportuj flag.
         /// </summary>
         public static void OdczytajProducentów(string nazwaDostawcy)
         {
+            ListaProducentów.Clear();
             if (File.Exists(Konfiguracja.KatalogWybranegoProfilu + nazwaDostawcy + "_producenci.xml"))
             {
                 XDocument xmldokument = XDocument.Load(Konfiguracja.KatalogWybranegoProfilu + nazwaDostawcy + "_producenci.xml");
@@ -169,6 +170,7 @@ namespace HurtowniaProvider.Model
                 {
                     Producenci producent = new Producenci(xmlProducent.Element("nazwa").Value);
                     producent.NieEksportuj = Convert.ToBoolean(xmlProducent.Attribute("nieEksportuj").Value);
+                    producent.PrzeliczanieCen.RodzajZmiany = xmlProducent.Attribute("opcje").Value;
                     producent.PrzeliczanieCen.Oile = Helpers.ParserPrzecinekKropka(xmlProducent.Attribute("cena").Value);
                     producent.PrzeliczanieCen.ZaokraglijDoPelnychZlotych = Convert.ToBoolean(xmlProducent.Attribute("zaokraglanie").Value);
                     try
@@ -200,7 +202,7 @@ namespace HurtowniaProvider.Model
         /// Per-product form: with no category or manufacturer, the main overload uses the ListaCen
         /// rule for symbolTowaru.
         /// </summary>
-        public static decimal ObliczNowąCenę(decimal cenaHurtowni,decimal cenaKlienta,decimal cenaDetaliczna,string poziomceny, decimal cenaWejsciowaProduktu, string symbolTowaru, decimal? vat)
+        public static decimal ObliczNowąCenę(decimal cenaHurtowni,decimal cenaKlienta,decimal cenaDetaliczna,string poziomceny, decimal cenaWejsciowaProduktu, string symbolTowaru, decimal? vat = null)
         {
             return ObliczNowąCenę(null, null, cenaHurtowni, cenaKlienta, cenaDetaliczna, poziomceny, cenaWejsciowaProduktu, symbolTowaru, vat);
         }
@@ -208,7 +210,7 @@ namespace HurtowniaProvider.Model
         /// <summary>
         /// Category and manufacturer form, with no product rule and no VAT.
         /// </summary>
-        public static decimal ObliczNowąCenę(string kategoria, string producent, decimal cenaHurtowni,decimal cenaKlienta,decimal cenaDetaliczna,string poziomceny, decimal cenaWejsciowaProduktu)
+        public static decimal ObliczNowąCenę(string kategoria, string producent, decimal cenaHurtowni,decimal cenaKlienta,decimal cenaDetaliczna,string poziomceny, decimal cenaWejsciowaProduktu = 0)
         {
             return ObliczNowąCenę(kategoria, producent, cenaHurtowni, cenaKlienta, cenaDetaliczna, poziomceny, cenaWejsciowaProduktu, null, null);
         }
@@ -234,9 +236,9 @@ namespace HurtowniaProvider.Model
                 // Throws KeyNotFoundException when the symbol has no rule. This path skips the
                 // comparison with cenaWejsciowaProduktu.
                 nowaCena= ListaCen[symbolTowaru].ObliczNowąCenę(cenaZmiana);
-                // VAT is removed only from a changed price, as vat percent of the new price
-                // itself: 123 at vat 23 gives 123 − 28.29 = 94.71. A null vat removes nothing.
-                if (nowaCena != cenaZmiana) cena = nowaCena - ((vat.HasValue) ? nowaCena * vat.Value / 100 : 0);
+                // VAT is removed only from a fixed ("sztywna") price, which is a gross price: 123 at
+                // vat 23 gives 100. A null vat removes nothing; other kinds already worked on the net price.
+                if (nowaCena != cenaZmiana) cena = ListaCen[symbolTowaru].PrzeliczanieCen.RodzajZmiany == "sztywna" ? nowaCena / (1 + ((vat.HasValue) ? vat.Value / 100 : 0)) : nowaCena;
                 return Math.Round(cena, 2);
             }
             //w ogolności:
