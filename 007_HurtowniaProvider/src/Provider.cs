@@ -59,6 +59,22 @@ namespace HurtowniaProvider
             HurtowniaLib.SaveMiniXML(nazwaPliku);
         }
 
+        /// <summary>
+        /// The host's form: the file form writes the package into the profile (towary.xml,
+        /// towaryMaly.xml) and the products are read back from it.
+        /// </summary>
+        public void SaveFullXML(ref DictionaryExt<int, Towar> listaTowarow)
+        {
+            SaveFullXML(Konfiguracja.KatalogWybranegoProfilu + "towary.xml");
+            foreach (Towar towar in Helpers.ListaTowarowXML(System.IO.File.ReadAllText(Konfiguracja.KatalogWybranegoProfilu + "towary.xml"))) listaTowarow.Add(towar.ID.Value, towar, true);
+        }
+
+        public void SaveMiniXML(ref DictionaryExt<int, Towar> listaTowarow)
+        {
+            SaveMiniXML(Konfiguracja.KatalogWybranegoProfilu + "towaryMaly.xml");
+            foreach (Towar towar in Helpers.ListaTowarowXML(System.IO.File.ReadAllText(Konfiguracja.KatalogWybranegoProfilu + "towaryMaly.xml"))) listaTowarow.Add(towar.ID.Value, towar, true);
+        }
+
         public void ImportZamowienia(ZamowienieGlobal o)
         {
             // Always throws, for any order, null included.

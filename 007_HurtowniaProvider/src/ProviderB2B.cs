@@ -363,8 +363,7 @@ namespace HurtowniaProvider
                             {
                                 //sprawdzanie czy nie ma na FTP
                                 if (!FTPzdjecia.Contains(adresZdjecia) && !String.IsNullOrEmpty(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
-                                    if (!FTP.UploadFTP(sciezkaDocelowa + adresZdjecia, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + adresZdjecia, false))
-                                        throw new Exception("Błąd wewnętrzny");
+                                    FTP.UploadFTP(sciezkaDocelowa + adresZdjecia, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + adresZdjecia, false);
                             }
                             catch (Exception ex)
                             {
