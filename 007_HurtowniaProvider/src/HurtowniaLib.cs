@@ -22,13 +22,14 @@ namespace HurtowniaProvider
             return GetProvider(SynchronizatorECommerce2Ksiegowy.Helpers.PoprawAdresLinka(SynchronizatorECommerce2Ksiegowy.Konfiguracja.SerwerBazyDanychSystemuKsiegowego, true));
         }
         /// <summary>
-        /// Checks run in this order and the first match wins: a registered key, then towary.xml or
+        /// Checks run in this order and the first match wins: a registered provider name (as adjusted
+        /// by PoprawAdresLinka, like the address), then towary.xml or
         /// towaryMaly.xml reachable over HTTP, then "rodium" anywhere in the address, else B2B.
         /// </summary>
         public static IProviderHurtowni GetProvider(String adres)
         {
             IProviderHurtowni provider;
-            if (SynchronizatorECommerce2Ksiegowy.Program.Providerzy.ContainsKey(adres) == true)
+            if (SynchronizatorECommerce2Ksiegowy.Program.Providerzy.Keys.Any(nazwa => SynchronizatorECommerce2Ksiegowy.Helpers.PoprawAdresLinka(nazwa, true) == adres))
             {
                 provider = new ProviderEvrotecSync(true);
             }

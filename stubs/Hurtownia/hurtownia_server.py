@@ -5,13 +5,15 @@
       --produkty P.xml --ceny C.xml --stany S.xml --ceny-klienta K.xml --ceny-detaliczne D.xml \
       --rodium R.xml --rodium-login U --rodium-haslo H --katalog DIR
 
-GET  /sferahandler.ashx?login=L[&typ=1|2|3|4]  products (no typ), prices (1), stock (2),
-                                               client prices (3), retail prices (4); a wrong login
-                                               gives 500, a feed not given gives 404
-GET|POST /xml_interface                        the Rodium feed; credentials by HTTP Basic, query or
-                                               form fields (login/haslo or user/password); else 401
-GET|HEAD /<path>                               a file under --katalog (towary.xml, towaryMaly.xml,
-                                               zdjecia/..., img/...), else 404
+GET [/prefix]/sferahandler.ashx?login=L[&typ=1|2|3|4]
+    products (no typ), prices (1), stock (2), client prices (3), retail prices (4);
+    a wrong login gives 500, a feed not given gives 404
+GET|POST [/prefix]/xml_interface
+    the Rodium feed; credentials by HTTP Basic, query or form fields (login/haslo or
+    user/password), else 401
+GET|HEAD /<path>
+    a file under --katalog (towary.xml, towaryMaly.xml, zdjecia/..., img/...; a folder gives
+    its index.html), else 404
 In every .xml file served, the text $SERWER is replaced by this server's own address
 (http://127.0.0.1:PORT), so the data files can name photo links without a fixed port.
 Doubled slashes in the path are ignored ("//sferahandler.ashx" is "/sferahandler.ashx").
@@ -66,9 +68,9 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         path, query = self.parts()
         low = path.lower()
-        if low == "/sferahandler.ashx":
+        if low.endswith("/sferahandler.ashx"):
             return self.sfera(query)
-        if low == "/xml_interface":
+        if low.endswith("/xml_interface"):
             return self.rodium(query)
         return self.plik(path)
 
@@ -109,6 +111,8 @@ class Handler(BaseHTTPRequestHandler):
             return self.send(404, "<html><body>Brak pliku</body></html>", "text/html; charset=utf-8")
         wzgledna = posixpath.normpath(path).lstrip("/")
         pelna = os.path.join(katalog, *wzgledna.split("/"))
+        if os.path.isdir(pelna):
+            pelna = os.path.join(pelna, "index.html")
         if wzgledna.startswith("..") or not os.path.isfile(pelna):
             return self.send(404, "<html><body>Brak pliku</body></html>", "text/html; charset=utf-8")
         ctype = mimetypes.guess_type(pelna)[0] or "application/octet-stream"
