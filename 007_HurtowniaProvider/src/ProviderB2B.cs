@@ -837,10 +837,9 @@ namespace HurtowniaProvider
                         {
                             foreach (string kategoria in kategorie)
                             {
-                                // Backslashes are turned into '/' here, while the Save methods
-                                // keep the original separator and add spaces around it. Names
-                                // listed here can therefore differ from the keys used when saving.
-                                string tempSklep = kategoria.Replace('\\', '/');
+                                // Backslashes are turned into '/' and a trailing '>' is dropped, as
+                                // the Save methods do, so the names listed here match their keys.
+                                string tempSklep = kategoria.Trim().TrimEnd('>').Replace('\\', '/');
                                 tempSklep = tempSklep.Trim();
                                 if (!listaKategorii.Contains(tempSklep) && !String.IsNullOrEmpty(tempSklep))
                                     listaKategorii.Add(tempSklep);

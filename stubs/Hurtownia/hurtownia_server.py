@@ -5,7 +5,7 @@
       --produkty P.xml --ceny C.xml --stany S.xml --ceny-klienta K.xml --ceny-detaliczne D.xml \
       --rodium R.xml --rodium-login U --rodium-haslo H --katalog DIR
 
-GET [/prefix]/sferahandler.ashx?login=L[&typ=1|2|3|4]
+GET /sferahandler.ashx?login=L[&typ=1|2|3|4]
     products (no typ), prices (1), stock (2), client prices (3), retail prices (4);
     a wrong login gives 500, a feed not given gives 404
 GET|POST [/prefix]/xml_interface
@@ -68,7 +68,7 @@ class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         path, query = self.parts()
         low = path.lower()
-        if low.endswith("/sferahandler.ashx"):
+        if low == "/sferahandler.ashx":
             return self.sfera(query)
         if low.endswith("/xml_interface"):
             return self.rodium(query)

@@ -82,7 +82,7 @@ namespace BrightIdeasSoftware
     }
 
     /// <summary>A details-view list whose rows are model objects and whose cells come from OLVColumn getters.</summary>
-    public class ObjectListView : ListView
+    public class ObjectListView : ListView, System.ComponentModel.ISupportInitialize
     {
         public enum CellEditActivateMode { None, SingleClick, DoubleClick, F2Only }
         public enum ColumnSelectBehaviour { None, InlineMenu, Submenu, ModelDialog }
@@ -115,10 +115,13 @@ namespace BrightIdeasSoftware
         /// <summary>Kept only as a setting: the cells are drawn by the ListView itself.</summary>
         public new bool OwnerDraw { get; set; }
 
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public event CellEditEventHandler CellEditStarting;
         public event EventHandler<CellClickEventArgs> CellClick;
 
-        public new OLVListItem SelectedItem
+        public OLVListItem SelectedItem
         {
             get { return SelectedItems.Count > 0 ? SelectedItems[0] as OLVListItem : null; }
         }
