@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Evrotec;
@@ -35,20 +33,14 @@ namespace Tests
 </kategorie>";
 
         private readonly List<Process> procesy = new List<Process>();
-        private readonly Provider provider = new Provider();
+        private readonly IProviderKsiegowy provider;
         private readonly string profil;
 
         public HurtowniaTests()
         {
-            profil = Path.Combine(Path.GetTempPath(), "hurtownia_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Konfiguracja.WybierzProfil(profil);
-            // registered as the host registers a plug-in
-            Program.Providerzy.Clear();
-            provider.Nazwa(provider.Nazwa());
-            Program.Providerzy[provider.Nazwa()] = provider;
-            Program.ProviderSklepowy = new CSVSklep.Sklep();
-            Konfiguracja.Instancja.Sklep = "CSVSklep";
-            Konfiguracja.Prowajder = "Hurtownia";
+            // the plug-ins loaded as the host loads them, with the CSV shop and the wholesaler chosen
+            profil = Profil.Nowy("CSVSklep", "Hurtownia");
+            provider = Program.Providerzy["Hurtownia"];
             Konfiguracja.SerwerBazyDanychSystemuKsiegowego = Adres;
             Konfiguracja.LoginDoBazyDanychSystemuKsiegowego = "klient";
             Konfiguracja.SzukajNajwyższejCenyPrzyWieluKategoriach = true;
@@ -86,16 +78,6 @@ namespace Tests
             p.StandardOutput.ReadLine();
         }
 
-        private void SerwerFtp(string katalog)
-        {
-            procesy.Add(Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2107 -w -u U -P P -d \"" + katalog + "\"") { UseShellExecute = false }));
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", 2107)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-        }
-
         private static T Pole<T>(object obiekt, string nazwa)
         {
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
@@ -120,14 +102,15 @@ namespace Tests
         public void DuzaPaczka_OfertaB2BZRegulamiTrafiaDoSklepuCSV()
         {
             Hurtownia();
-            string ftp = Directory.CreateDirectory(profil + "ftp").FullName;
-            SerwerFtp(ftp);
-            Konfiguracja.SerwerFTP = "ftp://127.0.0.1:2107/";
-            Konfiguracja.LoginFTP = "U";
-            Konfiguracja.HasloFTP = "P";
-            Konfiguracja.AdresSklepu = Adres;
+            using (var ftp = new SerwerFTP(2107))
+            {
+                ftp.UstawWKonfiguracji();
+                Konfiguracja.AdresSklepu = Adres;
 
-            Zadania.DuzaPaczka();
+                Zadania.DuzaPaczka();
+
+                Assert.Contains("\"AB-100\";5;128.00;105.00", File.ReadAllText(Path.Combine(ftp.Katalog, "towary.csv")));
+            }
 
             var towary = Helpers.ListaTowarowXML().ToDictionary(t => t.Symbol);
             // category rule in złotych, the shop's category, photo downloaded into the profile
@@ -141,7 +124,6 @@ namespace Tests
             Assert.Equal("Narzędzia / Szlifierki", towary["CD-200"].NazwaGrupy);
             // producer taken from the custom field
             Assert.Equal("Noname", towary["EF-300"].ProducentNazwa);
-            Assert.Contains("\"AB-100\";5;128.00;105.00", File.ReadAllText(Path.Combine(ftp, "towary.csv")));
         }
 
         [Fact]
@@ -192,7 +174,7 @@ namespace Tests
         public void PowiazanyProvider_PaczkaInnegoProviderAProgramu()
         {
             Hurtownia();
-            var inny = new Provider();
+            var inny = new HurtowniaProvider.Provider();
             inny.Nazwa("Hurtownia2");
             Program.Providerzy[inny.Nazwa()] = inny;
             Konfiguracja.Instancja.ZapiszUstawienie("Hurtownia2_BazaSerwer", Adres);
