@@ -51,8 +51,8 @@ namespace Tests
         {
             foreach (var p in procesy)
             {
-                p.Kill();
-                p.WaitForExit();
+                try { p.Kill(); } catch (InvalidOperationException) { }
+                p.WaitForExit(5000);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Tests
                 "--rodium \"" + Path.Combine(Katalog("rodium"), "xml_interface.xml") + "\" --rodium-login u --rodium-haslo p",
                 "--katalog \"" + Katalog(katalog) + "\"")) { UseShellExecute = false, RedirectStandardOutput = true });
             procesy.Add(p);
-            p.StandardOutput.ReadLine();
+            if (p.StandardOutput.ReadLine() == null) throw new Exception("Zastępcza hurtownia nie wystartowała (port 18007 zajęty?)");
         }
 
         private static T Pole<T>(object obiekt, string nazwa)
