@@ -83,9 +83,16 @@ namespace Tests
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
         }
 
-        private static void Wywolaj(object obiekt, string metoda)
+        private static void Wywolaj(object obiekt, string metoda, EventArgs args = null)
         {
-            obiekt.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obiekt, new object[] { null, EventArgs.Empty });
+            obiekt.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obiekt, new object[] { null, args ?? EventArgs.Empty });
+        }
+
+        /// <summary>A shop that offers its categories ("A/B" paths), as the shops with a category list do.</summary>
+        private class SklepZKategoriami : SynchronizatorECommerce2Ksiegowy.Interfejsy.SklepVirtual
+        {
+            public override bool ObsługujePobieranieKategorii() { return true; }
+            public override Dictionary<string, int> PobierzListeKateogrii() { return new Dictionary<string, int> { { "Dom/Meble", 1 }, { " Dom / Lampy", 2 }, { "Ogród", 3 } }; }
         }
 
         private TabKonfiguracja1 Zakladka()
@@ -258,6 +265,22 @@ namespace Tests
             Assert.Equal(new[] { "AB-100" }, Pole<TreeListView>(wczytana, "treeListCenyIndywidualne").Roots.Cast<TowaryRabaty>().Select(t => t.Symbol));
             Assert.Contains("Makita", File.ReadAllText(profil + "hurtownia_producenci.xml"));
             Assert.True(File.Exists(profil + "sklep_kategorie.xml"));
+        }
+
+        [Fact]
+        public void ZakladkaUstawien_KategorieZeSklepuDoDrzewaIListyWyboru()
+        {
+            Program.ProviderSklepowy = new SklepZKategoriami();
+            var tab = Zakladka();
+
+            Wywolaj(tab, "linkLabel6_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+            tab.ZapiszDodatkoweUstawienia();
+            Wywolaj(tab, "tabControl1_SelectedIndexChanged");
+
+            var dom = Pole<TreeListView>(tab, "treeKategorieSklep").Roots.Cast<Kategorie>().Single(k => k.Nazwa == "Dom");
+            Assert.Equal(new[] { "Meble", "Lampy" }, dom.Dzieci.Select(k => k.Nazwa));
+            Assert.Equal(new[] { "", "Dom", "Dom / Meble", "Dom / Lampy", "Ogród" }, TabKonfiguracja1.ListaKategoriiNaSklepie);
+            Assert.Contains("<![CDATA[Lampy]]>", File.ReadAllText(profil + "sklep_kategorie.xml"));
         }
 
         [Fact]
