@@ -20,7 +20,7 @@ namespace Tests
     public class HurtowniaTests : IDisposable
     {
         private const string Adres = "http://127.0.0.1:18007/";
-        private static readonly string Dane = new[] { "testdata", "data" }.Select(d => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, d, "hurtownia")).First(Directory.Exists);
+        private static readonly string Dane = Profil.Dane("hurtownia");
 
         /// <summary>Rules as the settings tab saves them: every category of the feed, two with a rule.</summary>
         private const string RegulyKategorii = @"<?xml version=""1.0"" encoding=""UTF-8""?>

@@ -24,10 +24,10 @@ namespace Tests
             return katalog;
         }
 
-        /// <summary>Test data file shipped in tests/data (copied beside the tests as testdata/).</summary>
+        /// <summary>Test data file shipped in tests/data (copied beside the tests as data/).</summary>
         public static string Dane(string nazwa)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testdata", nazwa);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", nazwa);
         }
     }
 
