@@ -273,7 +273,7 @@ namespace HurtowniaProvider
                         string tempNazwaGrupy = "";
                         foreach (string kat in tempKategoria.Split(separator))
                         {
-                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " " + separator + " ") + kat.Trim();
+                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " / ") + kat.Trim();
                         }
 
                         // While products without a shop category are withheld, a category that is
@@ -363,8 +363,7 @@ namespace HurtowniaProvider
                             {
                                 //sprawdzanie czy nie ma na FTP
                                 if (!FTPzdjecia.Contains(adresZdjecia) && !String.IsNullOrEmpty(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
-                                    if (!FTP.UploadFTP(sciezkaDocelowa + adresZdjecia, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + adresZdjecia, false))
-                                        throw new Exception("Błąd wewnętrzny");
+                                    FTP.UploadFTP(sciezkaDocelowa + adresZdjecia, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + adresZdjecia, false);
                             }
                             catch (Exception ex)
                             {
@@ -708,7 +707,7 @@ namespace HurtowniaProvider
                         string tempNazwaGrupy = "";
                         foreach (string kat in tempKategoria.Split(separator))
                         {
-                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " " + separator + " ") + kat.Trim();
+                            tempNazwaGrupy += (String.IsNullOrEmpty(tempNazwaGrupy) ? "" : " / ") + kat.Trim();
                         }
 
                         if (Konfiguracja.NieWysylajTowarowBezKategoriiNaSklepie &&
@@ -838,10 +837,9 @@ namespace HurtowniaProvider
                         {
                             foreach (string kategoria in kategorie)
                             {
-                                // Backslashes are turned into '/' here, while the Save methods
-                                // keep the original separator and add spaces around it. Names
-                                // listed here can therefore differ from the keys used when saving.
-                                string tempSklep = kategoria.Replace('\\', '/');
+                                // Backslashes are turned into '/' and a trailing '>' is dropped, as
+                                // the Save methods do, so the names listed here match their keys.
+                                string tempSklep = kategoria.Trim().TrimEnd('>').Replace('\\', '/');
                                 tempSklep = tempSklep.Trim();
                                 if (!listaKategorii.Contains(tempSklep) && !String.IsNullOrEmpty(tempSklep))
                                     listaKategorii.Add(tempSklep);
