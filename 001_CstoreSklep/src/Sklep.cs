@@ -173,7 +173,7 @@ namespace CstoreSklep
         {
             // The error text is URL-encoded so spaces and '&' cannot break the query. For example,
             // "a & b" becomes "a+%26+b".
-            return Konfiguracja.Instancja.PelnyAdresSklepuHttp + "modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Instancja.Prowajder) + "/order_error.php?klucz=" + Konfiguracja.Instancja.PobierzKlucz() + "&ID=" + idzamowienia + "&desc=" + System.Web.HttpUtility.UrlEncode(trescbledu);
+            return Konfiguracja.Instancja.PelnyAdresSklepuHttp + "modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Instancja.Prowajder) + "/sync/order_error.php?klucz=" + Konfiguracja.Instancja.PobierzKlucz() + "&ID=" + idzamowienia + "&desc=" + System.Web.HttpUtility.UrlEncode(trescbledu);
         }
 
         public override List<string> PobierzListeZdjec()

@@ -90,7 +90,7 @@ namespace KqsSklep
 
         public string AdresFTPPobieraniaZamowien()
         {
-            return null;
+            return Konfiguracja.SerwerFTP + "dodatki/upload/evrotec/zamowienia.xml";
         }
 
 
@@ -341,5 +341,8 @@ namespace KqsSklep
         {
             return new List<Towar>(0);
         }
+
+        public List<SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki> ListaDodatkow() { return new List<SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki>(0); }
+        public void DodajDodatek(SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki dodatek) { }
     }
 }

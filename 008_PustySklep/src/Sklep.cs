@@ -17,7 +17,7 @@ namespace PustySklep
         /// </summary>
         private string _wersja = string.Empty;
         //Lista dodatków sklepowych
-        List<ISklepDodatki> _listadodatkow = new List<ISklepDodatki>();
+        List<ISklepDodatki> _listadodatkow = new List<ISklepDodatki> { new ZmianaPoziomuCeny() };
         
         public bool ObslugujeEksportTowarow()
         {
@@ -45,7 +45,7 @@ namespace PustySklep
             // it is not tied to any order.
             if (!string.IsNullOrEmpty(Konfiguracja.LinkDoImportuTowarow))
                 return Konfiguracja.LinkDoImportuTowarow;
-            return Konfiguracja.PelnyAdresSklepuHttp + "/xml_in.php?lic=" + Konfiguracja.PobierzKlucz(null);
+            return Konfiguracja.PelnyAdresSklepuHttp + "xml_in.php?lic=" + Konfiguracja.PobierzKlucz(null);
         }
 
         public string AdresWywolaniaDuzejPaczki()
@@ -53,7 +53,7 @@ namespace PustySklep
             // Both package sizes go to the same address.
             if (!string.IsNullOrEmpty(Konfiguracja.LinkDoImportuTowarow))
                 return Konfiguracja.LinkDoImportuTowarow;
-            return Konfiguracja.PelnyAdresSklepuHttp + "/xml_in.php?lic=" + Konfiguracja.PobierzKlucz(null);
+            return Konfiguracja.PelnyAdresSklepuHttp + "xml_in.php?lic=" + Konfiguracja.PobierzKlucz(null);
         }
 
         public string AdresWywolaniaPobieraniaZamowien()
@@ -219,8 +219,6 @@ namespace PustySklep
             else
             {
                 Log.Tip("Nie udało się pobrać z adresu " + adrespliku + " niczego konkretnego. Serwer zwrócił: " + stringZSerweraZPotwierdzeniem);
-                FTP.TakeFTP(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml",
-                    Program.ProviderSklepowy.AdresFTPPobieraniaZamowien());
                 var ftpPath = Program.ProviderSklepowy.AdresFTPPobieraniaZamowien();
                 if (ftpPath.StartsWith("http://"))
                     ftpPath = ftpPath.Replace("http://", "ftp://");

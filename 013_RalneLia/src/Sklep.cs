@@ -24,7 +24,7 @@ namespace RalneLia
 
         public override string AdresFTPWrzuceniaPlikow()
         {
-            return SynchronizatorECommerce2Ksiegowy.Konfiguracja.SerwerFTP + "/zdjecia/";
+            return SynchronizatorECommerce2Ksiegowy.Konfiguracja.SerwerFTP + "zdjecia/";
         }
 
         public override string NazwaSklepu()

@@ -126,8 +126,8 @@ namespace RalneLia
         {
             folderBrowserDialog1.ShowDialog();
             // A cancelled dialog leaves an empty or earlier path, so only an existing directory is
-            // taken. The trailing backslash is added because file names are appended directly.
-            if (System.IO.Directory.Exists(folderBrowserDialog1.SelectedPath)) RalneLia_SciezkaXML.TextBox = folderBrowserDialog1.SelectedPath+"\\";
+            // taken. The trailing separator is added because file names are appended directly.
+            if (System.IO.Directory.Exists(folderBrowserDialog1.SelectedPath)) RalneLia_SciezkaXML.TextBox = folderBrowserDialog1.SelectedPath + Path.DirectorySeparatorChar;
         }
 
         public string NazwaProvidera()

@@ -35,18 +35,17 @@ namespace FentaRia
 
         public string AdresSprawdzanieLicencjiSklepu()
         {
-            // Unlike the other HTTP addresses this one adds a slash before "modules".
-            return Konfiguracja.PelnyAdresSklepuHttp + @"/modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Prowajder) + @"/sync/";
+            return Konfiguracja.PelnyAdresSklepuHttp + @"modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Prowajder) + @"/sync/";
         }
 
         public string AdresFTPWrzuceniaMalejPaczki()
         {
-            return Konfiguracja.SerwerFTP + @"/towaryMaly.xml";
+            return Konfiguracja.SerwerFTP + @"towaryMaly.xml";
         }
 
         public string AdresFTPWrzuceniaDuzejPaczki()
         {
-            return Konfiguracja.SerwerFTP + @"/towary.xml";
+            return Konfiguracja.SerwerFTP + @"towary.xml";
         }
 
         public string AdresFTPWrzuceniaPlikow()
@@ -61,7 +60,7 @@ namespace FentaRia
 
         public string AdresFTPWrzuceniaCSV()
         {
-            return Konfiguracja.SerwerFTP + @"/towary.csv";
+            return Konfiguracja.SerwerFTP + @"towary.csv";
         }
 
         public string AdresWywolaniaPobieraniaZamowien()
@@ -71,8 +70,7 @@ namespace FentaRia
 
         public string AdresFTPPobieraniaZamowien()
         {
-            // Unlike the other FTP addresses there is no slash after SerwerFTP here, so the server
-            // value must already end with one.
+            // There is no slash after SerwerFTP, so the server value must already end with one.
             return Konfiguracja.SerwerFTP + @"modules/" + AdresSynchronizacjiProvidera(Konfiguracja.Prowajder) + @"/sync/import/zamowienia.xml";
         }
 
@@ -147,7 +145,7 @@ namespace FentaRia
 
         public string AdresPotwierdzeniaZamowienia()
         {
-            throw new NotImplementedException();
+            return "";
         }
 
         //------------------------------
@@ -155,23 +153,23 @@ namespace FentaRia
         public string ITranslacjaDuzaPaczka()
         {
             // Must match the file name used in AdresFTPWrzuceniaDuzejPaczki.
-            return "towary.xml";
+            return Konfiguracja.KatalogWybranegoProfilu + "towary.xml";
         }
 
         public string ITranslacjaMalaPaczka()
         {
             // Must match the file name used in AdresFTPWrzuceniaMalejPaczki.
-            return "towaryMaly.xml";
+            return Konfiguracja.KatalogWybranegoProfilu + "towaryMaly.xml";
         }
 
         public string AdresPotwierdzeniaZamowienia(string id)
         {
-            throw new NotImplementedException();
+            return "";
         }
 
         public string AdresWysylaniaBledow(string idzamowienia, string trescbledu)
         {
-            throw new NotImplementedException();
+            return "";
         }
 
         //-----
@@ -207,14 +205,14 @@ namespace FentaRia
             if (strona.Length > 50)
             {
                 Log.Tip("Pobieranie zamówień z tego co zwróciła strona");
-                // Overwrites any zamowienia.xml in the working directory.
-                File.WriteAllText("zamowienia.xml", strona);
+                // Overwrites any zamowienia.xml in the profile folder.
+                File.WriteAllText(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", strona);
             }
             else
             {
                 // Downloads into the same local file name as the web branch, so later steps read
                 // one path either way.
-                FTP.TakeFTP("zamowienia.xml", Program.ProviderSklepowy.AdresFTPPobieraniaZamowien());
+                FTP.TakeFTP(Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", Program.ProviderSklepowy.AdresFTPPobieraniaZamowien());
             }
         }
 
@@ -253,5 +251,22 @@ namespace FentaRia
         {
             return false;
         }
+
+        public bool ObslugujeEksportTowarow() { return true; }
+        public bool ObslugujeImportTowarow() { return false; }
+        public System.Drawing.Size? MaksymalnyRozmiarZdjecia() { return null; }
+        public bool ObsługujePobieranieDostaw() { return false; }
+        public List<string> PobierzDostawy() { return new List<string>(); }
+        public void UsunProducentow() { }
+        public void UsunKategorie() { }
+        public void UsunTowary() { }
+        public void UsunZdjecia() { }
+        public bool ObsługujePobieraniePlatnosci() { return false; }
+        public bool ObsługujePobieranieKategorii() { return false; }
+        public List<string> PobierzListeKateogrii() { return new List<string>(); }
+        public bool WymagaCechDlaMalejpaczki() { return false; }
+        public List<Towar> PobierzTowary() { return new List<Towar>(); }
+        public List<SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki> ListaDodatkow() { return new List<SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki>(); }
+        public void DodajDodatek(SynchronizatorECommerce2Ksiegowy.Interfejsy.ISklepDodatki dodatek) { }
     }
 }

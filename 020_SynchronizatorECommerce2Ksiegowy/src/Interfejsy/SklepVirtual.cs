@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace SynchronizatorECommerce2Ksiegowy.Interfejsy
@@ -50,7 +52,15 @@ namespace SynchronizatorECommerce2Ksiegowy.Interfejsy
         public virtual void ZaimportujMałąPaczkęNaSklepie(string nazwaPliku, List<Towar> towary) { Helpers.WyślijPlikXMLNaSklepIZaimportujGo(nazwaPliku, true); }
 
         public virtual List<string> PobierzListeZdjec() { return new List<string>(); }
-        public virtual void PobierzZamowienia() { }
+        /// <summary>Zamówienia: odpowiedź adresu pobierania dłuższa niż 50 znaków jest plikiem zamówień, inaczej plik jest pobierany z FTP sklepu.</summary>
+        public virtual void PobierzZamowienia()
+        {
+            string plik = Konfiguracja.KatalogWybranegoProfilu + "zamowienia.xml", adres = AdresWywolaniaPobieraniaZamowien();
+            Log.Tip("Wywołanie importu zamówień z " + adres.Split('?')[0]);
+            string odpowiedz = Wywolania.WywolajStrone(adres);
+            if (odpowiedz.Length > 50) File.WriteAllText(plik, odpowiedz);
+            else { Thread.Sleep(5000); FTP.TakeFTP(plik, AdresFTPPobieraniaZamowien()); }
+        }
         public virtual bool ImportZdjecPoStronieSklepu() { return false; }
         public virtual bool ObsługujePobieranieZamówień() { return false; }
         public virtual bool AdresSklepuBezFormatowania() { return false; }
