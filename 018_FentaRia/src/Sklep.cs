@@ -145,7 +145,7 @@ namespace FentaRia
 
         public string AdresPotwierdzeniaZamowienia()
         {
-            return "";
+            throw new NotImplementedException();
         }
 
         //------------------------------
