@@ -111,7 +111,7 @@ class Sklep(BaseHTTPRequestHandler):
 
 
 if __name__ == "__main__":
-    p = argparse.ArgumentParser(description=__doc__)
+    p = argparse.ArgumentParser(description="Shop stand-in for the file/FTP shop plug-ins")
     p.add_argument("--port", type=int, default=18003)
     p.add_argument("--ftp", required=True, help="folder served by the local FTP server")
     p.add_argument("--klucz", required=True, help="the shop's key (lic= / key=)")
