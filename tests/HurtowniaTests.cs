@@ -64,11 +64,9 @@ namespace Tests
         /// <summary>Starts the wholesaler stand-in; katalog holds its static files (photos, program-format packages).</summary>
         private void Hurtownia(string katalog = "katalog")
         {
-            string skrypt = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(skrypt, "stubs", "Hurtownia", "hurtownia_server.py"))) skrypt = Path.GetDirectoryName(skrypt.TrimEnd(Path.DirectorySeparatorChar));
             string b2b = Katalog("b2b");
             var p = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Join(" ",
-                "\"" + Path.Combine(skrypt, "stubs", "Hurtownia", "hurtownia_server.py") + "\" --port 18007 --login klient",
+                "\"" + Profil.WRepozytorium(Path.Combine("stubs", "Hurtownia", "hurtownia_server.py")) + "\" --port 18007 --login klient",
                 "--produkty \"" + Path.Combine(b2b, "produkty.xml") + "\" --ceny \"" + Path.Combine(b2b, "ceny.xml") + "\"",
                 "--stany \"" + Path.Combine(b2b, "stany.xml") + "\" --ceny-klienta \"" + Path.Combine(b2b, "ceny_klienta.xml") + "\"",
                 "--ceny-detaliczne \"" + Path.Combine(b2b, "ceny_detaliczne.xml") + "\"",

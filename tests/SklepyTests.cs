@@ -68,7 +68,7 @@ namespace Tests
 
         public SklepStandIn(string katalogFTP, string zamowieniaNaFTP = null)
         {
-            string skrypt = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "Sklep", "sklep.py");
+            string skrypt = Profil.WRepozytorium(Path.Combine("stubs", "Sklep", "sklep.py"));
             string argumenty = "\"" + skrypt + "\" --ftp \"" + katalogFTP + "\" --klucz " + Klucz + " --zamowienia \"" + Profil.Dane("sklepy/zamowienia.xml") + "\" --zapis \"" + zapis + "\""
                 + (zamowieniaNaFTP == null ? "" : " --zamowienia-na-ftp " + zamowieniaNaFTP);
             proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", argumenty) { UseShellExecute = false, RedirectStandardError = true });

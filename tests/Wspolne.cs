@@ -24,6 +24,14 @@ namespace Tests
             return katalog;
         }
 
+        /// <summary>A file of the repository (e.g. a stand-in under stubs/), found above the tests' folder.</summary>
+        public static string WRepozytorium(string sciezka)
+        {
+            string katalog = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(katalog, sciezka))) katalog = Path.GetDirectoryName(katalog.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(katalog, sciezka);
+        }
+
         /// <summary>Test data file shipped in tests/data (copied beside the tests as data/).</summary>
         public static string Dane(string nazwa)
         {
