@@ -37,7 +37,8 @@ namespace RedCartSklep
                 // B", the form of the keys made by PobierzKategorieZDrzewa.
                 foreach (var p in podzielonepodkategoria) podkategoria_nazwa += (!string.IsNullOrEmpty(podkategoria_nazwa) ? " " + znak + " " : "") + p.Trim();
                 nazwakategorii = "";
-                foreach (var p in podzielonepodkategoria)
+                // The path is shortened from its end, "A / B / C" then "A / B" then "A".
+                foreach (var p in podzielonepodkategoria.Reverse())
                 {
                     if (dodaneKategorie.ContainsKey(podkategoria_nazwa))
                     { 

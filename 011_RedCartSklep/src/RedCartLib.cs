@@ -30,7 +30,8 @@ namespace RedCartSklep
             // The default limit of 2,097,152 characters is raised to 20,971,520 so large product
             // and gallery pages still decode.
             ser.MaxJsonLength *= 10;
-            return ser.Deserialize<object>(input);
+            // DeserializeObject gives object[] for arrays under Mono too, where Deserialize<object> gives ArrayList.
+            return ser.DeserializeObject(input);
         }
         public static string ToJson(object input)
         {
@@ -54,7 +55,7 @@ namespace RedCartSklep
                     if (proby < 10)
                         Log.Error(string.Format("Wystąpił błąd przy wysyłaniu danych. Metoda {0} z modułu {1}. Nastąpi próba ponownego przesłania danych na serwer. {2} z 10", method, module,(10-proby).ToString())) ;
 
-                    var restRequest = System.Net.WebRequest.Create("https://api2.redcart.pl");
+                    var restRequest = System.Net.WebRequest.Create(Konfiguracja.Instancja.PobierzUstawienie("RedCartSklep_AdresAPI", "https://api2.redcart.pl"));
                     restRequest.Method = "POST";
                     restRequest.ContentType = "application/x-www-form-urlencoded";
                     // Multiplies the framework default of 100 seconds, giving each attempt about
@@ -166,9 +167,9 @@ namespace RedCartSklep
 
                     foreach (Dictionary<string, object> producers in d as object[])
                     {
-                        // Names are keyed in lower case, so producers differing only by letter
-                        // case map to the first id seen.
-                        string nazwa = producers["pr_name"].ToString().ToLower();
+                        // Names are keyed in lower case with "&" as a space, the form Sklep looks them
+                        // up in, so producers differing only by letter case map to the first id seen.
+                        string nazwa = producers["pr_name"].ToString().ToLower().Replace("&", " ");
                         if (!producenci.ContainsKey(nazwa))
                             producenci.Add(nazwa, Convert.ToInt32(producers["id"]));
                     }
@@ -272,25 +273,23 @@ namespace RedCartSklep
             foreach (BuforTowaru p in produkty)
             {
                 param = "parameters[" + i + "]";
-                // The name is not URL-encoded; '&' is replaced with a space so it cannot split the
-                // body into extra fields, but other reserved characters pass as they are.
-                name = param + "[products_name]=" + p.Towar.NazwaTowaru.Replace("&", " ");
+                name = param + "[products_name]=" + HttpUtility.UrlEncode(p.Towar.NazwaTowaru);
                 // Takes the first additional description, so DodatkoweOpisy must hold at least one
                 // entry or First throws.
                 opis = param + "[products_description]=" + HttpUtility.UrlEncode(p.Towar.DodatkoweOpisy.First().Value.ToString() + Environment.NewLine + p.Towar.Opis);
                 // Decimal commas from a Polish culture become dots, e.g. 12,50 is sent as 12.50.
                 cena = param + "[products_price_brutto]=" + p.Towar.CenaBrutto.ToString().Replace(",", ".");
 
-                kodKreskowy = param + "[ean]=" + p.Towar.PodstawowyKodKreskowy;
-                // The enum value is appended after "1.", e.g. a rate of 23 is sent as 1.23.
-                stawkaVat = param + "[tax_value]=1." + (int)p.Towar.StawkaVAT;
+                kodKreskowy = param + "[ean]=" + HttpUtility.UrlEncode(p.Towar.PodstawowyKodKreskowy);
+                // The rate is appended after "1." as two digits, e.g. 23 is sent as 1.23 and 8 as 1.08.
+                stawkaVat = param + "[tax_value]=1." + ((int)p.Towar.StawkaVAT).ToString("00");
                 idProducenta = param + "[producer_id]=" + p.IDProducenta;
                 masa = param + "[weight]=" + (p.Towar.Masa != null ? p.Towar.Masa.Value.ToString().Replace(",", ".") : "0");
-                symbol = param + "[products_symbol]=" + p.Towar.Symbol;
-                fkSymbol = param + "[fk_symbol]=" + p.Towar.Symbol;
+                symbol = param + "[products_symbol]=" + HttpUtility.UrlEncode(p.Towar.Symbol);
+                fkSymbol = param + "[fk_symbol]=" + HttpUtility.UrlEncode(p.Towar.Symbol);
 
                 stan = param + "[quantity]=" + p.Towar.StanDostepnyTowaru;
-                model = param + "[products_model]=" + p.Towar.Symbol;
+                model = param + "[products_model]=" + HttpUtility.UrlEncode(p.Towar.Symbol);
                 // products_id is sent only when the product already has a shop id; new products
                 // leave it out.
                 idp = p.IDTowaru != null ? param + "[products_id]=" + p.IDTowaru.Value.ToString() : "";
@@ -322,12 +321,11 @@ namespace RedCartSklep
             {
                 var param = "parameters[" + i + "]";
                 var cena = param + "[products_price_brutto]=" + p.Towar.CenaBrutto.ToString().Replace(",", ".");
-                var symbol = param + "[products_symbol]=" + p.Towar.Symbol;
-                var fkSymbol = param + "[fk_symbol]=" + p.Towar.Symbol;
+                var symbol = param + "[products_symbol]=" + HttpUtility.UrlEncode(p.Towar.Symbol);
+                var fkSymbol = param + "[fk_symbol]=" + HttpUtility.UrlEncode(p.Towar.Symbol);
                 var stan = param + "[quantity]=" + p.Towar.StanDostepnyTowaru;
                 var idp = p.IDTowaru != null ? param + "[products_id]=" + p.IDTowaru.Value.ToString() : "";
-                // When idp is empty this yields "&&", an empty field between stock and price.
-                methodParams += symbol + "&" + stan + "&" + (!string.IsNullOrEmpty(idp) ? idp + "&" : "") + "&" + cena + "&" + symbol + "&" + fkSymbol + "&";
+                methodParams += symbol + "&" + stan + "&" + (!string.IsNullOrEmpty(idp) ? idp + "&" : "") + cena + "&" + fkSymbol + "&";
                 i++;
             }
             methodParams = methodParams.TrimEnd(new char[] { '&' });
@@ -688,7 +686,7 @@ namespace RedCartSklep
             // A path that does not exist as given is looked up under the profile's
             // hurtownia_zdjecia folder. Every image is re-encoded as JPEG whatever its source
             // format, matching image_ext=jpg in saveProductPhoto.
-            using (var bmp = new System.Drawing.Bitmap(File.Exists(toEncode) ? toEncode : Konfiguracja.KatalogWybranegoProfilu + @"hurtownia_zdjecia\" + toEncode))
+            using (var bmp = new System.Drawing.Bitmap(File.Exists(toEncode) ? toEncode : Path.Combine(Konfiguracja.KatalogWybranegoProfilu, "hurtownia_zdjecia", toEncode)))
             {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
