@@ -74,6 +74,9 @@ namespace RedCartSklep
                     Stream stream = response.GetResponseStream();
                     StreamReader reader = new StreamReader(stream);
                     string strOutput = reader.ReadToEnd();
+                    // Closing the reply frees its connection; under Mono an open reply holds it, and the
+                    // third request waits for a free one until it times out.
+                    response.Close();
 
                     // The shop reports its call limit inside an otherwise readable reply, so it is
                     // turned into an exception here to fall into the retry path instead of being

@@ -259,7 +259,7 @@ class Shop:
 
 
 class Handler(BaseHTTPRequestHandler):
-    protocol_version = "HTTP/1.1"
+    protocol_version = "HTTP/1.0"
     shop = None
     key = None
 
