@@ -140,13 +140,13 @@ namespace RedCartSklep
         {
         }
 
+        public void ZaimportujDużąPaczkęNaSklepie(string nazwaPliku) => ZaimportujDużąPaczkęNaSklepie(nazwaPliku, Helpers.ListaTowarowXML(System.IO.File.ReadAllText(nazwaPliku)));
+
         /// <summary>
         /// Runs the full import: fetches shop data, creates missing producers and categories, adds
         /// or updates products, links categories, then uploads photos. Everything is inside one
         /// try, so an exception logs its message and skips all the stages after it.
         /// </summary>
-        public void ZaimportujDużąPaczkęNaSklepie(string nazwaPliku) => ZaimportujDużąPaczkęNaSklepie(nazwaPliku, Helpers.ListaTowarowXML(System.IO.File.ReadAllText(nazwaPliku)));
-
         public void ZaimportujDużąPaczkęNaSklepie(string nazwaPliku, List<Towar> produktyXML)
         {
             var klucz = Konfiguracja.KluczSklepu;
@@ -440,12 +440,12 @@ namespace RedCartSklep
         }
 
 
+        public void ZaimportujMałąPaczkęNaSklepie(string nazwaPliku) => ZaimportujMałąPaczkęNaSklepie(nazwaPliku, Helpers.ListaTowarowXML(System.IO.File.ReadAllText(nazwaPliku)));
+
         /// <summary>
         /// Light update: only products already in the shop are refreshed. Nothing is created, and
         /// categories and photos are not touched.
         /// </summary>
-        public void ZaimportujMałąPaczkęNaSklepie(string nazwaPliku) => ZaimportujMałąPaczkęNaSklepie(nazwaPliku, Helpers.ListaTowarowXML(System.IO.File.ReadAllText(nazwaPliku)));
-
         public void ZaimportujMałąPaczkęNaSklepie(string nazwaPliku, List<Towar> produktyXML)
         {
             // Without a shop key nothing is sent, and the run is reported as a login error.
