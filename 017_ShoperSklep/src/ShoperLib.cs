@@ -224,9 +224,7 @@ namespace ShoperSklep
 
 
 
-            // This dereferences towarNaSklepie, which can be null on the path above when the
-            // product is new.
-            if (dataToModify.Any()) 
+            if (dataToModify.Any() && towarNaSklepie != null) 
              ShoperAPI.saveProductAttribute(session,towarNaSklepie.product_id, dataToModify);
             #endregion
         }

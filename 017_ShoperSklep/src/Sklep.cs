@@ -59,7 +59,7 @@ namespace ShoperSklep
                 }
 
 
-                return kluczsesji;
+                return string.IsNullOrEmpty(kluczsesji) ? null : kluczsesji;
             }
         }
 
@@ -193,13 +193,14 @@ namespace ShoperSklep
                 foreach (Orders.Zamówienia order in Zamowienia)
                 {
 
-                    if (order.products.Where(a => string.IsNullOrEmpty(a.code)).ToList().Count > 0)
+                    if (order.products == null || order.products.Where(a => string.IsNullOrEmpty(a.code)).ToList().Count > 0)
                     {
                         Log.Error($"Zamówienie o ID {order.order_id} zawiera produkt, który nie ma symbolu. Zamówienie nie zostanie pobrane!");
                         continue;
                     }
 
                     string produkty = "";
+                    decimal kwotaNetto = 0;
                     foreach (ShoperSklep.Orders.Towar produkt in order.products)
                     {
 
@@ -207,6 +208,7 @@ namespace ShoperSklep
                         decimal netto_jedn = decimal.Round(brutto_promo/((produkt.tax_value/100)+1), 2);
 
                         String netto_jedn_string = netto_jedn.ToString();
+                        kwotaNetto += netto_jedn * produkt.quantity;
 
                         produkty += $@"
 <produkt>
@@ -223,8 +225,9 @@ namespace ShoperSklep
 					</produkt>";
                     }
 
-                    string wysylkaNazwa = shippingList.FirstOrDefault(a => a.shipping_id == order.shipping_id).name;
-                    string platnoscNazwa = paymentsList.FirstOrDefault(a => a.payment_id == order.payment_id).name;
+                    string wysylkaNazwa = shippingList.FirstOrDefault(a => a.shipping_id == order.shipping_id)?.name;
+                    string platnoscNazwa = paymentsList.FirstOrDefault(a => a.payment_id == order.payment_id)?.name;
+                    kwotaNetto += decimal.Round(order.shipping_cost / ((order.shipping_vat_value / 100) + 1), 2);
 
                     string DaneWysylkowe = "";
 
@@ -246,7 +249,7 @@ namespace ShoperSklep
 				<numer>{order.order_id}</numer>
 				<magazyn_docelowy>{""}</magazyn_docelowy>
 				<kwota_brutto>{order.sum}</kwota_brutto>
-				<kwota_netto>{order.sum}</kwota_netto>
+				<kwota_netto>{kwotaNetto}</kwota_netto>
 				<klient>				
 					<firma><![CDATA[{order.billingAddress.company}]]></firma>
 					<nip>{order.billingAddress.tax_id}</nip>
@@ -841,7 +844,7 @@ namespace ShoperSklep
                 throw new Exception(($"Pole producenta dla towaru {towar.NazwaTowaru} jest puste. Towar nie zostanie dodany - pole jest obowiązkowe."));
             }
 
-            Tax tax = taxes.FirstOrDefault(a => a.value.ToString().Replace(".0", "") == towar.StawkaVAT.ToString().Replace(",00", ""));
+            Tax tax = taxes.FirstOrDefault(a => (decimal)a.value == towar.StawkaVAT);
 
             if (tax == null)
             {
@@ -873,7 +876,7 @@ namespace ShoperSklep
             if (towarSklep == null)
             {
 
-                
+                PoprawOpis(towar);
                 int produktID = ShoperAPI.AddProduct(KluczSesji, towar, producentID.Value, tax.tax_id, IDkategorii, jednostkaID, grupywariantow);
                
 
@@ -911,7 +914,7 @@ namespace ShoperSklep
                     }
 
 
-                    List<int> kategorieDoOdlaczenia = kategorieNasklepie.Where(a => !kategorieNasklepie.Any(b => b == a)).ToList();
+                    List<int> kategorieDoOdlaczenia = kategorieNasklepie.Where(a => !kategorieZERP.Any(b => b == a)).ToList();
                     ShoperAPI.DetachProductCategoryIds(KluczSesji, produktID, kategorieDoOdlaczenia);
                     towarSklep = new ShoperTowar();
                     towarSklep.product_id = produktID;
@@ -1130,7 +1133,7 @@ namespace ShoperSklep
 
                     if (wariantsklepu.price_type == 1 )
                     {
-                        if ((Decimal)wariantsklepu.price != wTERP.CenaBrutto || (Decimal)wariantsklepu.price != wTERP.CenaPromocyjnaBrutto)
+                        if ((Decimal)wariantsklepu.price != wTERP.CenaBrutto && (Decimal)wariantsklepu.price != wTERP.CenaPromocyjnaBrutto)
                         {
                             czyAktualizacja = true;
                         }
@@ -1462,7 +1465,7 @@ namespace ShoperSklep
                 }
                 catch (Exception e)
                 {
-                    Log.Error("Wystąpił błąd w trakcie synchronizowania zdjęć dla towaru o symbolu: " + towarsklep.code+":"+e.Message, false);
+                    Log.Error("Wystąpił błąd w trakcie synchronizowania zdjęć dla towaru o symbolu: " + towar.Symbol+":"+e.Message, false);
                 }
 
                 licznik = licznik + 1;
@@ -1957,6 +1960,67 @@ namespace ShoperSklep
             return new List<Towar>(0);
         }
 
+        #region ISklep (inna forma: przekazanie do metod wtyczki)
+
+        public string NazwaSklepu()
+        {
+            return Nazwa;
+        }
+
+        string ISklep.Wersja()
+        {
+            return base.Wersja;
+        }
+
+        void ISklep.Wersja(string wersja)
+        {
+            base.Wersja = wersja;
+        }
+
+        public string AdresPotwierdzeniaZamowienia(string id)
+        {
+            return AdresPotwierdzeniaZamowienia(id, null);
+        }
+
+        public bool AdresSklepuBezFormatowania()
+        {
+            return false;
+        }
+
+        public List<Control> PobierzListeUstawien()
+        {
+            return PobierzTabyKonfiguracja().Cast<Control>().ToList();
+        }
+
+        public void ZaimportujDużąPaczkęNaSklepie(string nazwaPliku)
+        {
+            ZaimportujDużąPaczkęNaSklepie(nazwaPliku, WczytajPaczke(nazwaPliku));
+        }
+
+        public void ZaimportujMałąPaczkęNaSklepie(string nazwaPliku)
+        {
+            ZaimportujMałąPaczkęNaSklepie(nazwaPliku, WczytajPaczke(nazwaPliku));
+        }
+
+        List<string> ISklep.PobierzListeKateogrii()
+        {
+            return PobierzListeKateogrii().Keys.ToList();
+        }
+
+        /// <summary>
+        /// Towary paczki XML według ID z systemu księgowego (towary bez ID dostają kolejne klucze ujemne).
+        /// </summary>
+        private static DictionaryExt<int, Towar> WczytajPaczke(string nazwaPliku)
+        {
+            DictionaryExt<int, Towar> towary = new DictionaryExt<int, Towar>();
+            int bezID = 0;
+            foreach (Towar towar in Helpers.ListaTowarowXML(File.ReadAllText(nazwaPliku)))
+                towary.Add(towar.ID ?? --bezID, towar, true);
+            return towary;
+        }
+
+        #endregion
+
         #region IModulSync Members
 
         string IModulSync.Wersja
@@ -2001,7 +2065,7 @@ namespace ShoperSklep
 
         public bool CzyJestPromocja(int towarId)
         {
-            return ShoperAPI.StanPromocji(kluczsesji, towarId);
+            return ShoperAPI.StanPromocji(KluczSesji, towarId);
         }
 
         public bool CzyTowarNadajeSieDoAktualizacji(Towar towarErp, object towarSklep,

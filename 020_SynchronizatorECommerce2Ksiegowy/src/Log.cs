@@ -30,6 +30,11 @@ namespace SynchronizatorECommerce2Ksiegowy
             Error(tekst, null, false);
         }
 
+        public static void Error(string tekst, bool pokaz)
+        {
+            Error(tekst, null, pokaz);
+        }
+
         public static void Error(string tekst, Exception ex)
         {
             Error(tekst, ex, false);

@@ -49,8 +49,9 @@ namespace SynchronizatorECommerce2Ksiegowy
         public string JednostkaMiary { get; set; }
         public List<JednostkaMiary> JednostkiMiary { get; set; } = new List<JednostkaMiary>();
         public string Rodzina { get; set; }
-        public string SymbolRodzinnego { get; set; }
-        public bool Rodzinny { get; set; }
+        /// <summary>Kod produktu rodziny na sklepie: nazwa rodziny, a dla towaru spoza rodziny jego symbol.</summary>
+        public string SymbolRodzinnego { get { return Rodzinny ? Rodzina : Symbol; } }
+        public bool Rodzinny { get { return !string.IsNullOrEmpty(Rodzina); } }
         public string Provider { get; set; }
         /// <summary>Pozycja zamówienia: ilość, wartości, czy to koszt dostawy.</summary>
         public decimal Ilosc { get; set; }
