@@ -466,44 +466,48 @@ namespace ShoperSklep
         }
 
         /// <summary>
-        /// Mała paczka: ceny i stany produktów pojedynczych, wariantów i produktów rodzin (stan rodziny = suma wariantów).
+        /// Mała paczka: ceny i stany produktów pojedynczych (wg tabeli ID albo kodu) i wariantów (wg kodu);
+        /// stan produktu rodziny to suma stanów jego wariantów.
         /// </summary>
         public static void updateProducts(string session, List<ShoperTowar> produkty, DictionaryExt<int, Towar> towary, List<ShoperWariant> warianty,
             List<OptionGroupList> grupy, Dictionary<string, Towar> ojcowieRodzin)
         {
             Dictionary<int, ShoperTowar> produktyID = produkty.ToDictionary(a => a.product_id, a => a);
+            HashSet<int> zmienioneRodziny = new HashSet<int>();
+            Dictionary<int, decimal> cenyRodzin = new Dictionary<int, decimal>();
             int licznik = 0, zmienione = 0;
             foreach (Towar towar in towary.Values)
             {
                 try
                 {
-                    if (towar.Rodzinny)
+                    ShoperTowar produkt = null;
+                    TabelaIdentyfikatorow id = towar.ID.HasValue && !towar.Rodzinny ? TabelaIdentyfikatorowHelpers.PobierzIdentyfikator(towar.ID.Value, towar.Provider) : null;
+                    if (id != null && produktyID.ContainsKey(id.IDprodsklep))
+                        produkt = produktyID[id.IDprodsklep];
+                    if (produkt == null && !towar.Rodzinny)
+                        produkt = produkty.FirstOrDefault(a => a.code != null && a.code.Equals(towar.Symbol.Trim(), StringComparison.InvariantCultureIgnoreCase) && (a.WariantyID == null || !a.WariantyID.Any()));
+                    ShoperWariant wariant = produkt == null ? warianty.LastOrDefault(a => a.code == towar.Symbol) : null;
+                    if (produkt != null)
                     {
-                        ShoperWariant wariant = warianty.LastOrDefault(a => a.code == towar.Symbol);
-                        if (wariant == null)
-                            Log.Tip($"Wariantu o kodzie {towar.Symbol} nie ma na sklepie - pomijam", true, false);
-                        else if (wariant.price != towar.CenaBrutto || wariant.stock != towar.StanDostepnyTowaru)
+                        if (ZapiszCeneIStan(session, produkt, towar.CenaBrutto, towar.StanDostepnyTowaru))
+                            zmienione++;
+                    }
+                    else if (wariant != null)
+                    {
+                        if (wariant.price != towar.CenaBrutto || wariant.stock != towar.StanDostepnyTowaru)
                         {
                             Zapytanie(session, "PUT", "product-stocks/" + wariant.stock_id, new Dictionary<string, object>
                             {
                                 { "price", towar.CenaBrutto }, { "price_type", 1 }, { "stock", towar.StanDostepnyTowaru }
                             });
+                            wariant.price = towar.CenaBrutto;
+                            wariant.stock = towar.StanDostepnyTowaru;
+                            zmienioneRodziny.Add(wariant.product_id);
                             zmienione++;
                         }
                     }
                     else
-                    {
-                        ShoperTowar produkt = null;
-                        TabelaIdentyfikatorow id = towar.ID.HasValue ? TabelaIdentyfikatorowHelpers.PobierzIdentyfikator(towar.ID.Value, towar.Provider) : null;
-                        if (id != null && produktyID.ContainsKey(id.IDprodsklep))
-                            produkt = produktyID[id.IDprodsklep];
-                        if (produkt == null)
-                            produkt = produkty.FirstOrDefault(a => a.code != null && a.code.Equals(towar.Symbol.Trim(), StringComparison.InvariantCultureIgnoreCase) && (a.WariantyID == null || !a.WariantyID.Any()));
-                        if (produkt == null)
-                            Log.Tip($"Towaru o symbolu {towar.Symbol} nie ma na sklepie - pomijam", true, false);
-                        else if (ZapiszCeneIStan(session, produkt, towar.CenaBrutto, towar.StanDostepnyTowaru))
-                            zmienione++;
-                    }
+                        Log.Tip($"Towaru o symbolu {towar.Symbol} nie ma na sklepie - pomijam", true, false);
                 }
                 catch (Exception e)
                 {
@@ -515,12 +519,17 @@ namespace ShoperSklep
             foreach (KeyValuePair<string, Towar> ojciec in ojcowieRodzin)
             {
                 TabelaIdentyfikatorow id = TabelaIdentyfikatorowHelpers.PobierzIdentyfikator(ojciec.Key, ojciec.Value.Provider);
-                ShoperTowar produkt = id != null && produktyID.ContainsKey(id.IDprodsklep) ? produktyID[id.IDprodsklep] : null;
-                if (produkt == null)
-                    continue;
-                decimal stan = towary.Values.Where(a => a.Rodzina == ojciec.Key).Sum(a => a.StanDostepnyTowaru);
-                if (ZapiszCeneIStan(session, produkt, ojciec.Value.CenaBrutto, stan))
-                    zmienione++;
+                if (id != null && produktyID.ContainsKey(id.IDprodsklep))
+                {
+                    cenyRodzin[id.IDprodsklep] = ojciec.Value.CenaBrutto;
+                    zmienioneRodziny.Add(id.IDprodsklep);
+                }
+            }
+            foreach (int idRodziny in zmienioneRodziny.Where(produktyID.ContainsKey))
+            {
+                ShoperTowar produkt = produktyID[idRodziny];
+                decimal cena = cenyRodzin.ContainsKey(idRodziny) ? cenyRodzin[idRodziny] : produkt.stock?.price ?? 0;
+                ZapiszCeneIStan(session, produkt, cena, warianty.Where(a => a.product_id == idRodziny).Sum(a => a.stock));
             }
             Log.Tip("Zaktualizowanych cen i stanów: " + zmienione);
         }

@@ -136,6 +136,8 @@ def create(res, body):
         st.setdefault("code", body["code"])
         add("product-stocks", st)
         return pid
+    if res == "producers" and not str(body.get("name") or "").strip():
+        raise Bad("name is required")
     if res == "product-stocks":
         if int(body.get("product_id") or 0) not in DB["products"]:
             raise Bad("unknown product_id")
