@@ -25,9 +25,8 @@ namespace Tests
 
         public SklepShoper()
         {
-            string repo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..");
-            string skrypt = Path.Combine(repo, "stubs", "Shoper", "shoper_stub.py"), dane = Path.Combine(repo, "tests", "data", "shoper.json");
-            proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{skrypt}\" --port {Port} --data \"{dane}\"")
+            string skrypt = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "Shoper", "shoper_stub.py");
+            proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{skrypt}\" --port {Port} --data \"{Profil.Dane("shoper.json")}\"")
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
             proces.ErrorDataReceived += (s, e) => { };
             proces.BeginErrorReadLine();
