@@ -109,10 +109,13 @@ namespace SynchronizatorECommerce2Ksiegowy
                     int numer;
                     if (int.TryParse(zamowienie.Numer, out numer) && numer > Konfiguracja.OstatnieZaimportowaneZamowienie)
                         Konfiguracja.OstatnieZaimportowaneZamowienie = numer;
+                    sqlite.ObslugaZamowien.UsunBrakujaceZamowienie(numer);
                 }
                 catch (Exception ex)
                 {
                     Log.Error("Zamówienie " + zamowienie.Numer + " nie zostało zapisane: " + ex.Message, ex);
+                    int brakujace;
+                    if (int.TryParse(zamowienie.Numer, out brakujace)) sqlite.ObslugaZamowien.DodajBrakujaceZamowienie(brakujace);
                     WywolajAdresSklepu(sklep.AdresWysylaniaBledow(zamowienie.Numer, ex.Message));
                 }
                 Log.StatusPerformStep(++licznik);
