@@ -204,6 +204,24 @@ namespace Tests
         }
 
         [Fact]
+        public void DuzaPaczkaBezZmianNiczegoNieZapisuje()
+        {
+            using (var sklep = new SklepShoper())
+            {
+                string profil = ProfilShopera();
+                DuzaPaczka(profil, Paczka());
+                Func<Dictionary<string, object>, string> zmiana = r => r.ContainsKey("edit_date") ? (string)r["edit_date"] : "";
+                var przed = sklep.Lista("products").Concat(sklep.Lista("product-stocks")).Select(zmiana).ToList();
+                Program.ZaladujWtyczki(AppDomain.CurrentDomain.BaseDirectory);
+                DuzaPaczka(profil, Paczka());
+
+                Assert.Equal(0, Log.LiczbaBledow);
+                Assert.Equal(przed, sklep.Lista("products").Concat(sklep.Lista("product-stocks")).Select(zmiana).ToList());
+                Assert.Equal(3, sklep.Lista("product-images").Count);
+            }
+        }
+
+        [Fact]
         public void DuzaPaczkaOdrzucaTowaryWbrewRegulom()
         {
             using (var sklep = new SklepShoper())
@@ -270,7 +288,7 @@ namespace Tests
                 Program.ProviderSklepowy.PobierzZamowienia();
 
                 var zamowienia = Zadania.CzytajZamowienia(profil + "zamowienia.xml");
-                Assert.Equal(new[] { "3", "7" }, zamowienia.Select(z => z.Numer));   // 8 has a product without a code
+                Assert.Equal(new[] { "3", "7", "9" }, zamowienia.Select(z => z.Numer));   // 8 has a product without a code; 9 a shipping the shop no longer has
                 var xml = System.Xml.Linq.XDocument.Load(profil + "zamowienia.xml").Root.Elements("zamowienie").Single(z => z.Element("numer").Value == "7");
                 Assert.Equal(135.30m, Helpers.ParserPrzecinekKropka(xml.Element("kwota_brutto").Value));
                 Assert.Equal(110.00m, Helpers.ParserPrzecinekKropka(xml.Element("kwota_netto").Value));

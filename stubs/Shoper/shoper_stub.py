@@ -1,7 +1,7 @@
 #!/usr/bin/python3
 # Stand-in for the Shoper shop REST WebAPI (webapi/rest/...), for 017_ShoperSklep: in-memory resources on 127.0.0.1,
 # filled by the plug-in's calls and by the fixture file given with --data (user, taxes, shippings, payments, orders...).
-import argparse, base64, binascii, json, os, re, threading, uuid
+import argparse, base64, binascii, datetime, json, os, re, threading, uuid
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
 
@@ -37,6 +37,10 @@ def load(path):
         if res in IDS:
             for row in rows:
                 add(res, row)
+
+
+def now():
+    return datetime.datetime.now().strftime("%Y-%m-%d %H:%M:%S.%f")
 
 
 def merge(dst, src):
@@ -129,6 +133,7 @@ def create(res, body):
             raise Bad("code, translations.pl_PL.name and stock.price are required")
         if int(body.get("category_id") or 0) not in DB["categories"] or int(body.get("tax_id") or 0) not in DB["taxes"]:
             raise Bad("unknown category_id or tax_id")
+        body["add_date"] = body["edit_date"] = now()
         body.setdefault("categories", [int(body["category_id"])])
         body.setdefault("attributes", {})
         pid = add(res, body)
@@ -170,6 +175,8 @@ def update(res, rid, body):
         if attrs:
             rec.setdefault("attributes", {}).update({str(k): v for k, v in attrs.items()})
     merge(rec, body)
+    if res in ("products", "product-stocks"):
+        rec["edit_date"] = now()
     return True
 
 
