@@ -38,7 +38,7 @@ namespace ShoperSklep.Orders
         private AdresyZamówienia _deliveryAddress;
         /// <summary>
         /// The element type is the order-line Towar declared below in this namespace, not
-        /// RedCartTowar.
+        /// ShoperTowar.
         /// </summary>
         private List<Towar> _products;
 
@@ -74,8 +74,8 @@ namespace ShoperSklep.Orders
             // the whole constructor.
             if (o.ContainsKey("order_id")) order_id = Convert.ToInt32(o["order_id"]);
             if (o.ContainsKey("user_id")) user_id = Convert.ToInt32(o["user_id"]);
-            // Convert.ToDateTime parses text with the current culture, and unlike the product
-            // promotion dates there is no try/catch: a bad date aborts the whole order.
+            // Convert.ToDateTime parses text with the current culture, with no try/catch: a bad
+            // date aborts the whole order.
             if (o.ContainsKey("date")) date = Convert.ToDateTime(o["date"]);
             if (o.ContainsKey("status_id")) status_id = Convert.ToInt32(o["status_id"]);
             // Amounts go through the same parser helper as product prices but stay decimal,
@@ -190,7 +190,7 @@ namespace ShoperSklep.Orders
     }
 
     /// <summary>
-    /// One ordered item line of an order, distinct from the catalogue RedCartTowar; it follows the
+    /// One ordered item line of an order, distinct from the catalogue ShoperTowar; it follows the
     /// same key and default rules as the order.
     /// </summary>
     public class Towar
