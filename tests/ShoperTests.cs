@@ -25,7 +25,7 @@ namespace Tests
 
         public SklepShoper()
         {
-            string skrypt = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "Shoper", "shoper_stub.py");
+            string skrypt = Profil.WRepozytorium(Path.Combine("stubs", "Shoper", "shoper_stub.py"));
             proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{skrypt}\" --port {Port} --data \"{Profil.Dane("shoper.json")}\"")
             { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
             proces.ErrorDataReceived += (s, e) => { };
