@@ -24,10 +24,18 @@ namespace Tests
             return katalog;
         }
 
-        /// <summary>Test data file shipped in tests/data (copied beside the tests as testdata/).</summary>
+        /// <summary>A file of the repository (e.g. a stand-in under stubs/), found above the tests' folder.</summary>
+        public static string WRepozytorium(string sciezka)
+        {
+            string katalog = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(katalog, sciezka))) katalog = Path.GetDirectoryName(katalog.TrimEnd(Path.DirectorySeparatorChar));
+            return Path.Combine(katalog, sciezka);
+        }
+
+        /// <summary>Test data file shipped in tests/data (copied beside the tests as data/).</summary>
         public static string Dane(string nazwa)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testdata", nazwa);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", nazwa);
         }
     }
 

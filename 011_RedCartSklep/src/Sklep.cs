@@ -84,6 +84,8 @@ namespace RedCartSklep
             return "";
         }
 
+        public string AdresPotwierdzeniaZamowienia(string id) => AdresPotwierdzeniaZamowienia(id, null);
+
         public string AdresSynchronizacji()
         {
             return "";
@@ -137,6 +139,8 @@ namespace RedCartSklep
         public void PobierzZamowienia()
         {
         }
+
+        public void ZaimportujDużąPaczkęNaSklepie(string nazwaPliku) => ZaimportujDużąPaczkęNaSklepie(nazwaPliku, Helpers.ListaTowarowXML(System.IO.File.ReadAllText(nazwaPliku)));
 
         /// <summary>
         /// Runs the full import: fetches shop data, creates missing producers and categories, adds
@@ -435,6 +439,8 @@ namespace RedCartSklep
             return zdjecia;
         }
 
+
+        public void ZaimportujMałąPaczkęNaSklepie(string nazwaPliku) => ZaimportujMałąPaczkęNaSklepie(nazwaPliku, Helpers.ListaTowarowXML(System.IO.File.ReadAllText(nazwaPliku)));
 
         /// <summary>
         /// Light update: only products already in the shop are refreshed. Nothing is created, and
