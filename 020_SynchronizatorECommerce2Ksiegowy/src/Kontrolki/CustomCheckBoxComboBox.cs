@@ -85,14 +85,14 @@ namespace Evrotec
         }
 
         /// <summary>
-        /// Wartości zaznaczonych wpisów (tekst wpisu bez wartości) połączone znakiem Separator.
+        /// Wartości zaznaczonych wpisów (tekst wpisu bez wartości) połączone znakiem Separator; tak zapisuje je okno ustawień.
         /// </summary>
         public string SelectedValues
         {
             get
             {
                 if (lista.Items.Count == 0) return string.Join(Separator.ToString(), oczekujace);
-                return string.Join(Separator.ToString(), lista.CheckedItems.Cast<WpisUstawienia>().Select(w => w.Wartosc != null ? w.Wartosc.ToString() : w.Tekst));
+                return string.Join(Separator.ToString(), lista.CheckedItems.Cast<WpisUstawienia>().Select(w => string.IsNullOrEmpty(Convert.ToString(w.Wartosc)) ? w.Tekst : Convert.ToString(w.Wartosc)));
             }
         }
 
