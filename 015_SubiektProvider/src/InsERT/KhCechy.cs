@@ -10,7 +10,7 @@ namespace InsERT
     /// COM collection of features; the default member lets the collection be indexed through
     /// Element.
     /// </summary>
-    [DefaultMember("Element"), TypeIdentifier, Guid("91D3B01F-435F-4616-ABAD-CDF79D63A5CD"), ComImport]
+    [DefaultMember("Element"), Guid("91D3B01F-435F-4616-ABAD-CDF79D63A5CD"), ComImport]
     public interface KhCechy : _Kolekcja, _GTA, IEnumerable
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace InsERT
     /// COM collection of a customer's phones, reached through Kontrahent.Telefony rather than
     /// created directly.
     /// </summary>
-    [Guid("7F1B0DB5-EF2F-4930-906E-38D58A27F913"), DefaultMember("Element"), ComImport, TypeIdentifier]
+    [Guid("7F1B0DB5-EF2F-4930-906E-38D58A27F913"), DefaultMember("Element"), ComImport]
     public interface KhTelefony : _Kolekcja, _GTA, IEnumerable
     {
         /// <summary>

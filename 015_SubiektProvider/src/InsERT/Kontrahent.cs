@@ -8,7 +8,7 @@ namespace InsERT
     /// Customer object; its default member is Identyfikator, so the bare object evaluates to the
     /// id.
     /// </summary>
-    [DefaultMember("Identyfikator"), Guid("B0AAA426-35E6-4893-B529-16ED0991D875"), ComImport, TypeIdentifier]
+    [DefaultMember("Identyfikator"), Guid("B0AAA426-35E6-4893-B529-16ED0991D875"), ComImport]
     public interface Kontrahent : _Obiekt, _GTA
     {
         /// <summary>

@@ -6,7 +6,7 @@ namespace InsERT
     /// <summary>
     /// Window wrapper; only visibility is exposed through this binding.
     /// </summary>
-    [Guid("280260B3-08A8-4634-9729-0071888FABFD"), ComImport, TypeIdentifier]
+    [Guid("280260B3-08A8-4634-9729-0071888FABFD"), ComImport]
     public interface Okno : _GTA
     {
 

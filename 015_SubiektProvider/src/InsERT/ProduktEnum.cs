@@ -5,7 +5,6 @@ namespace InsERT
     /// <summary>
     /// Explicit values start at 1, so default(ProduktEnum), which is 0, matches no named product.
     /// </summary>
-    [TypeIdentifier("f1e91071-83cc-4766-90ba-e038b005ace5", "InsERT.ProduktEnum")]
     public enum ProduktEnum
     {
         gtaProduktSubiekt = 1,

@@ -6,7 +6,7 @@ namespace InsERT
     /// <summary>
     /// One stock shortage entry; both members are read-only VARIANTs.
     /// </summary>
-    [Guid("2F1F21F2-0D62-45F3-A33E-4955228FC017"), TypeIdentifier, ComImport]
+    [Guid("2F1F21F2-0D62-45F3-A33E-4955228FC017"), ComImport]
     public interface SuBrak : _GTA
     {
 

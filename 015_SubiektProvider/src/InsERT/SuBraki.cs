@@ -9,7 +9,7 @@ namespace InsERT
     /// <summary>
     /// Shortage list returned by SuDokument.PozycjeBrakujace.
     /// </summary>
-    [DefaultMember("Element"), Guid("DE20C971-666A-4916-AAE5-F0D218D06531"), TypeIdentifier, ComImport]
+    [DefaultMember("Element"), Guid("DE20C971-666A-4916-AAE5-F0D218D06531"), ComImport]
     public interface SuBraki : _Kolekcja, _GTA, IEnumerable
     {
 

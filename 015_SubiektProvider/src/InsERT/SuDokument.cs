@@ -7,7 +7,7 @@ namespace InsERT
     /// <summary>
     /// Sales document; its default member is Identyfikator, inherited from a base interface.
     /// </summary>
-    [Guid("B87D03F2-9801-483C-AF9E-B00C2532226E"), TypeIdentifier, ComImport, DefaultMember("Identyfikator")]
+    [Guid("B87D03F2-9801-483C-AF9E-B00C2532226E"), ComImport, DefaultMember("Identyfikator")]
     public interface SuDokument : _Obiekt, _GTA
     {
         /// <summary>
@@ -37,7 +37,7 @@ namespace InsERT
         /// <summary>
         /// Read-only; the full number is built by the server from Numer and the document settings.
         /// </summary>
-        object NumerPelny { [DispId(0x69)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        string NumerPelny { [DispId(0x69)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         object NumerOryginalny { [DispId(0x6a)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x6a)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         object KontrahentId { [DispId(0x75)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x75)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         object OdbiorcaId { [DispId(0x76)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x76)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
@@ -59,7 +59,7 @@ namespace InsERT
         object PlatnoscKredytKwota { [DispId(0x87)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x87)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         object KategoriaId { [DispId(0x8c)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x8c)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         object Podtytul { [DispId(0x8e)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x8e)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
-        object Uwagi { [DispId(0x8f)] [return: MarshalAs(UnmanagedType.Struct)] get; [DispId(0x8f)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        string Uwagi { [DispId(0x8f)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x8f)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         /// <summary>
         /// Read-only gross total, computed by the server from the items.
         /// </summary>

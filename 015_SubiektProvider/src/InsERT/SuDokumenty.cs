@@ -9,7 +9,7 @@ namespace InsERT
     /// <summary>
     /// Document collection; Dodaj takes an optional VARIANT argument.
     /// </summary>
-    [Guid("215149CE-BABA-4132-9541-8D6AB0457619"), DefaultMember("Element"), TypeIdentifier, ComImport]
+    [Guid("215149CE-BABA-4132-9541-8D6AB0457619"), DefaultMember("Element"), ComImport]
     public interface SuDokumenty : _Kolekcja, _GTA, IEnumerable
     {
         /// <summary>

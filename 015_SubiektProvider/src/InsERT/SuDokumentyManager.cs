@@ -6,7 +6,7 @@ namespace InsERT
     /// <summary>
     /// Loads existing documents by identifier.
     /// </summary>
-    [Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB"), ComImport, TypeIdentifier]
+    [Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB"), ComImport]
     public interface SuDokumentyManager : _GTA
     {
 
