@@ -7,7 +7,6 @@ using InsERT;
 using System.Windows.Forms;
 using System.Collections;
 using SynchronizatorECommerce2Ksiegowy;
-using ConfigurationProvider;
 using System.Reflection;
 
 namespace SubiektProvider
@@ -189,9 +188,7 @@ namespace SubiektProvider
                     if (kod_pocztowy.Length > 8) // sprzątamy kody pocztowe
                     {
                         Log.Error("Kod pocztowy jest dłuższy niż 8 znaków ! Na fakturze będzie tylko 8 pierwszych znaków");
-                        // Remove(7) keeps the first 7 characters, not the 8 stated in the log
-                        // message.
-                        kontrahent.KodPocztowy = kod_pocztowy.Remove(7);
+                        kontrahent.KodPocztowy = kod_pocztowy.Remove(8);
                     }
                     else
                         kontrahent.KodPocztowy = kod_pocztowy;

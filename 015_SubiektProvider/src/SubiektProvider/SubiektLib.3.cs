@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using SynchronizatorECommerce2Ksiegowy;
-using sql;
 using System.Collections;
 using ServiceStack.OrmLite;
 using System.Data;
@@ -182,10 +181,10 @@ namespace SubiektProvider
 
 
             // Matches orders whose follow-up document was issued today: the date is sent as text
-            // with dashes stripped, so "2024-05-17" becomes "20240517", and DateDiff in days must
+            // in the form "20240517", and DateDiff in days must
             // be 0. Status 1 and 2 are the fully and partly fulfilled states named in the log
             // line.
-            var zamowienia = this.SubDB.ExecuteQuery<ZamowienieGlobal>("select dok_nrpelnyOryg as 'Numer', pow_NrPelny as 'NowyDokument', pow_DataWyst as 'DataRealizacji' from vwDok4ZamGrid \r\nwhere (statusreal = 1 or statusreal = 2) AND dok_Typ = 16 and DateDiff(dd, pow_DataWyst, '" + DateTime.Now.ToShortDateString().Replace("-", "") + "')=0").ToList();
+            var zamowienia = this.SubDB.ExecuteQuery<ZamowienieGlobal>("select dok_nrpelnyOryg as 'Numer', pow_NrPelny as 'NowyDokument', pow_DataWyst as 'DataRealizacji' from vwDok4ZamGrid \r\nwhere (statusreal = 1 or statusreal = 2) AND dok_Typ = 16 and DateDiff(dd, pow_DataWyst, '" + DateTime.Now.ToString("yyyyMMdd") + "')=0").ToList();
             Log.Tip($"Znaleziono {zamowienia.Count} zamówień zrealizowanych lub częściowo zrealizowanych do zmiany statusu.");
             return zamowienia;
         }
@@ -267,7 +266,7 @@ LEFT JOIN sl_GrupaTw grupa ON towar.tw_IdGrupa = grupa.grt_Id
 JOIN sl_StawkaVAT vat ON towar.tw_IdVatSp = vat.vat_Id
 LEFT OUTER JOIN kh__Kontrahent kontrahent ON towar.tw_IdProducenta = kontrahent.kh_Id
 LEFT OUTER JOIN vwKlienci klient ON kontrahent.kh_Id = klient.kh_Id
-LEFT OUTER JOIN tw_Cena cena ON towar.tw_Id = cena.tc_Id
+LEFT OUTER JOIN tw_Cena cena ON towar.tw_Id = cena.tc_IdTowar
 WHERE
 (towar.tw_Rodzaj = 1 OR towar.tw_Rodzaj = 8)
 AND towar.tw_Zablokowany = 0
@@ -333,7 +332,7 @@ AND cena.tc_CenaNetto{0} > 0 AND (klient.kh_Typ = 1 OR towar.tw_IdProducenta IS 
 mag.mag_Symbol as MAG,
 Ilosc = case when stan.st_Stan - stan.st_StanRez < 0 THEN 0 ELSE stan.st_Stan - stan.st_StanRez END
 FROM tw__Towar towar
-LEFT OUTER JOIN tw_Cena cena ON towar.tw_Id = cena.tc_Id
+LEFT OUTER JOIN tw_Cena cena ON towar.tw_Id = cena.tc_IdTowar
 LEFT OUTER JOIN tw_Stan stan ON towar.tw_Id = stan.st_TowId
 LEFT OUTER JOIN sl_Magazyn mag on stan.st_MagId = mag.mag_Id
 WHERE ({1})

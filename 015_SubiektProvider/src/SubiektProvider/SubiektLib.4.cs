@@ -548,9 +548,7 @@ namespace SubiektProvider
 				}
 				else if (subiektProduct != null)
 				{
-					// The check is case-sensitive for "liczba", whereas PolaWlasne checks for
-					// "Liczba".
-					if (FieldName.Contains("liczba"))
+					if (FieldName?.Contains("Liczba") == true)
 					{
 						var zwroc = GetFieldValueNumber(FieldName, subiektProduct).ToString();
 						if (!CzyJestPole(skladoweNazwyPolaWlasnego[0], zwroc, ref polaWlasne))

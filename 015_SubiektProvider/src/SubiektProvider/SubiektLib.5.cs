@@ -76,7 +76,7 @@ namespace SubiektProvider
                 try
                 {
 
-                    var ids = PobierzIDZamowieniaPoNumerze(order.Numer);
+                    var ids = PobierzIDZamowieniaPoNumerze(Konfiguracja.Instancja.PrefixZamówienZeSklepu + order.Numer);
                     if (ids.Any())
                     {
                         foreach (var id in ids)

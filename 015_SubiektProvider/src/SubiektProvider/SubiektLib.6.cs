@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using InsERT;
 using SynchronizatorECommerce2Ksiegowy;
-using SynchronizatorECommerce2Ksiegowy.Helpers;
+using static SynchronizatorECommerce2Ksiegowy.Helpers;
 
 namespace SubiektProvider
 {

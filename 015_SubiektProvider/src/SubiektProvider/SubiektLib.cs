@@ -400,7 +400,7 @@ namespace SubiektProvider
         public tw__Towar PobierzTowarPoID(Int32 id)
         {
             // This returns null when no product has that id.
-            var towar = this.SubDB.ExecuteQuery<tw__Towar>("Select * FROM tw__Towar where tw_TowarID = " + id).FirstOrDefault();
+            var towar = this.SubDB.ExecuteQuery<tw__Towar>("Select * FROM tw__Towar where tw_Id = " + id).FirstOrDefault();
             return towar;
         }
 

@@ -1,5 +1,6 @@
 using SynchronizatorECommerce2Ksiegowy;
 using SynchronizatorECommerce2Ksiegowy.MODEL;
+using Wspolne = SynchronizatorECommerce2Ksiegowy.Wspolne;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -49,9 +50,7 @@ namespace SubiektProvider
                     {
                         j.NazwaTowaru = j.Opis;
                     }
-                    // This branch is for naming mode "2", but the value from the field is stored
-                    // in NazwaGrupy, while NazwaTowaru keeps the name from the database.
-                    if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "2" && !string.IsNullOrEmpty(Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru))
+                    if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "3" && !string.IsNullOrEmpty(Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru))
                     {
                         List<PoleWlasne> listaPol = new List<PoleWlasne>(1000);
                         // Only the part of the setting before the first SplitterCech character is
@@ -59,7 +58,7 @@ namespace SubiektProvider
                         PobierzWartoscPolaWlasnego(j, Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru.Split(Konfiguracja.Instancja.SplitterCech).First(), ref listaPol);
                         if (listaPol.Count > 0 && !string.IsNullOrEmpty(listaPol.First().Wartość))
                         {
-                            j.NazwaGrupy = listaPol.First().Wartość;
+                            j.NazwaTowaru = listaPol.First().Wartość;
                         }
                     }
                     if (!string.IsNullOrEmpty(Konfiguracja.Instancja.NazwaPolaRodzina))
@@ -173,7 +172,7 @@ namespace SubiektProvider
 
                 foreach (var idZdjecia in towar.IDZdjec)
                 {
-                    var sciezkaWGlownymFolderzeProfilu = Konfiguracja.Instancja.KatalogWybranegoProfilu + Program.Providerzy[Konfiguracja.Instancja.Prowajder].Nazwa + "_zdjecia\\";
+                    var sciezkaWGlownymFolderzeProfilu = Konfiguracja.Instancja.KatalogWybranegoProfilu + Program.Providerzy[Konfiguracja.Instancja.Prowajder].Nazwa() + "_zdjecia\\";
                     var sciezkaMiniaturkiWGlownymFolderzeProfilu = sciezkaWGlownymFolderzeProfilu + "miniaturki\\";
                     string filenameTMP = idZdjecia.ToString() + ".tmp";
 
