@@ -36,6 +36,23 @@ namespace SubiektProvider
             }
         }
 
+        string IProviderKsiegowy.Nazwa()
+        {
+            return this.Nazwa;
+        }
+
+        /// <summary>
+        /// The name of this provider is fixed ("Subiekt"), so a name handed in is not kept.
+        /// </summary>
+        void IProviderKsiegowy.Nazwa(string nazwa)
+        {
+        }
+
+        string IProviderKsiegowy.DomyślnaNazwa()
+        {
+            return this.Nazwa;
+        }
+
         public void SaveFullXML(ref DictionaryExt<int, SynchronizatorECommerce2Ksiegowy.Towar> listaTowarow)
         {
             Konfiguracja.Instancja.Prowajder = this.Nazwa;

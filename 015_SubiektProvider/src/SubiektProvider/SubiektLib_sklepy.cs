@@ -258,5 +258,114 @@ namespace SubiektProvider
             return DodajTowar(towar, false);
         }
 
+        /// <summary>
+        /// Pozycja zamówienia (import = false): zwraca true, gdy ma być dodana jako usługa jednorazowa.
+        /// Ustawienie "Automatyczne tworzenie nowych tow.": 0 nie twórz, 1 brakujący towar zakładany jest
+        /// jako towar, 2 każda pozycja jako usługa jednorazowa, 3 usługa jednorazowa, gdy w Subiekcie nie ma
+        /// towaru o tym symbolu.
+        /// Import ze sklepu (import = true): towar wyszukany wg "Sprawdzaj towary po" (0 symbol, 1 symbol
+        /// dostawcy, 2 kod kreskowy) jest aktualizowany, a brakujący zakładany; zwraca true, gdy towar zapisano.
+        /// </summary>
+        public bool DodajTowar(Towar towar, bool import)
+        {
+            if (!import)
+            {
+                switch (UstawienieSubiekta("AutomatyczneTworzenieNowychProduktow"))
+                {
+                    case "1":
+                        if (!GetSub.Towary.Istnieje(towar.Symbol))
+                        {
+                            Log.Tip("Zakładanie w Subiekcie towaru o symbolu " + towar.Symbol);
+                            ZapiszTowar(GetSub.Towary.Dodaj(1), towar, true);
+                        }
+                        return false;
+                    case "2":
+                        return true;
+                    case "3":
+                        return PobierzIDTowaruPoSymbolu(towar.Symbol) == 0;
+                    default:
+                        return false;
+                }
+            }
+
+            InsERT.Towar towarSubiekta = null;
+            switch (UstawienieSubiekta("SprawdzajTowaryPo"))
+            {
+                case "1":
+                    var idDostawcy = PobierzIDTowaruPoSymboluDostawcy(towar.SymbolUDostawcy);
+                    if (idDostawcy > 0) towarSubiekta = GetSub.Towary.Wczytaj(idDostawcy.Value);
+                    break;
+                case "2":
+                    var idKodu = PobierzIDTowaruPoKodzie(towar.PodstawowyKodKreskowy);
+                    if (idKodu > 0) towarSubiekta = GetSub.Towary.Wczytaj(idKodu.Value);
+                    break;
+                default:
+                    if (GetSub.Towary.Istnieje(towar.Symbol)) towarSubiekta = GetSub.Towary.Wczytaj(towar.Symbol);
+                    break;
+            }
+
+            if (towarSubiekta == null)
+            {
+                Log.Tip("Dodawanie do Subiekta towaru o symbolu " + towar.Symbol);
+                ZapiszTowar(GetSub.Towary.Dodaj(1), towar, true);
+                return true;
+            }
+
+            // Only products with the given feature are updated, when one is set.
+            string cecha = UstawienieSubiekta("AktualizujTylkoZCecha");
+            if (!string.IsNullOrEmpty(cecha) && PobierzPojedynczaCecheTowaru(Convert.ToInt32(towarSubiekta.Identyfikator), cecha) == null)
+            {
+                Log.Tip("Towar o symbolu " + towar.Symbol + " nie ma cechy " + cecha + " - pominięty");
+                towarSubiekta.Zamknij();
+                return false;
+            }
+
+            Log.Tip("Aktualizacja w Subiekcie towaru o symbolu " + towar.Symbol);
+            string nadpisuj = UstawienieSubiekta("NadpisujDaneOTowarach");
+            ZapiszTowar(towarSubiekta, towar, nadpisuj == "1" || nadpisuj == "Tak");
+            return true;
+        }
+
+        /// <summary>
+        /// Zapisuje dane towaru ze sklepu w towarze Subiekta: z danymi (nowy towar albo nadpisywanie danych)
+        /// symbol, nazwę (do 50 znaków), opis, symbol dostawcy, kod kreskowy i masę; zawsze cenę na poziomie
+        /// z ustawienia "Poziom ceny do aktualizacji" (albo ceny głównej).
+        /// </summary>
+        private void ZapiszTowar(InsERT.Towar towarSubiekta, Towar towar, bool zDanymi)
+        {
+            if (zDanymi)
+            {
+                string nazwa = towar.NazwaTowaru ?? "";
+                towarSubiekta.Symbol = towar.Symbol;
+                towarSubiekta.Nazwa = nazwa.Length > 50 ? nazwa.Remove(50) : nazwa;
+                string wpisujNazwe = UstawienieSubiekta("WpisujNazweDoOpisu");
+                towarSubiekta.Opis = wpisujNazwe == "1" || wpisujNazwe == "Tak" ? nazwa + "\r\n" + towar.Opis : towar.Opis;
+                towarSubiekta.DostSymbol = towar.SymbolUDostawcy;
+                towarSubiekta.PodstKodKresk = towar.PodstawowyKodKreskowy;
+                if (towar.Masa.HasValue) towarSubiekta.Masa = towar.Masa.Value;
+            }
+
+            string poziomCeny = UstawienieSubiekta("PoziomCeny");
+            if (string.IsNullOrEmpty(poziomCeny)) poziomCeny = Konfiguracja.Instancja.NazwaCenyDoEksportuNaSklep;
+            int poziom;
+            if (int.TryParse(poziomCeny, out poziom))
+            {
+                var cena = towarSubiekta.Ceny.Element(poziom);
+                cena.Netto = towar.CenaNetto;
+                cena.Brutto = towar.CenaBrutto;
+            }
+
+            towarSubiekta.Zapisz();
+            towarSubiekta.Zamknij();
+        }
+
+        /// <summary>
+        /// Wartość kontrolki zakładki ustawień Subiekta (klucz: nazwa providera i nazwa ustawienia).
+        /// </summary>
+        private string UstawienieSubiekta(string nazwa)
+        {
+            return Konfiguracja.Instancja.PobierzUstawienie(Konfiguracja.Instancja.Prowajder + "_" + nazwa, "");
+        }
+
     }
 }
