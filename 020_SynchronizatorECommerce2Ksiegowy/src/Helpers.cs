@@ -354,6 +354,17 @@ namespace SynchronizatorECommerce2Ksiegowy
             return xml;
         }
 
+        /// <summary>Jak wyżej, dla listy zdjęć ze ścieżkami (dopisane pliki dostają ścieżkę z katalogu zdjęć).</summary>
+        public string EksportPlikowDlaTowaru(string symbol, List<string> zdjeciaNaFTP, ref List<Zdjecie> zdjecia)
+        {
+            var nazwy = zdjecia.Select(z => z.ZdjecieNazwaCzysta).ToList();
+            int przed = nazwy.Count;
+            string xml = EksportPlikowDlaTowaru(symbol, zdjeciaNaFTP, ref nazwy);
+            foreach (var nazwa in nazwy.Skip(przed))
+                zdjecia.Add(new Zdjecie(nazwa, Helpers.ListaPlikow.FirstOrDefault(p => Path.GetFileName(p).Equals(nazwa, StringComparison.OrdinalIgnoreCase))));
+            return xml;
+        }
+
         /// <summary>
         /// Wysyła na serwer FTP sklepu (AdresFTPWrzuceniaPlikow) zdjęcia towaru z dysku, których tam jeszcze nie
         /// ma (wszystkie, gdy nadpisz).
@@ -368,6 +379,18 @@ namespace SynchronizatorECommerce2Ksiegowy
                 if (plik == null) continue;
                 FTP.UploadFTP(plik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                 zdjeciaNaFTP?.Add(zdjecie);
+            }
+        }
+
+        /// <summary>Jak wyżej, dla zdjęć ze ścieżkami (np. wyjętych z bazy systemu księgowego do katalogu profilu).</summary>
+        public void WrzucZdjeciaTowaruNaFTP(List<Zdjecie> zdjecia, bool nadpisz, List<string> zdjeciaNaFTP)
+        {
+            foreach (var zdjecie in zdjecia)
+            {
+                if (!nadpisz && zdjeciaNaFTP != null && zdjeciaNaFTP.Any(z => z.Equals(zdjecie.ZdjecieNazwaCzysta, StringComparison.OrdinalIgnoreCase))) continue;
+                if (zdjecie.ZdjecieSciezka == null || !File.Exists(zdjecie.ZdjecieSciezka)) continue;
+                FTP.UploadFTP(zdjecie.ZdjecieSciezka, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie.ZdjecieNazwaCzysta, false);
+                zdjeciaNaFTP?.Add(zdjecie.ZdjecieNazwaCzysta);
             }
         }
 

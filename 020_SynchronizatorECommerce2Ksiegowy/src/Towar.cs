@@ -52,6 +52,16 @@ namespace SynchronizatorECommerce2Ksiegowy
         public string SymbolRodzinnego { get; set; }
         public bool Rodzinny { get; set; }
         public string Provider { get; set; }
+        /// <summary>Towar systemu księgowego: czas dostawy w dniach i pola 1-8 towaru.</summary>
+        public int DostepnoscTowaru { get; set; }
+        public string Pole1 { get; set; }
+        public string Pole2 { get; set; }
+        public string Pole3 { get; set; }
+        public string Pole4 { get; set; }
+        public string Pole5 { get; set; }
+        public string Pole6 { get; set; }
+        public string Pole7 { get; set; }
+        public string Pole8 { get; set; }
         /// <summary>Pozycja zamówienia: ilość, wartości, czy to koszt dostawy.</summary>
         public decimal Ilosc { get; set; }
         public decimal WartoscNetto { get; set; }

@@ -272,7 +272,7 @@ namespace SubiektProvider
 					Helpers.Instancja.WrzucZdjeciaTowaruNaFTP(zdjecie, false, FTPzdjecia);
 				}
 
-				subiektProduct.Zdjęcia = zdjecie;
+				subiektProduct.Zdjęcia = zdjecie.Select(z => z.ZdjecieNazwaCzysta).ToList();
 
 				//Nazwa towaru
 				if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "3"
