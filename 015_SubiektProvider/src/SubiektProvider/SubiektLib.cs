@@ -53,6 +53,24 @@ namespace SubiektProvider
             }
             else
             {
+                this.WczytajDaneZKonfiguracji();
+            }
+
+            // This also sets ConnectionString inside CreateConnectionString, so the assignment
+            // here repeats it.
+            this.ConnectionString = this.CreateConnectionString(SubiektUzytkownik, SubiektHaslo, LoginBazy, HasloBazy, SerwerBazy, PodmiotSubiekt);
+        }
+
+        /// <summary>
+        /// Connection data from the configuration (a SubiektLib made without arguments); KillSubiekt
+        /// reads it again, so the next connection follows the settings as they are then.
+        /// </summary>
+        private bool zKonfiguracji;
+
+        private void WczytajDaneZKonfiguracji()
+        {
+            {
+                this.zKonfiguracji = true;
                 this.SubiektUzytkownik = SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.UzytkownikSystemuKsiegowego;
                 this.SubiektHaslo = SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.HasloUzytkownikaSystemuKsięgowego;
                 this.LoginBazy = SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.LoginDoBazyDanychSystemuKsiegowego;
@@ -62,10 +80,6 @@ namespace SubiektProvider
                 var nazwaDBkonfig = SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.NazwaPodmiotuSystemuKsiegowegoBazyDanych;
                 this.PodmiotSubiekt = nazwaDBkonfig.Replace("-", "_");
             }
-
-            // This also sets ConnectionString inside CreateConnectionString, so the assignment
-            // here repeats it.
-            this.ConnectionString = this.CreateConnectionString(SubiektUzytkownik, SubiektHaslo, LoginBazy, HasloBazy, SerwerBazy, PodmiotSubiekt);
         }
 
         /// <summary>
@@ -241,6 +255,13 @@ namespace SubiektProvider
                 this.subDB.Dispose();
             }
             this.subDB = null;
+
+            if (this.zKonfiguracji)
+            {
+                this.WczytajDaneZKonfiguracji();
+                this.CreateConnectionString(SubiektUzytkownik, SubiektHaslo, LoginBazy, HasloBazy, SerwerBazy, PodmiotSubiekt);
+                this._subDbORM = null;
+            }
         }
 
         public void ResetSubiekt()
