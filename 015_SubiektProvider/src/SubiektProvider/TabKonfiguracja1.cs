@@ -539,7 +539,7 @@ namespace SubiektProvider
 
         void Subiekt_NazwaMagazynu_SelectedItemChanged(object sender, EventArgs e)
         {
-            if (sender as int? > 1)
+            if (Subiekt_NazwaMagazynu.SelectedItems.Split(Subiekt_NazwaMagazynu.Separator).Length > 1)
             {
                 this.Subiekt_MagazynSumowanie.Visible = true;
             }
