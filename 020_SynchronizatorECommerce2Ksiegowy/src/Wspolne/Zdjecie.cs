@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 
 namespace SynchronizatorECommerce2Ksiegowy
 {
@@ -15,6 +17,23 @@ namespace SynchronizatorECommerce2Ksiegowy
         {
             ZdjecieNazwaCzysta = nazwaCzysta;
             ZdjecieSciezka = sciezka;
+        }
+
+        /// <summary>
+        /// Zdjęcie z nazwy pliku (lub ścieżki) z paczki towarów: ścieżka z katalogów zdjęć (Helpers.ListaPlikow), null gdy pliku brak.
+        /// </summary>
+        public static implicit operator Zdjecie(string plik)
+        {
+            if (plik == null)
+                return null;
+            if (Path.IsPathRooted(plik) && File.Exists(plik))
+                return new Zdjecie(Path.GetFileName(plik), plik);
+            return new Zdjecie(plik, Helpers.ListaPlikow.FirstOrDefault(a => string.Equals(Path.GetFileName(a), plik, StringComparison.InvariantCultureIgnoreCase)));
+        }
+
+        public static implicit operator string(Zdjecie zdjecie)
+        {
+            return zdjecie == null ? null : zdjecie.ZdjecieNazwaCzysta;
         }
 
         public override string ToString()
