@@ -14,7 +14,7 @@ namespace Tests
     /// holding the ERP's records in memory. SQL Server does not run here: the database server setting
     /// points at a closed local port, so the database side stops at the connection.
     /// </summary>
-    public class SubiektTests
+    public class SubiektTests : IDisposable
     {
         private const string SerwerBezBazy = "127.0.0.1,1;Connect Timeout=1";
         private string baza;
@@ -31,7 +31,14 @@ namespace Tests
             Konfiguracja.Instancja.UzytkownikSystemuKsiegowego = "Szef";
             Konfiguracja.Instancja.NazwaCenyDoEksportuNaSklep = "1";
             Program.ZaladujWtyczki(AppDomain.CurrentDomain.BaseDirectory);
+            // Errors the code shows in a dialog go to the log only (a window left by another test would show them).
+            Program.autoTryb = true;
             return Program.Providerzy["Subiekt"];
+        }
+
+        public void Dispose()
+        {
+            Program.autoTryb = false;
         }
 
         private static void Ustaw(string nazwa, string wartosc)
@@ -239,37 +246,29 @@ namespace Tests
         public void ZakladkaUstawienWOknieZapisujeWczytujeITestZglaszaBladBazy()
         {
             Provider();
-            Program.autoTryb = true;
-            try
+            using (var okno = new OknoGlowne())
             {
-                using (var okno = new OknoGlowne())
-                {
-                    okno.Show();
-                    var strona = OknoZakladka(okno);
-                    Assert.True(Kontrolka<Label>(strona, "BrakPolaczenia").Visible);
-                    Assert.False(Kontrolka<GroupBox>(strona, "Subiekt_OpcjeZapisuDanych").Visible);
-                    Assert.Equal(baza, Kontrolka<Evrotec.CustomTextBox>(strona, "Subiekt_NazwaPodmiotu").TextBox);
-                    Kontrolka<Evrotec.CustomTextBox>(strona, "Subiekt_PrefixSymboluKontrahenta").TextBox = "SKL";
-                    okno.ZapiszUstawienia();
+                okno.Show();
+                var strona = OknoZakladka(okno);
+                Assert.True(Kontrolka<Label>(strona, "BrakPolaczenia").Visible);
+                Assert.False(Kontrolka<GroupBox>(strona, "Subiekt_OpcjeZapisuDanych").Visible);
+                Assert.Equal(baza, Kontrolka<Evrotec.CustomTextBox>(strona, "Subiekt_NazwaPodmiotu").TextBox);
+                Kontrolka<Evrotec.CustomTextBox>(strona, "Subiekt_PrefixSymboluKontrahenta").TextBox = "SKL";
+                okno.ZapiszUstawienia();
 
-                    var tab = (ITabTest)strona.Controls[0];
-                    var test = new Testowanie();
-                    Assert.False(tab.TestujCechyIPola(test));
-                    Assert.Contains("Musisz podać poprawne dane dla połączenia z bazą danych!", test.Log);
-                    okno.Close();
-                }
-                Konfiguracja.WybierzProfil(Konfiguracja.KatalogWybranegoProfilu);
-                Assert.Equal("SKL", Konfiguracja.Instancja.PrefixSymboluKontrahenta);
-                using (var okno = new OknoGlowne())
-                {
-                    okno.Show();
-                    Assert.Equal("SKL", Kontrolka<Evrotec.CustomTextBox>(OknoZakladka(okno), "Subiekt_PrefixSymboluKontrahenta").TextBox);
-                    okno.Close();
-                }
+                var tab = (ITabTest)strona.Controls[0];
+                var test = new Testowanie();
+                Assert.False(tab.TestujCechyIPola(test));
+                Assert.Contains("Musisz podać poprawne dane dla połączenia z bazą danych!", test.Log);
+                okno.Close();
             }
-            finally
+            Konfiguracja.WybierzProfil(Konfiguracja.KatalogWybranegoProfilu);
+            Assert.Equal("SKL", Konfiguracja.Instancja.PrefixSymboluKontrahenta);
+            using (var okno = new OknoGlowne())
             {
-                Program.autoTryb = false;
+                okno.Show();
+                Assert.Equal("SKL", Kontrolka<Evrotec.CustomTextBox>(OknoZakladka(okno), "Subiekt_PrefixSymboluKontrahenta").TextBox);
+                okno.Close();
             }
         }
 
