@@ -145,8 +145,20 @@ namespace Tests
             var provider = Provider();
             var zamowienie = Zamowienie("5250001009", Pozycja("T1", 1, 10m));
 
-            Assert.ThrowsAny<Exception>(() => provider.ImportZamowienia(zamowienie));
+            Assert.IsType<System.Data.SqlClient.SqlException>(Assert.ThrowsAny<Exception>(() => provider.ImportZamowienia(zamowienie)));
             Assert.Null(zamowienie.NowyDokument);
+        }
+
+        [Fact]
+        public void PaczkiIStatusyZatrzymujaSieNaPolaczeniuZBaza()
+        {
+            var provider = Provider();
+            var towary = new DictionaryExt<int, Towar>();
+
+            Assert.ThrowsAny<System.Data.SqlClient.SqlException>(() => provider.SaveFullXML(ref towary));
+            Assert.ThrowsAny<System.Data.SqlClient.SqlException>(() => provider.SaveMiniXML(ref towary));
+            Assert.ThrowsAny<System.Data.SqlClient.SqlException>(() => provider.PobierzZrealizowaneZamowienia());
+            Assert.Empty(towary);
         }
 
         [Fact]
