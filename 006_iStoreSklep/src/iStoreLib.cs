@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using EvroTec.Sync.Core.Extensions;
 using SynchronizatorECommerce2Ksiegowy;
 using iStoreSklep.test;
 using System.Web;
@@ -833,13 +832,18 @@ namespace iStoreSklep
         }
 
         /// <summary>
-        /// Quick update: only activity, availability, prices and the promotion change; everything
-        /// else is sent back as it was read from the shop.
+        /// Quick update: only activity, availability, prices, the promotion and the stock of a
+        /// product's single variant change; everything else is sent back as it was read from the shop.
         /// </summary>
         public static int saveProduct(Towar towar, Product towarNaSklepie, ref List<Language> języki)
         {
             towarNaSklepie.Active = towar.StanDostepnyTowaru > 0;
             towarNaSklepie.Available = towar.StanDostepnyTowaru > 0;
+            if (towarNaSklepie.Variants != null && towarNaSklepie.Variants.Length == 1)
+            {
+                towarNaSklepie.Variants[0].Available = towar.StanDostepnyTowaru > 0;
+                towarNaSklepie.Variants[0].Quantity = (float)towar.StanDostepnyTowaru;
+            }
 
             towarNaSklepie.Brutto = (float)towar.CenaBrutto;
             towarNaSklepie.Netto = (float)towar.CenaNetto;
@@ -951,10 +955,17 @@ namespace iStoreSklep
 
         public static List<Order> getOrdersFromDate(string dataod, int idOstatniegoZamowienia)
         {
-            // Only one page of at most 10 IDs is requested, so later orders in the range are not
-            // returned by this call. Only IDs greater than the last known one are loaded.
-            var ordersIds = API.getOrders(Klucz, dataod, DateTime.Now.ToShortDateString(), 1, 10);
-            var orders = new List<Order>(ordersIds.Length);
+            // Every page of IDs in the range is read. Only IDs greater than the last known one are
+            // loaded.
+            var ordersIds = new List<int>();
+            for (int offset = 1; ; offset += 10)
+            {
+                var strona = API.getOrders(Klucz, dataod, DateTime.Now.ToShortDateString(), offset, 10);
+                ordersIds.AddRange(strona);
+                if (strona.Length < 10)
+                    break;
+            }
+            var orders = new List<Order>(ordersIds.Count);
             foreach (var id in ordersIds)
             {
                 if (id > idOstatniegoZamowienia)
