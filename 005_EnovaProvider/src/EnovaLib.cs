@@ -245,9 +245,9 @@ namespace EnovaProvider
                 string nazwaCenyDoEksportuNaSklep = SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.NazwaCenyDoEksportuNaSklep;
                 FTPzdjecia = new List<string>();
                 // The shop's photo list is fetched over FTP only when the shop does not import
-                // photos itself and no local photo, file path or accounting-system photo export is
+                // photos itself and a local photo, file path or accounting-system photo export is
                 // configured.
-                if (!SynchronizatorECommerce2Ksiegowy.Program.ProviderSklepowy.ImportZdjecPoStronieSklepu() && !(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.EksportowanieZdjecZSystemuKsiegowegoNaSklep || !string.IsNullOrEmpty(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.SciezkaNaDyskuDoKataloguZeZdjeciami) || !string.IsNullOrEmpty(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.SciezkaNaDyskuDoKataloguZPlikami)))
+                if (!SynchronizatorECommerce2Ksiegowy.Program.ProviderSklepowy.ImportZdjecPoStronieSklepu() && (SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.EksportowanieZdjecZSystemuKsiegowegoNaSklep || !string.IsNullOrEmpty(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.SciezkaNaDyskuDoKataloguZeZdjeciami) || !string.IsNullOrEmpty(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.SciezkaNaDyskuDoKataloguZPlikami)))
                 {
                     FTPzdjecia = SynchronizatorECommerce2Ksiegowy.FTP.PobierzListeZdjecSklepu();
                 }
@@ -476,9 +476,8 @@ namespace EnovaProvider
 
         private static string OczyscNIP(string nip)
         {
-            // Only dashes are removed here; spaces are kept. A null NIP makes Replace throw, so
-            // the caller's null NIP fails on its first line.
-            return nip.Replace("-", "");
+            // Only dashes are removed here; spaces are kept. A null NIP counts as empty.
+            return (nip ?? "").Replace("-", "");
         }
 
         /// <summary>
@@ -590,13 +589,12 @@ namespace EnovaProvider
                 //znajdz wolny akronim
                 int nrAkronim = 1;
                 int numerPoczatkowyKlienta = 1;
-                int.TryParse(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.PoczatkowaWartoscNumeratoraKlientow, out numerPoczatkowyKlienta);
+                if (!int.TryParse(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.PoczatkowaWartoscNumeratoraKlientow, out numerPoczatkowyKlienta)) numerPoczatkowyKlienta = 1;
 
                 SynchronizatorECommerce2Ksiegowy.Log.Tip("Szukanie wolnego numeru");
                 
-                // The search begins at the configured starting number and keeps the first code not
-                // yet in use. If that setting does not parse, TryParse leaves it at 0, not 1, so
-                // the first code tried ends in "0".
+                // The search begins at the configured starting number (1 if that setting does not
+                // parse) and keeps the first code not yet in use.
                 for (nrAkronim = numerPoczatkowyKlienta; nrAkronim < 999999; nrAkronim++)
                 {
                     // The base is shortened before each try so that base plus number stays within
@@ -782,10 +780,10 @@ namespace EnovaProvider
                                 hm.PozycjeDokHan.AddRow(pozycja);
                                 pozycja.Towar = towarek;
                                 pozycja.Ilosc = new Soneta.Towary.Quantity((double)towar.Ilosc);
-                                Soneta.Types.DoubleCy cena = new Soneta.Types.DoubleCy(towar.WartoscNetto);
+                                Soneta.Types.DoubleCy cena = new Soneta.Types.DoubleCy(towar.WartoscNetto / towar.Ilosc);
                                 // The order value is first treated as net. If the resulting
-                                // discounted net price differs from it, the line is recalculated
-                                // from the gross value instead.
+                                // discounted net unit price differs from the order's net unit
+                                // price, the line is recalculated from the gross value instead.
                                 pozycja.UstawWartośćPLN(towar.WartoscNetto);
                                 if (pozycja.CenaNettoPoRabacie != cena)
                                 {

@@ -67,6 +67,7 @@ namespace EnovaProvider
             Konfiguracja.Instancja.SerwerBazyDanychSystemuKsiegowego = Enova_BazaSerwer.TextBox;
             Konfiguracja.Instancja.NazwaPodmiotuSystemuKsiegowegoBazyDanych = Enova_NazwaPodmiotu.TextBox;
             Konfiguracja.Instancja.HasloDoBazyDanychSystemuKsiegowego = Enova_BazaHaslo.TextBox;
+            Konfiguracja.Instancja.KatalogZzainstalowanymSystememKsięgowym = Enova_Katalog.TextBox;
         }
 
 
@@ -367,8 +368,11 @@ namespace EnovaProvider
 
                 // Stock kinds carry numeric values: 0 is total stock, 1 is total stock minus
                 // customer orders.
+                if (Enova_StanyRodzaj.Count() == 0)
+                {
                 Enova_StanyRodzaj.AddItem(new WpisUstawienia("stan razem", 0));
                 Enova_StanyRodzaj.AddItem(new WpisUstawienia("stan razem - stan zamówień odbiorcy", 1));
+                }
             
         }
 
