@@ -317,10 +317,11 @@ namespace SynchronizatorECommerce2Ksiegowy
             return nazwa == "" && domyslnaGdyBrak ? "Przelew" : nazwa;
         }
 
-        /// <summary>NIP bez kresek i spacji, np. 1234567890.</summary>
+        /// <summary>NIP z kreskami, np. 123-456-78-90 (NIP innej długości bez kresek i spacji).</summary>
         public string formatNip(string nip)
         {
-            return new string((nip ?? "").Where(char.IsLetterOrDigit).ToArray());
+            string cyfry = new string((nip ?? "").Where(char.IsLetterOrDigit).ToArray());
+            return cyfry.Length == 10 ? cyfry.Substring(0, 3) + "-" + cyfry.Substring(3, 3) + "-" + cyfry.Substring(6, 2) + "-" + cyfry.Substring(8) : cyfry;
         }
 
         /// <summary>Parametr adresu potwierdzenia zamówienia z numerem dokumentu (pusty, gdy brak numeru).</summary>

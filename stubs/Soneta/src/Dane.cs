@@ -168,6 +168,11 @@ namespace Soneta.Business.Db
             return v.ToString(Kropka);
         }
 
+        private static string K(decimal kwota)
+        {
+            return kwota.ToString("0.00", Kropka);
+        }
+
         private static XAttribute[] Atrybuty(params object[] pary)
         {
             var lista = new List<XAttribute>();
@@ -192,7 +197,7 @@ namespace Soneta.Business.Db
                 var e = new XElement("towar", Atrybuty("id", t.ID, "kod", t.Kod, "nazwa", t.Nazwa, "ean", t.EAN, "jednostka", t.Jednostka.ToString(),
                     "vat", L(t.Vat), "masa", L((decimal)t.Masa), "blokada", t.Blokada ? "1" : "0"));
                 e.Add(new XElement("opis", t.Opis));
-                foreach (var c in t.CenyNetto) e.Add(new XElement("cena", Atrybuty("nazwa", c.Key, "netto", L(c.Value))));
+                foreach (var c in t.CenyNetto) e.Add(new XElement("cena", Atrybuty("nazwa", c.Key, "netto", K(c.Value))));
                 foreach (var s in t.Stany) e.Add(new XElement("stan", Atrybuty("magazyn", s.Key, "ilosc", L((decimal)s.Value[0]), "zamowione", L((decimal)s.Value[1]))));
                 foreach (var c in t.Cechy) e.Add(new XElement("cecha", Atrybuty("nazwa", c.Key), c.Value));
                 x.Add(e);
@@ -206,9 +211,9 @@ namespace Soneta.Business.Db
                 var e = new XElement("dokument", Atrybuty("symbol", dok.Definicja.Symbol, "numer", dok.Numer, "rok", dok.Rok, "magazyn", dok.Magazyn.Nazwa,
                     "kontrahent", dok.Kontrahent.Kod, "stan", dok.Stan.ToString(), "obcyNumer", dok.Obcy.Numer, "opis", dok.Opis));
                 foreach (var p in dok.Pozycje)
-                    e.Add(new XElement("pozycja", Atrybuty("towar", p.Towar.Kod, "ilosc", L((decimal)p.Ilosc.Value), "vat", L(p.Vat), "netto", L(p.Netto), "brutto", L(p.Brutto))));
+                    e.Add(new XElement("pozycja", Atrybuty("towar", p.Towar.Kod, "ilosc", L((decimal)p.Ilosc.Value), "vat", L(p.Vat), "netto", K(p.Netto), "brutto", K(p.Brutto))));
                 foreach (var n in dok.Naleznosci)
-                    e.Add(new XElement("naleznosc", Atrybuty("sposob", n.SposobZaplaty == null ? null : n.SposobZaplaty.Nazwa, "kwota", L(n.Kwota))));
+                    e.Add(new XElement("naleznosc", Atrybuty("sposob", n.SposobZaplaty == null ? null : n.SposobZaplaty.Nazwa, "kwota", K(n.Kwota))));
                 x.Add(e);
             }
             string tymczasowy = plik + ".tmp";
