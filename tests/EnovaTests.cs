@@ -84,7 +84,7 @@ namespace Tests
             enova.SaveMiniXML(ref towary);
 
             var t = towary.Values.Single();
-            Assert.Equal(new object[] { "MLOTEK-500", 12m, 40m, 49.2m }, new object[] { t.Symbol, t.StanDostepnyTowaru, t.CenaNetto, t.CenaBrutto });
+            Assert.Equal(new object[] { "MLOTEK-500", "Młotek ślusarski 500 g", 12m, 40m, 49.2m }, new object[] { t.Symbol, t.NazwaTowaru, t.StanDostepnyTowaru, t.CenaNetto, t.CenaBrutto });
         }
 
         [Fact]

@@ -199,6 +199,7 @@ namespace EnovaProvider
                     SynchronizatorECommerce2Ksiegowy.Towar towar = new SynchronizatorECommerce2Ksiegowy.Towar();
                     towar.ID = t.ID;
                     towar.Symbol = t.Kod;
+                    towar.NazwaTowaru = nazwa;
                     towar.StanDostepnyTowaru = stan;
                     towar.CenaNetto = Convert.ToDecimal(t.Ceny[nazwaCenyDoEksportuNaSklep].Netto.Value);
                     towar.CenaBrutto = Convert.ToDecimal(t.Ceny[nazwaCenyDoEksportuNaSklep].Brutto.Value);
