@@ -76,11 +76,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         {
             var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<produkty>\n");
             foreach (var t in towary)
-<<<<<<< HEAD
-                sb.Append("  <produkt><id>" + t.ID + "</id><indeks>" + Cdata(t.Symbol) + "</indeks>" + (t.NazwaTowaru != null ? "<nazwa>" + Cdata(t.NazwaTowaru) + "</nazwa>" : "") + "<ilosc>" + Liczba(t.StanDostepnyTowaru, "0.####")
-=======
                 sb.Append("  <produkt><id>" + t.ID + "</id><indeks>" + Cdata(t.Symbol) + "</indeks><nazwa>" + Cdata(t.NazwaTowaru) + "</nazwa><ilosc>" + Liczba(t.StanDostepnyTowaru, "0.####")
->>>>>>> main
                     + "</ilosc><cena_netto>" + Liczba(t.CenaNetto, "F2") + "</cena_netto><cena_brutto>" + Liczba(t.CenaBrutto, "F2") + "</cena_brutto>"
                     + (t.CenaPromocyjnaBrutto > 0 ? "<cena2_netto>" + Liczba(t.CenaPromocyjnaNetto, "F2") + "</cena2_netto><cena2_brutto>" + Liczba(t.CenaPromocyjnaBrutto, "F2") + "</cena2_brutto>" : "")
                     + t.DodatkowyOpisXML() + "<provider>" + Cdata(t.Provider ?? Konfiguracja.Prowajder) + "</provider></produkt>\n");
