@@ -175,7 +175,10 @@ namespace Tests
 
             enova.ZresetujProgram();
             Konfiguracja.Instancja.HasloUzytkownikaSystemuKsięgowego = "złe";
-            Assert.ThrowsAny<Exception>(() => enova.GetNIP());
+            // The failed login is logged with a dialog unless in auto mode; a window of an earlier test may still be Log's window.
+            Program.autoTryb = true;
+            try { Assert.ThrowsAny<UnauthorizedAccessException>(() => enova.GetNIP()); }
+            finally { Program.autoTryb = false; }
         }
 
         private static T Pole<T>(Control tab, string nazwa) where T : Control
