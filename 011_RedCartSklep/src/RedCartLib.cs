@@ -277,9 +277,9 @@ namespace RedCartSklep
             {
                 param = "parameters[" + i + "]";
                 name = param + "[products_name]=" + HttpUtility.UrlEncode(p.Towar.NazwaTowaru);
-                // Takes the first additional description, so DodatkoweOpisy must hold at least one
-                // entry or First throws.
-                opis = param + "[products_description]=" + HttpUtility.UrlEncode(p.Towar.DodatkoweOpisy.First().Value.ToString() + Environment.NewLine + p.Towar.Opis);
+                // The first additional description, when the product has one, goes before the
+                // description.
+                opis = param + "[products_description]=" + HttpUtility.UrlEncode((p.Towar.DodatkoweOpisy.Count > 0 ? p.Towar.DodatkoweOpisy.First().Value + Environment.NewLine : "") + p.Towar.Opis);
                 // Decimal commas from a Polish culture become dots, e.g. 12,50 is sent as 12.50.
                 cena = param + "[products_price_brutto]=" + p.Towar.CenaBrutto.ToString().Replace(",", ".");
 

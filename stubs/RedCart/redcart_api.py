@@ -177,8 +177,6 @@ class Shop:
         ids = []
         for p in items(form.get("parameters")):
             name = (p.get("pr_name") or "").strip()
-            if not name:
-                continue
             new_id = self.new_id("producers")
             self.tables["producers"].append({"id": new_id, "pr_name": name})
             ids.append(new_id)
