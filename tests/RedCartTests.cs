@@ -87,6 +87,8 @@ namespace Tests
             Assert.Equal(new[] { "K-1", "M-1+A", "S-1" }, Tabela("products").Select(p => p["fk_symbol"].ToString()).OrderBy(s => s));
             var klej = Wiersz("products", "fk_symbol", "K-1");
             Assert.Equal("Klej & taśma 50% gratis", klej["products_name"]);
+            // K-1 has no extra description: its own description is sent alone
+            Assert.Equal("Szybkoschnący", klej["products_description"]);
             Assert.Equal("1.08", klej["tax_value"]);
             Assert.Equal(Wiersz("producers", "pr_name", "Acme")["id"].ToString(), klej["producer_id"]);
             Assert.Equal("1.23", Wiersz("products", "fk_symbol", "M-1+A")["tax_value"]);
