@@ -32,7 +32,7 @@ namespace Tests
   </kategoria>
 </kategorie>";
 
-        private readonly List<Process> procesy = new List<Process>();
+        private readonly List<SerwerZastepczy> serwery = new List<SerwerZastepczy>();
         private readonly IProviderKsiegowy provider;
         private readonly string profil;
 
@@ -49,11 +49,8 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (var p in procesy)
-            {
-                try { p.Kill(); } catch (InvalidOperationException) { }
-                p.WaitForExit(5000);
-            }
+            foreach (var s in serwery)
+                s.Dispose();
         }
 
         private static string Katalog(string nazwa)
@@ -65,15 +62,13 @@ namespace Tests
         private void Hurtownia(string katalog = "katalog")
         {
             string b2b = Katalog("b2b");
-            var p = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Join(" ",
+            serwery.Add(new SerwerZastepczy(18007, string.Join(" ",
                 "\"" + Profil.WRepozytorium(Path.Combine("stubs", "Hurtownia", "hurtownia_server.py")) + "\" --port 18007 --login klient",
                 "--produkty \"" + Path.Combine(b2b, "produkty.xml") + "\" --ceny \"" + Path.Combine(b2b, "ceny.xml") + "\"",
                 "--stany \"" + Path.Combine(b2b, "stany.xml") + "\" --ceny-klienta \"" + Path.Combine(b2b, "ceny_klienta.xml") + "\"",
                 "--ceny-detaliczne \"" + Path.Combine(b2b, "ceny_detaliczne.xml") + "\"",
                 "--rodium \"" + Path.Combine(Katalog("rodium"), "xml_interface.xml") + "\" --rodium-login u --rodium-haslo p",
-                "--katalog \"" + Katalog(katalog) + "\"")) { UseShellExecute = false, RedirectStandardOutput = true });
-            procesy.Add(p);
-            if (p.StandardOutput.ReadLine() == null) throw new Exception("Zastępcza hurtownia nie wystartowała (port 18007 zajęty?)");
+                "--katalog \"" + Katalog(katalog) + "\"")));
         }
 
         private static T Pole<T>(object obiekt, string nazwa)

@@ -22,18 +22,7 @@ namespace Tests
     {
         public const int Port = 18006;
         public const string Adres = "http://127.0.0.1:18006/";
-        private readonly Process proces;
-
-        public SerwerIStore()
-        {
-            try { using (new System.Net.Sockets.TcpClient("127.0.0.1", Port)) throw new Exception("Port " + Port + " jest zajęty przez inny serwer"); }
-            catch (System.Net.Sockets.SocketException) { }
-            proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Profil.WRepozytorium("stubs/iStore/istore_api.py") + "\" --port " + Port + " --dane \"" + Profil.WRepozytorium("stubs/iStore/dane.json") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            proces.ErrorDataReceived += (s, e) => { };
-            proces.BeginErrorReadLine();
-            SerwerFTP.CzekajNaPort(Port);
-        }
+        private readonly SerwerZastepczy serwer = new SerwerZastepczy(Port, "\"" + Profil.WRepozytorium("stubs/iStore/istore_api.py") + "\" --port " + Port + " --dane \"" + Profil.WRepozytorium("stubs/iStore/dane.json") + "\"");
 
         /// <summary>The shop's tables (GET /_stan).</summary>
         public Dictionary<string, object> Stan()
@@ -51,50 +40,23 @@ namespace Tests
 
         public void Dispose()
         {
-            try { proces.Kill(); } catch (InvalidOperationException) { }
-            proces.WaitForExit(5000);
+            serwer.Dispose();
         }
     }
 
     /// <summary>A provider giving the product packages made by the test and keeping the orders it is given.</summary>
-    internal class ProviderIStore : IProviderKsiegowy
+    internal class ProviderIStore : ProviderTestowy
     {
         public List<Towar> Duza = new List<Towar>(), Mala = new List<Towar>();
         public List<ZamowienieGlobal> Zapisane = new List<ZamowienieGlobal>();
-        private string nazwa = "Test";
 
-        public void SaveFullXML(ref DictionaryExt<int, Towar> listaTowarow) { int i = 0; foreach (var t in Duza) listaTowarow.Add(t.ID ?? --i, t); }
-        public void SaveMiniXML(ref DictionaryExt<int, Towar> listaTowarow) { int i = 0; foreach (var t in Mala) listaTowarow.Add(t.ID ?? --i, t); }
-        public void ImportZamowienia(ZamowienieGlobal zamowienie) { Zapisane.Add(zamowienie); zamowienie.NowyDokument = "ZK " + zamowienie.Numer; }
-        public bool ObsługujeZapisZamówień() { return true; }
-        public string Nazwa() { return nazwa; }
-        public void Nazwa(string n) { nazwa = n; }
-        public string DomyślnaNazwa() { return "Test"; }
-        public IDictionary<string, string> CechyKontrahentow() { return new Dictionary<string, string>(); }
-        public bool CzyDostawaIstnieje(string n) { return true; }
-        public void Dispose() { }
-        public List<string> DodatkoweJednostkiMiary() { return new List<string>(); }
-        public IDictionary<string, string> FormyDokumentow() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> FormyDostawy() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> FormyPlatnosci() { return new Dictionary<string, string>(); }
-        public string GetNIP() { return ""; }
-        public string GetSerialNumber() { return ""; }
-        public IDictionary<string, string> NazwaPolaKategorii() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> NazwyCen() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> NazwyTowarów() { return new Dictionary<string, string>(); }
-        public bool ObslugujeImportTowarow() { return false; }
-        public bool ObsługujeSynchronizacjęStatusówZamówień() { return false; }
-        public List<UserControl> PobierzTabyKonfiguracja() { return new List<UserControl>(); }
-        public List<ZamowienieGlobal> PobierzZrealizowaneZamowienia() { return new List<ZamowienieGlobal>(); }
-        public IDictionary<string, string> Pola() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> StatusyDokumentow() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> SymboleMagazynow() { return new Dictionary<string, string>(); }
-        public void TestujKonfiguracjeBazaDanych() { }
-        public void TestujKonfiguracjeSystemKsiegowy() { }
-        public string Wersja() { return ""; }
-        public void Wersja(string wersja) { }
-        public void ZaimportujTowary(List<Towar> listaTowarow) { }
-        public void ZresetujProgram() { }
+        public ProviderIStore() : base("Test") { }
+
+        public override void SaveFullXML(ref DictionaryExt<int, Towar> listaTowarow) { int i = 0; foreach (var t in Duza) listaTowarow.Add(t.ID ?? --i, t); }
+        public override void SaveMiniXML(ref DictionaryExt<int, Towar> listaTowarow) { int i = 0; foreach (var t in Mala) listaTowarow.Add(t.ID ?? --i, t); }
+        public override void ImportZamowienia(ZamowienieGlobal zamowienie) { Zapisane.Add(zamowienie); zamowienie.NowyDokument = "ZK " + zamowienie.Numer; }
+        public override string DomyślnaNazwa() { return "Test"; }
+        public override bool CzyDostawaIstnieje(string n) { return true; }
     }
 
     public class IStoreTests

@@ -17,20 +17,15 @@ namespace Tests
     {
         private const int Port = 18011;
         private static readonly string Dane = Profil.Dane("redcart");
-        private readonly Process serwer;
+        private readonly SerwerZastepczy serwer;
         private readonly ISklep sklep;
         private readonly string profil;
 
         public RedCartTests()
         {
             // the shop's stand-in, filled from sklep.json: units, category Narzędzia, producer "Dom & Ogród", product S-1
-            string skrypt = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(skrypt, "stubs", "RedCart", "redcart_api.py"))) skrypt = Path.GetDirectoryName(skrypt.TrimEnd(Path.DirectorySeparatorChar));
-            serwer = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(skrypt, "stubs", "RedCart", "redcart_api.py")
-                + "\" --port " + Port + " --key K1 --data \"" + Path.Combine(Dane, "sklep.json") + "\"") { UseShellExecute = false, RedirectStandardError = true });
-            serwer.ErrorDataReceived += (s, e) => { };
-            serwer.BeginErrorReadLine();
-            SerwerFTP.CzekajNaPort(Port);
+            serwer = new SerwerZastepczy(Port, "\"" + Profil.WRepozytorium(Path.Combine("stubs", "RedCart", "redcart_api.py"))
+                + "\" --port " + Port + " --key K1 --data \"" + Path.Combine(Dane, "sklep.json") + "\"");
             // the profile: settings (shop RedCartSklep, API address of the stand-in), packages and photos
             profil = Path.Combine(Path.GetTempPath(), "profil-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             foreach (var plik in Directory.GetFiles(Path.Combine(Dane, "profil"), "*", SearchOption.AllDirectories))
@@ -48,8 +43,7 @@ namespace Tests
 
         public void Dispose()
         {
-            try { serwer.Kill(); } catch (InvalidOperationException) { }
-            serwer.WaitForExit(5000);
+            serwer.Dispose();
         }
 
         /// <summary>The stand-in's table as rows.</summary>

@@ -21,17 +21,7 @@ namespace Tests
     {
         public const int Port = 18017;
         public const string Adres = "http://127.0.0.1:18017/";
-        private readonly Process proces;
-
-        public SklepShoper()
-        {
-            string skrypt = Profil.WRepozytorium(Path.Combine("stubs", "Shoper", "shoper_stub.py"));
-            proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{skrypt}\" --port {Port} --data \"{Profil.Dane("shoper.json")}\"")
-            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
-            proces.ErrorDataReceived += (s, e) => { };
-            proces.BeginErrorReadLine();
-            SerwerFTP.CzekajNaPort(Port);
-        }
+        private readonly SerwerZastepczy serwer = new SerwerZastepczy(Port, $"\"{Profil.WRepozytorium(Path.Combine("stubs", "Shoper", "shoper_stub.py"))}\" --port {Port} --data \"{Profil.Dane("shoper.json")}\"");
 
         /// <summary>Every record of a resource, read straight from the stand-in.</summary>
         public List<Dictionary<string, object>> Lista(string zasob)
@@ -62,8 +52,7 @@ namespace Tests
 
         public void Dispose()
         {
-            try { proces.Kill(); } catch (InvalidOperationException) { }
-            proces.WaitForExit(5000);
+            serwer.Dispose();
         }
     }
 

@@ -12,13 +12,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Test double of the accounting side: keeps the orders and products it is given; an order with a product it does not know fails.</summary>
-    public class ProviderSklepowTestowy : IProviderKsiegowy
+    public class ProviderSklepowTestowy : ProviderTestowy
     {
         public readonly List<ZamowienieGlobal> Zamowienia = new List<ZamowienieGlobal>();
         public List<Towar> Towary = new List<Towar>();
-        private string nazwa = "SklepyTestowy";
 
-        public void ImportZamowienia(ZamowienieGlobal zamowienie)
+        public ProviderSklepowTestowy() : base("SklepyTestowy") { }
+
+        public override void ImportZamowienia(ZamowienieGlobal zamowienie)
         {
             var brak = zamowienie.Towary.FirstOrDefault(t => t.Symbol != "S1" && t.Symbol != "S2/A");
             if (brak != null) throw new Exception("Brak towaru " + brak.Symbol + " w systemie księgowym");
@@ -26,44 +27,15 @@ namespace Tests
             Zamowienia.Add(zamowienie);
         }
 
-        public void ZaimportujTowary(List<Towar> listaTowarow) { Towary = listaTowarow; }
-        public bool ObslugujeImportTowarow() { return true; }
-        public bool ObsługujeZapisZamówień() { return true; }
-        public string Nazwa() { return nazwa; }
-        public void Nazwa(string nazwa) { this.nazwa = nazwa; }
-        public string DomyślnaNazwa() { return nazwa; }
-        public IDictionary<string, string> CechyKontrahentow() { return new Dictionary<string, string>(); }
-        public bool CzyDostawaIstnieje(string nazwa) { return false; }
-        public void Dispose() { }
-        public List<string> DodatkoweJednostkiMiary() { return new List<string>(); }
-        public IDictionary<string, string> FormyDokumentow() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> FormyDostawy() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> FormyPlatnosci() { return new Dictionary<string, string>(); }
-        public string GetNIP() { return ""; }
-        public string GetSerialNumber() { return ""; }
-        public IDictionary<string, string> NazwaPolaKategorii() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> NazwyCen() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> NazwyTowarów() { return new Dictionary<string, string>(); }
-        public bool ObsługujeSynchronizacjęStatusówZamówień() { return false; }
-        public List<UserControl> PobierzTabyKonfiguracja() { return new List<UserControl>(); }
-        public List<ZamowienieGlobal> PobierzZrealizowaneZamowienia() { return new List<ZamowienieGlobal>(); }
-        public IDictionary<string, string> Pola() { return new Dictionary<string, string>(); }
-        public void SaveFullXML(ref DictionaryExt<int, Towar> listaTowarow) { }
-        public void SaveMiniXML(ref DictionaryExt<int, Towar> listaTowarow) { }
-        public IDictionary<string, string> StatusyDokumentow() { return new Dictionary<string, string>(); }
-        public IDictionary<string, string> SymboleMagazynow() { return new Dictionary<string, string>(); }
-        public void TestujKonfiguracjeBazaDanych() { }
-        public void TestujKonfiguracjeSystemKsiegowy() { }
-        public string Wersja() { return ""; }
-        public void Wersja(string wersja) { }
-        public void ZresetujProgram() { }
+        public override void ZaimportujTowary(List<Towar> listaTowarow) { Towary = listaTowarow; }
+        public override bool ObslugujeImportTowarow() { return true; }
     }
 
     /// <summary>The shop stand-in stubs/Sklep/sklep.py on 127.0.0.1:18003, with the record of the calls it answered.</summary>
     public sealed class SklepStandIn : IDisposable
     {
         public const string Adres = "http://127.0.0.1:18003/", Klucz = "K3Y";
-        private readonly Process proces;
+        private readonly SerwerZastepczy serwer;
         private readonly string zapis = Path.Combine(Path.GetTempPath(), "sklep-" + Guid.NewGuid().ToString("N") + ".jsonl");
 
         public SklepStandIn(string katalogFTP, string zamowieniaNaFTP = null)
@@ -71,10 +43,7 @@ namespace Tests
             string skrypt = Profil.WRepozytorium(Path.Combine("stubs", "Sklep", "sklep.py"));
             string argumenty = "\"" + skrypt + "\" --ftp \"" + katalogFTP + "\" --klucz " + Klucz + " --zamowienia \"" + Profil.Dane("sklepy/zamowienia.xml") + "\" --zapis \"" + zapis + "\""
                 + (zamowieniaNaFTP == null ? "" : " --zamowienia-na-ftp " + zamowieniaNaFTP);
-            proces = Process.Start(new ProcessStartInfo("/usr/bin/python3", argumenty) { UseShellExecute = false, RedirectStandardError = true });
-            proces.ErrorDataReceived += (s, e) => { };
-            proces.BeginErrorReadLine();
-            SerwerFTP.CzekajNaPort(18003);
+            serwer = new SerwerZastepczy(18003, argumenty);
         }
 
         /// <summary>Recorded calls (JSON lines) to the script at this path.</summary>
@@ -85,8 +54,7 @@ namespace Tests
 
         public void Dispose()
         {
-            try { proces.Kill(); } catch (InvalidOperationException) { }
-            proces.WaitForExit(5000);
+            serwer.Dispose();
             File.Delete(zapis);
         }
     }
