@@ -219,12 +219,13 @@ namespace SynchronizatorECommerce2Ksiegowy
         /// <param name="localFilePath"></param>
         /// <param name="filenameOnServer"></param>
         /// <param name="skasujPlik"></param>
-        public static void UploadFTP(string localFilePath, string filenameOnServer, bool skasujPlik)
+        /// <param name="bezPakowania">Send the file as it is even when packing is set (e.g. a comparison-site feed).</param>
+        public static void UploadFTP(string localFilePath, string filenameOnServer, bool skasujPlik, bool bezPakowania = false)
         {
             // With packing enabled, .xml and .csv files are zipped. The unzipped local file is
             // deleted, and both the local and remote names get ".zip" appended, so the server
             // receives "name.xml.zip".
-            if ((localFilePath.EndsWith("xml") | localFilePath.EndsWith("csv")) && Konfiguracja.PakowaćPlikiPrzedWysłaniemNaSerwerSklepu)
+            if ((localFilePath.EndsWith("xml") | localFilePath.EndsWith("csv")) && Konfiguracja.PakowaćPlikiPrzedWysłaniemNaSerwerSklepu && !bezPakowania)
             {
                 ZipFile(localFilePath);
 

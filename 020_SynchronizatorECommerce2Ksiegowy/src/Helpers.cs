@@ -43,7 +43,8 @@ namespace SynchronizatorECommerce2Ksiegowy
 
         #region Paczki towarów
 
-        private static string Cdata(string s)
+        /// <summary>Tekst w sekcji CDATA (z "]]&gt;" rozdzielonym na dwie sekcje).</summary>
+        internal static string Cdata(string s)
         {
             return "<![CDATA[" + (s ?? "").Replace("]]>", "]]]]><![CDATA[>") + "]]>";
         }
@@ -148,16 +149,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             string adresFTP = malaPaczka ? sklep.AdresFTPWrzuceniaMalejPaczki() : sklep.AdresFTPWrzuceniaDuzejPaczki();
             if (adresFTP.EndsWith("/")) adresFTP += Path.GetFileName(plik);
             Log.Tip("Wysyłanie pliku " + plik + " na serwer " + adresFTP);
-            bool pakowanie = Konfiguracja.PakowaćPlikiPrzedWysłaniemNaSerwerSklepu;
-            if (bezPakowania) Konfiguracja.PakowaćPlikiPrzedWysłaniemNaSerwerSklepu = false;
-            try
-            {
-                FTP.UploadFTP(plik, adresFTP, false);
-            }
-            finally
-            {
-                Konfiguracja.PakowaćPlikiPrzedWysłaniemNaSerwerSklepu = pakowanie;
-            }
+            FTP.UploadFTP(plik, adresFTP, false, bezPakowania);
             if (wywolajImport)
             {
                 string adresImportu = malaPaczka ? sklep.AdresWywolaniaMalejPaczki() : sklep.AdresWywolaniaDuzejPaczki();

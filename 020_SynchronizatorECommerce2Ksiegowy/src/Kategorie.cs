@@ -189,7 +189,8 @@ namespace SynchronizatorECommerce2Ksiegowy
 
             // Modes 0 and 1 use the first rule found in their order. Modes 2 and 3 compare both
             // rules.
-            switch (Konfiguracja.SposóbLiczeniaCen)
+            int sposob = Konfiguracja.SposóbLiczeniaCen;
+            switch (sposob)
             {
                 case 0: // przelicza kategoria -> producent
                     if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
@@ -212,38 +213,20 @@ namespace SynchronizatorECommerce2Ksiegowy
                     }
                     break;
                 case 2: // wybiera najmniejszą
-                    // A missing producer or category rule leaves the price from the other rule;
-                    // with neither, the price stays unchanged.
-                    if (!String.IsNullOrEmpty(producent) && Kategorie.ListaProducentów.ContainsKey(producent))
-                        nowaCenaProducenta = Kategorie.ListaProducentów[producent].ObliczNowąCenę(cena);
-                    else if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
-                        return Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
-                    else
-                        break;
-                    if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
-                        nowaCenaKategorii = Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
-                    else
-                        return nowaCenaProducenta;
-
-                    // Equal results give that recalculated price.
-                    if (nowaCenaKategorii < nowaCenaProducenta)
-                        return nowaCenaKategorii;
-                    return nowaCenaProducenta;
                 case 3: //wybiera najwyższą
-                    if (!String.IsNullOrEmpty(producent) && Kategorie.ListaProducentów.ContainsKey(producent))
+                    // A missing producer or category rule leaves the price from the other rule;
+                    // with neither, the price stays unchanged. Equal results give that price.
+                    bool jestProducent = !String.IsNullOrEmpty(producent) && Kategorie.ListaProducentów.ContainsKey(producent);
+                    bool jestKategoria = !String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria);
+                    if (jestProducent)
                         nowaCenaProducenta = Kategorie.ListaProducentów[producent].ObliczNowąCenę(cena);
-                    else if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
-                        return Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
-                    else
-                        break;
-                    if (!String.IsNullOrEmpty(kategoria) && Kategorie.ListaKategorii.ContainsKey(kategoria))
+                    if (jestKategoria)
                         nowaCenaKategorii = Kategorie.ListaKategorii[kategoria].ObliczNowąCenę(cena);
-                    else
+                    if (!jestKategoria)
                         return nowaCenaProducenta;
-
-                    if (nowaCenaKategorii > nowaCenaProducenta)
+                    if (!jestProducent)
                         return nowaCenaKategorii;
-                    return nowaCenaProducenta;
+                    return sposob == 2 ? Math.Min(nowaCenaKategorii, nowaCenaProducenta) : Math.Max(nowaCenaKategorii, nowaCenaProducenta);
             }
             // Also reached for any unknown SposóbLiczeniaCen value.
             return cena;

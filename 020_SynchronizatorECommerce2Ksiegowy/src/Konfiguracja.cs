@@ -220,7 +220,6 @@ namespace SynchronizatorECommerce2Ksiegowy
 
         private string Tekst(string klucz)
         {
-            if (klucz == "KluczDoSzyfrowania") return PobierzUstawienie(klucz, "KluczSzyfrowaniaUstawien");
             return PobierzUstawienie(klucz, "");
         }
 
@@ -357,7 +356,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         public string KatalogNaSklepie { get { return Tekst(KluczDlaSklepu("KatalogNaSerwerze")); } set { Ustaw(KluczDlaSklepu("KatalogNaSerwerze"), value); } }
         public string KatalogZzainstalowanymSystememKsięgowym { get { return Tekst(KluczDlaProvidera("Katalog")); } set { Ustaw(KluczDlaProvidera("Katalog"), value); } }
         public string KategoriaGlowna { get { return Tekst(KluczDlaSklepu("KategoriaGlowna")); } set { Ustaw(KluczDlaSklepu("KategoriaGlowna"), value); } }
-        public string KluczDoSzyfrowania { get { return Tekst("KluczDoSzyfrowania"); } set { Ustaw("KluczDoSzyfrowania", value); } }
+        public string KluczDoSzyfrowania { get { return PobierzUstawienie("KluczDoSzyfrowania", "KluczSzyfrowaniaUstawien"); } set { Ustaw("KluczDoSzyfrowania", value); } }
         public string KluczSklepu { get { return Tekst(KluczDlaSklepu("Klucz")); } set { Ustaw(KluczDlaSklepu("Klucz"), value); } }
         public bool LiczbyZamiastWartosci { get { return Logiczna(KluczDlaSklepu("LiczbyZamiastWartosci")); } set { Ustaw(KluczDlaSklepu("LiczbyZamiastWartosci"), NaTekst(value)); } }
         public string LinkDoImportuTowarow { get { return Tekst(KluczDlaSklepu("LinkDoImportuTowarow")); } set { Ustaw(KluczDlaSklepu("LinkDoImportuTowarow"), value); } }

@@ -82,33 +82,28 @@ namespace SynchronizatorECommerce2Ksiegowy
             get { return PolaWlasne.Where(p => p.Value == null || !p.Value.Contains(";")); }
         }
 
-        private static string Cdata(string s)
-        {
-            return "<![CDATA[" + (s ?? "").Replace("]]>", "]]]]><![CDATA[>") + "]]>";
-        }
-
         /// <summary>Fragment paczki: &lt;opis1&gt;...&lt;/opis1&gt; dla każdego dodatkowego opisu.</summary>
         public string DodatkowyOpisXML()
         {
-            return string.Concat(DodatkoweOpisy.Select(o => "<" + o.Key + ">" + Cdata(o.Value) + "</" + o.Key + ">"));
+            return string.Concat(DodatkoweOpisy.Select(o => "<" + o.Key + ">" + Helpers.Cdata(o.Value) + "</" + o.Key + ">"));
         }
 
         /// <summary>Fragment paczki: &lt;pole&gt;&lt;nazwa/&gt;&lt;wartosc/&gt;&lt;/pole&gt; dla każdego pola własnego.</summary>
         public string PolaWłasneXML()
         {
-            return string.Concat(PolaWlasne.Select(p => "<pole><nazwa>" + Cdata(p.Key) + "</nazwa><wartosc>" + Cdata(p.Value) + "</wartosc></pole>"));
+            return string.Concat(PolaWlasne.Select(p => "<pole><nazwa>" + Helpers.Cdata(p.Key) + "</nazwa><wartosc>" + Helpers.Cdata(p.Value) + "</wartosc></pole>"));
         }
 
         /// <summary>Fragment paczki: &lt;zdjecie&gt; dla każdego zdjęcia.</summary>
         public string ZdjeciaXML()
         {
-            return string.Concat(Zdjęcia.Select(z => "<zdjecie>" + Cdata(z) + "</zdjecie>"));
+            return string.Concat(Zdjęcia.Select(z => "<zdjecie>" + Helpers.Cdata(z) + "</zdjecie>"));
         }
 
         /// <summary>Fragment paczki: &lt;zdjecie nazwa="plik"&gt;adres&lt;/zdjecie&gt; dla każdego zdjęcia http.</summary>
         public string ZdjeciaHttpXML()
         {
-            return string.Concat(HttpZdjęcia.Select(z => "<zdjecie nazwa=\"" + SecurityElement.Escape(z.Key) + "\">" + Cdata(z.Value) + "</zdjecie>"));
+            return string.Concat(HttpZdjęcia.Select(z => "<zdjecie nazwa=\"" + SecurityElement.Escape(z.Key) + "\">" + Helpers.Cdata(z.Value) + "</zdjecie>"));
         }
     }
 

@@ -38,7 +38,7 @@ namespace SynchronizatorECommerce2Ksiegowy.Wspolne
         /// </summary>
         public string PobierzRozszerzeniePlikuGraficznego(string sciezka)
         {
-            return Helpers.Instancja.PobierzRozszerzeniePlikuGraficznego(sciezka).TrimStart('.');
+            return Helpers.Instancja.PobierzRozszerzeniePlikuGraficznego(sciezka);
         }
 
         /// <summary>
