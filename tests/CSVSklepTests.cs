@@ -41,7 +41,7 @@ namespace Tests
                 {
                     var tab = Zakladka(okno, "CSV");
                     Assert.Equal(ftp.Adres, Pole<CustomTextBox>(tab, "CSVSklep_FTPSerwer").TextBox);
-                    Assert.Equal("Tak", Pole<CustomComboBox>(tab, "CSVSklep_StaryUkladKolumn").SelectedItem);
+                    Assert.Equal("1", Pole<CustomComboBox>(tab, "CSVSklep_StaryUkladKolumn").SelectedItem);
 
                     var test = new Testowanie();
                     Assert.True(((ITabTest)tab).TestujCechyIPola(test), test.Log);
@@ -60,12 +60,12 @@ namespace Tests
         public void PaczkiTlumaczoneNaCSVWObuUkladach()
         {
             string profil = Profil.Nowy("CSVSklep");
-            File.WriteAllText(profil + "towary.xml", "<produkty><produkt><id>1</id><indeks>S1</indeks><nazwa>Kabel</nazwa><ilosc>3</ilosc><cena_netto>10.00</cena_netto><cena_brutto>12.30</cena_brutto><cena2_netto>9.00</cena2_netto><cena2_brutto>11.07</cena2_brutto></produkt></produkty>");
+            File.WriteAllText(profil + "towary.xml", "<produkty><produkt><id>1</id><indeks>S1</indeks><nazwa>Kabel \"mini\"</nazwa><ilosc>3</ilosc><cena_netto>10.00</cena_netto><cena_brutto>12.30</cena_brutto><cena2_netto>9.00</cena2_netto><cena2_brutto>11.07</cena2_brutto></produkt></produkty>");
             File.WriteAllText(profil + "towaryMaly.xml", "<produkty><produkt><id>1</id><indeks>S1</indeks><nazwa>Kabel</nazwa><ilosc>2</ilosc><cena_netto>10.00</cena_netto><cena_brutto>12.30</cena_brutto></produkt></produkty>");
             var sklep = Program.ProviderSklepowy;
 
             Assert.Equal(profil + "towary.csv", sklep.ITranslacjaDuzaPaczka());
-            Assert.Equal("\"Kabel\";\"S1\";3;12.30;10.00;\"11.07\";\"9.00\"", File.ReadAllLines(profil + "towary.csv")[1]);
+            Assert.Equal("\"Kabel mini\";\"S1\";3;12.30;10.00;\"11.07\";\"9.00\"", File.ReadAllLines(profil + "towary.csv")[1]);
 
             Konfiguracja.CSVStaryUkladKolumn = true;
             sklep.ITranslacjaMalaPaczka();

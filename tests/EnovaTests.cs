@@ -13,10 +13,10 @@ namespace Tests
     /// <summary>005_EnovaProvider as the host loads it, on a copy of tests/data/enova/Firma.xml (the SDK stand-in's database).</summary>
     public class EnovaTests
     {
-        /// <summary>A profile with the CSV shop and Enova, whose database is the profile's copy of Firma.xml.</summary>
-        private static IProviderKsiegowy Enova(out string profil)
+        /// <summary>A profile with the shop (the CSV shop unless given) and Enova, whose database is the profile's copy of Firma.xml.</summary>
+        private static IProviderKsiegowy Enova(out string profil, string sklep = "CSVSklep")
         {
-            profil = Profil.Nowy("CSVSklep", "Enova");
+            profil = Profil.Nowy(sklep, "Enova");
             File.Copy(Profil.Dane("enova/Firma.xml"), profil + "Firma.xml");
             var k = Konfiguracja.Instancja;
             k.SerwerBazyDanychSystemuKsiegowego = "localhost";
@@ -49,7 +49,8 @@ namespace Tests
         public void DuzaPaczkaZCenaStanemCechamiIZdjeciami()
         {
             string profil;
-            var enova = Enova(out profil);
+            // a shop that takes the photos on its FTP server
+            var enova = Enova(out profil, "PustySklep");
             Directory.CreateDirectory(profil + "zdjecia");
             File.WriteAllText(profil + "zdjecia/mlotek-500.jpg", "");
             var k = Konfiguracja.Instancja;
@@ -63,8 +64,13 @@ namespace Tests
             k.StanRodzaj = 1;
 
             var towary = new DictionaryExt<int, Towar>();
-            enova.SaveFullXML(ref towary);
-
+            using (var ftp = new SerwerFTP(2105))
+            {
+                ftp.UstawWKonfiguracji();
+                Directory.CreateDirectory(Path.Combine(ftp.Katalog, "zdjecia"));
+                enova.SaveFullXML(ref towary);
+                Assert.True(File.Exists(Path.Combine(ftp.Katalog, "zdjecia", "mlotek-500.jpg")));
+            }
             Assert.Equal(new[] { 1, 2, 3 }, towary.Keys.OrderBy(i => i));
             var t = towary[1];
             Assert.Equal(new object[] { "MLOTEK-500", "Młotek ślusarski 500 g", "KategoriaNarzędzia ręczne", "Kowal", "Młotki", "5901234123457", "szt", 23m, 32.50m, 39.98m, 7m },

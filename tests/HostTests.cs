@@ -197,7 +197,10 @@ namespace Tests
         public void PaczkaTowarowZapisanaIOdczytana()
         {
             string profil = Profil.Nowy();
-            Helpers.ZapiszTowary(DwaTowary(), profil + "towary.xml");
+            var zapisane = DwaTowary();
+            // a photo the provider gives with its local path goes into the package by its file name
+            zapisane[0].Zdjęcia[0] = Path.Combine(profil, "zdjecia", "s1.jpg");
+            Helpers.ZapiszTowary(zapisane, profil + "towary.xml");
             var towary = Helpers.ListaTowarowXML();
             Assert.Equal(new[] { "S1", "S2" }, towary.Select(t => t.Symbol));
             var t1 = towary[0];

@@ -127,9 +127,30 @@ namespace Tests
         }
 
         [Fact]
+        public void DuzaPaczka_ZdjeciaNaFTPSklepuKtoryIchSamNieImportuje()
+        {
+            Hurtownia();
+            Konfiguracja.Instancja.Sklep = "PustySklep";
+            Program.ProviderSklepowy = Program.Sklepy["PustySklep"];
+            using (var ftp = new SerwerFTP(2107))
+            {
+                ftp.UstawWKonfiguracji();
+                Directory.CreateDirectory(Path.Combine(ftp.Katalog, "zdjecia"));
+                var towary = new DictionaryExt<int, Towar>();
+
+                provider.SaveFullXML(ref towary);
+
+                Assert.Equal(new[] { "ab100.png" }, towary[101].Zdjęcia);
+                Assert.True(File.Exists(Path.Combine(ftp.Katalog, "zdjecia", "ab100.png")));
+            }
+        }
+
+        [Fact]
         public void MalaPaczka_StanyICenyZRegul()
         {
             Hurtownia();
+            // the address as typed, without a trailing '/'
+            Konfiguracja.SerwerBazyDanychSystemuKsiegowego = Adres.TrimEnd('/');
             var towary = new DictionaryExt<int, Towar>();
 
             provider.SaveMiniXML(ref towary);
@@ -301,7 +322,8 @@ namespace Tests
             File.WriteAllText(profil + "hurtownia_kategorie.xml", "<kategorie><kategoria opcje=\"procent\" cena=\"10\" zaokraglanie=\"False\" kategoriaNaSklepie=\"\"><nazwa>A</nazwa></kategoria></kategorie>");
             File.WriteAllText(profil + "hurtownia_producenci.xml", "<producenci>"
                 + "<producent opcje=\"złotych\" cena=\"5\" nieEksportuj=\"False\" zaokraglanie=\"False\"><nazwa>P</nazwa></producent>"
-                + "<producent opcje=\"sztywna\" cena=\"50\" nieEksportuj=\"False\" zaokraglanie=\"False\"><nazwa>S</nazwa></producent></producenci>");
+                + "<producent opcje=\"sztywna\" cena=\"50\" nieEksportuj=\"False\" zaokraglanie=\"False\"><nazwa>S</nazwa></producent>"
+                + "<producent opcje=\"procent\" cena=\"10\" nieEksportuj=\"False\" zaokraglanie=\"False\"><nazwa>R</nazwa></producent></producenci>");
             File.WriteAllText(profil + "hurtownia_ceny.csv", "X-1;0;123;sugerowanej;sztywna;False\nX-2;0;10;sugerowanej;procent;False\n");
             KategorieModel.OdczytajKategorie("hurtownia");
             KategorieModel.OdczytajProducentów("hurtownia");
@@ -319,8 +341,11 @@ namespace Tests
             Assert.Equal(105m, cena(1, "A", "P"));
             Assert.Equal(50m, cena(1, "A", "S"));
             Assert.Equal(105m, cena(2, "A", "P"));
-            Assert.Equal(100m, cena(2, "brak", "P"));
+            // modes 2 and 3: equal results give that price; with one rule missing, the other one's price
+            Assert.Equal(110m, cena(2, "A", "R"));
+            Assert.Equal(105m, cena(2, "brak", "P"));
             Assert.Equal(110m, cena(3, "A", "P"));
+            Assert.Equal(110m, cena(3, "A", "brak"));
             Konfiguracja.SposóbLiczeniaCen = 0;
             Assert.Equal(99m, KategorieModel.ObliczNowąCenę("A", "", 100, 90, 150, "mojej"));
             Assert.Equal(165m, KategorieModel.ObliczNowąCenę("A", "", 100, 90, 150, "detalicznej"));

@@ -295,7 +295,7 @@ namespace Tests
                 var wczytany = new iStoreSklep.TabKonfiguracja1();
                 UstawieniaKontrolek.Wczytaj(wczytany);
                 Assert.Equal("sklep.example.pl", PoleTekstowe(wczytany, "iStoreSklep_AdresSklepu").TextBox);
-                Assert.Equal("Tak", ((CustomComboBox)wczytany.Controls.Find("iStoreSklep_MatchowaniePoSymbolu", true).Single()).SelectedItem);
+                Assert.Equal("1", ((CustomComboBox)wczytany.Controls.Find("iStoreSklep_MatchowaniePoSymbolu", true).Single()).SelectedItem);
 
                 PoleTekstowe(wczytany, "iStoreSklep_FTPHaslo").TextBox = "złe";
                 test = new Testowanie();

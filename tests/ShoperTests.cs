@@ -282,7 +282,7 @@ namespace Tests
                 Assert.Equal(135.30m, Helpers.ParserPrzecinekKropka(xml.Element("kwota_brutto").Value));
                 Assert.Equal(110.00m, Helpers.ParserPrzecinekKropka(xml.Element("kwota_netto").Value));
                 Assert.Equal("Kurier", xml.Element("wysylka").Element("nazwa").Value);
-                Assert.Equal("pobranie", xml.Element("platnosc_nazwa").Value);
+                Assert.Equal("pobranie & BLIK", xml.Element("platnosc_nazwa").Value);
                 Assert.Equal("Krótka 9 ", xml.Element("adres_dostawy").Element("ulica").Value);
                 Assert.Equal(new[] { "Kurier", "Odbiór osobisty" }, Program.ProviderSklepowy.PobierzDostawy());
                 Assert.Equal(new[] { "Przelew bankowy", "Za pobraniem" }, ((ShoperSklep.Sklep)Program.ProviderSklepowy).PobierzPlatnosci());

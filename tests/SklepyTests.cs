@@ -212,6 +212,11 @@ namespace Tests
             using (var ftp = new SerwerFTP(PortFTP))
             {
                 var provider = Przygotuj("PustySklep", ftp);
+                // another provider listed first: the products go to the profile's one
+                var inny = new ProviderSklepowTestowy();
+                Program.Providerzy.Clear();
+                Program.Providerzy["Enova"] = inny;
+                Program.Providerzy["Subiekt"] = provider;
                 using (var okno = new OknoGlowne())
                 {
                     okno.Show();
@@ -222,6 +227,21 @@ namespace Tests
                     okno.Close();
                 }
                 Assert.Equal(new[] { "S1", "S2/A" }, provider.Towary.Select(t => t.Symbol));
+                Assert.Empty(inny.Towary);
+            }
+        }
+
+        [Fact]
+        public void MagentoPaczkiWKataloguSklepuNaFTPBezAdresuImportu()
+        {
+            using (var ftp = new SerwerFTP(PortFTP))
+            {
+                Przygotuj("MagentoSklep", ftp);
+                Konfiguracja.KatalogNaSklepie = "import";
+                Directory.CreateDirectory(Path.Combine(ftp.Katalog, "import"));
+                Assert.True(Program.UruchomZadania(new[] { "duza", "mala" }));
+                Assert.True(File.Exists(Path.Combine(ftp.Katalog, "import", "towary.xml")));
+                Assert.True(File.Exists(Path.Combine(ftp.Katalog, "import", "towaryMaly.xml")));
             }
         }
 

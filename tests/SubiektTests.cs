@@ -284,6 +284,28 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ListaNazwyTowaruPodajeWartoscWpisuIPokazujeAtrybutNazwy()
+        {
+            Provider();
+            using (var okno = new OknoGlowne())
+            {
+                okno.Show();
+                var strona = OknoZakladka(okno);
+                // the reading options, shown as with a connection
+                Kontrolka<GroupBox>(strona, "Subiekt_OpcjeOdczytuDanych").Visible = true;
+                var nazwa = Kontrolka<Evrotec.CustomComboBox>(strona, "Subiekt_NazwaProduktowNaSklep");
+                var atrybut = Kontrolka<Evrotec.CustomComboBox>(strona, "Subiekt_AtrybutNazwaNaSklep");
+                nazwa.SelectedItem = "Dowolne pole własne podstawowe";
+                Assert.Equal("3", nazwa.SelectedItem);
+                Assert.True(atrybut.Visible);
+                nazwa.SelectedItem = "Opis";
+                Assert.Equal("1", nazwa.SelectedItem);
+                Assert.False(atrybut.Visible);
+                okno.Close();
+            }
+        }
+
         private static TabPage OknoZakladka(Form okno)
         {
             var zakladki = Kontrolka<TabControl>(okno, null);

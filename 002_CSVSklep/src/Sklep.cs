@@ -173,9 +173,9 @@ namespace CSVSklep
                             ));
                 else
                     sw2.WriteLine(String.Format(Konfiguracja.CSV_element,
-                    towar.Element("nazwa").Value,
+                    towar.Element("nazwa").Value.Replace("\"", ""),
                     towar.Element("indeks").Value.Replace("\"", ""),
-                    towar.Element("ilosc").Value.Replace("\"", ""),
+                    towar.Element("ilosc").Value,
                     towar.Element("cena_brutto").Value,
                     towar.Element("cena_netto").Value,
                     zap2,

@@ -114,9 +114,9 @@ namespace HurtowniaProvider
             int status = 0;
 
             //pobieranie listy wszystkich plikow z FTP jezeli bedzie taka potrzeba dla hurtowni
+            FTPzdjecia = new List<String>();
             if (Konfiguracja.EksportowanieZdjecZSystemuKsiegowegoNaSklep || !String.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZeZdjeciami) || !String.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZPlikami))
             {
-                FTPzdjecia = new List<String>();
                 FTPzdjecia = Program.ProviderSklepowy.PobierzListeZdjec();
             }
 
@@ -528,30 +528,28 @@ namespace HurtowniaProvider
         public void SaveMiniXML(string nazwaPliku)
         {
             Log.Tip("Pobieranie pliku xml z towarami");
-            // The server address and "sferahandler.ashx" are joined with no '/', unlike
-            // SaveFullXML, so the server setting must end with '/' for this method. The custom
-            // address settings are not used here.
+            // The custom address settings are not used here.
             string towary = Wywolania.PobierzXMLZeStrony(
-                             String.Format("{0}sferahandler.ashx?login={1}", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego)
+                             String.Format("{0}/sferahandler.ashx?login={1}", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego)
                               );
 
             Log.Tip("Pobieranie pliku xml z cenami towarów");
             string ceny = Wywolania.PobierzXMLZeStrony(
-                            String.Format("{0}sferahandler.ashx?login={1}&typ=1", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego)
+                            String.Format("{0}/sferahandler.ashx?login={1}&typ=1", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego)
                             );
 
             Log.Tip("Pobieranie pliku xml ze stanami towarów");
             string stany = Wywolania.PobierzXMLZeStrony(
-                            String.Format("{0}sferahandler.ashx?login={1}&typ=2", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego)
+                            String.Format("{0}/sferahandler.ashx?login={1}&typ=2", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego)
                             );
 
 
             Log.Tip("Pobieranie pliku xml z cenami klienta");
-            string cenyKlienta = Wywolania.PobierzXMLZeStrony(String.Format("{0}sferahandler.ashx?login={1}&typ=3", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego));
+            string cenyKlienta = Wywolania.PobierzXMLZeStrony(String.Format("{0}/sferahandler.ashx?login={1}&typ=3", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego));
 
 
             Log.Tip("Pobieranie pliku xml z cenami detalicznymi towarów");
-            string cenyDetaliczne = Wywolania.PobierzXMLZeStrony(String.Format("{0}sferahandler.ashx?login={1}&typ=4", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego));
+            string cenyDetaliczne = Wywolania.PobierzXMLZeStrony(String.Format("{0}/sferahandler.ashx?login={1}&typ=4", Konfiguracja.SerwerBazyDanychSystemuKsiegowego, Konfiguracja.LoginDoBazyDanychSystemuKsiegowego));
 
             //tworzenie listy kategorii na podstawie pliku
             KategorieModel.OdczytajKategorie("hurtownia");
@@ -789,7 +787,7 @@ namespace HurtowniaProvider
         public string GetXML(string adres, string login, string haslo)
         {
             if (String.IsNullOrEmpty(Konfiguracja.HurtowniaDodatkowyAdresTowarow))
-                return Wywolania.PobierzXMLZeStrony(String.Format("{0}sferahandler.ashx?login={1}", adres, login));
+                return Wywolania.PobierzXMLZeStrony(String.Format("{0}/sferahandler.ashx?login={1}", adres, login));
             else
                 return Wywolania.PobierzXMLZeStrony(Konfiguracja.HurtowniaDodatkowyAdresTowarow);
         }

@@ -45,9 +45,9 @@ namespace HurtowniaProvider
             
             // The list of photos already in the shop is fetched only when some photo or file
             // export is configured. The FTP check further down reads this list.
+            _ftPzdjecia = new List<string>();
             if (Konfiguracja.EksportowanieZdjecZSystemuKsiegowegoNaSklep || !string.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZeZdjeciami) || !string.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZPlikami))
             {
-                _ftPzdjecia = new List<string>();
                 _ftPzdjecia = Program.ProviderSklepowy.PobierzListeZdjec();
             }
             // The mappings are reloaded on every call, so edits made between runs take effect

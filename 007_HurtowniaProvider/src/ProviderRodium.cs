@@ -45,9 +45,9 @@ namespace HurtowniaProvider
 
             // The shop's existing photo list is fetched once per run. Photos already on the server
             // are then not uploaded again.
+            FTPzdjecia = new List<string>();
             if (Konfiguracja.EksportowanieZdjecZSystemuKsiegowegoNaSklep || !string.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZeZdjeciami) || !string.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZPlikami))
             {
-                FTPzdjecia = new List<string>();
                 FTPzdjecia = Program.ProviderSklepowy.PobierzListeZdjec();
            }
 
@@ -279,7 +279,7 @@ namespace HurtowniaProvider
                         catch { }
                         try
                         {
-                            dia_cz = row.Element("diamenty_masa").Value;
+                            dia_cz = row.Element("diamenty_czystosc").Value;
                             towar.PolaWlasne.Add(new KeyValuePair<string, string>("Czystość diamentów", dia_cz));
                         }
                         catch { }

@@ -303,7 +303,7 @@ namespace HurtowniaProvider
             try
             {
                 //spróbuj połączyć się z adresem hurtowni z użyciem loginu
-                string xl = Wywolania.PobierzXMLZeStrony(String.Format("{0}sferahandler.ashx?login={1}", Hurtownia_BazaSerwer.TextBox, Hurtownia_BazaLogin.TextBox));
+                string xl = Wywolania.PobierzXMLZeStrony(String.Format("{0}/sferahandler.ashx?login={1}", Hurtownia_BazaSerwer.TextBox, Hurtownia_BazaLogin.TextBox));
 
                 // The answer must start with an XML declaration. An HTML error page or an empty
                 // body is treated as "no EvrotecB2B wholesaler at this address".

@@ -17,11 +17,10 @@ namespace PustySklep
             // otherwise the call does nothing and logs nothing.
             if (Konfiguracja.KsiegowyObsługujeImportTowarow && Konfiguracja.SklepObsługujeImportTowarow)
             {
-                Log.Tip("Import towarów ze sklepu do providera " + Program.Providerzy.First().Key);
+                Log.Tip("Import towarów ze sklepu do providera " + Konfiguracja.Prowajder);
                 var towary = Program.ProviderSklepowy.PobierzTowary();
-                // Products go only to the first configured provider; First() throws if
-                // Program.Providerzy is empty.
-                Program.Providerzy.First().Value.ZaimportujTowary(towary);
+                // Products go to the profile's provider.
+                Program.Providerzy[Konfiguracja.Prowajder].ZaimportujTowary(towary);
                 Log.Tip("Zakończono import towarów ze sklepu");
             }
         }

@@ -268,7 +268,7 @@ namespace ShoperSklep
 					<brutto>{order.shipping_cost}</brutto>
 					<nazwa><![CDATA[{wysylkaNazwa}]]></nazwa>
 				</wysylka>
-				<platnosc_nazwa>{platnoscNazwa}</platnosc_nazwa>
+				<platnosc_nazwa><![CDATA[{platnoscNazwa}]]></platnosc_nazwa>
 				<uwagi><![CDATA[{order.notes}]]></uwagi>
 				<typ_dokumentu><![CDATA[{""}]]></typ_dokumentu>
 	</zamowienie>";

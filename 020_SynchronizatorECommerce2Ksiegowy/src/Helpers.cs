@@ -150,9 +150,9 @@ namespace SynchronizatorECommerce2Ksiegowy
             if (adresFTP.EndsWith("/")) adresFTP += Path.GetFileName(plik);
             Log.Tip("Wysyłanie pliku " + plik + " na serwer " + adresFTP);
             FTP.UploadFTP(plik, adresFTP, false, bezPakowania);
-            if (wywolajImport)
+            string adresImportu = malaPaczka ? sklep.AdresWywolaniaMalejPaczki() : sklep.AdresWywolaniaDuzejPaczki();
+            if (wywolajImport && !string.IsNullOrEmpty(adresImportu))
             {
-                string adresImportu = malaPaczka ? sklep.AdresWywolaniaMalejPaczki() : sklep.AdresWywolaniaDuzejPaczki();
                 Log.Tip("Import na sklepie: " + adresImportu);
                 Log.Tip("Odpowiedź sklepu: " + Wywolania.WywolajStrone(adresImportu));
             }
@@ -329,11 +329,13 @@ namespace SynchronizatorECommerce2Ksiegowy
 
         /// <summary>
         /// Dodaje do listy zdjęć towaru pliki z katalogu zdjęć na dysku nazwane symbolem towaru (SYMBOL.jpg,
-        /// SYMBOL_1.jpg, ...) i zwraca ich fragment XML paczki.
+        /// SYMBOL_1.jpg, ...) i zwraca ich fragment XML paczki. Gdy sklep sam nie importuje zdjęć, dopisane pliki,
+        /// których nie ma na liście zdjęć serwera (zdjeciaNaFTP), są tam wysyłane.
         /// </summary>
         public string EksportPlikowDlaTowaru(string symbol, List<string> zdjeciaNaFTP, ref List<string> zdjecia)
         {
             string xml = "";
+            var dopisane = new List<string>();
             string czystySymbol = Helpers.OczyscNazwePliku(symbol ?? "", false).ToLower();
             foreach (var plik in Helpers.ListaPlikow.OrderBy(p => p))
             {
@@ -342,8 +344,11 @@ namespace SynchronizatorECommerce2Ksiegowy
                 string nazwaPliku = Path.GetFileName(plik);
                 if (zdjecia.Contains(nazwaPliku)) continue;
                 zdjecia.Add(nazwaPliku);
+                dopisane.Add(nazwaPliku);
                 xml += "<zdjecie><![CDATA[" + nazwaPliku + "]]></zdjecie>";
             }
+            if (zdjeciaNaFTP != null && !Program.ProviderSklepowy.ImportZdjecPoStronieSklepu())
+                WrzucZdjeciaTowaruNaFTP(dopisane, false, zdjeciaNaFTP);
             return xml;
         }
 
@@ -393,7 +398,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         {
             if (kontrolka == null || kontrolka.Parent == null) return;
             var combo = zrodlo as Evrotec.CustomComboBox;
-            bool widoczne = combo == null || (combo.SelectedItem != null && combo.SelectedItem != "Nie" && combo.SelectedItem != "");
+            bool widoczne = combo == null || (combo.WybranyTekst != "Nie" && combo.WybranyTekst != "");
             foreach (Control c in kontrolka.Parent.Controls)
                 if (c != kontrolka && c.Name.StartsWith(kontrolka.Name) && c.Name.Length > kontrolka.Name.Length)
                     c.Visible = widoczne;

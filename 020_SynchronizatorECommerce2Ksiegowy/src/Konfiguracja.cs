@@ -24,7 +24,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         /// <summary>Wybiera profil (katalog z ustawieniami i plikami) i wczytuje jego ustawienia.</summary>
         public static void WybierzProfil(string katalog)
         {
-            _instancja = new UstawieniaProfilu(katalog);
+            _instancja = new UstawieniaProfilu(Path.GetFullPath(katalog));
         }
 
         /// <summary>Usuwa powiązania ID towarów ERP z produktami sklepu profilu (przed ponownym łączeniem po symbolu).</summary>

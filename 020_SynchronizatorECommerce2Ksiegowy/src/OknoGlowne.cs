@@ -218,7 +218,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             {
                 string wartosc;
                 if (c is CustomTextBox) wartosc = ((CustomTextBox)c).TextBox;
-                else if (c is CustomComboBox) wartosc = ((CustomComboBox)c).SelectedValue;
+                else if (c is CustomComboBox) wartosc = ((CustomComboBox)c).SelectedItem;
                 else if (c is CustomCheckBoxComboBox) wartosc = ((CustomCheckBoxComboBox)c).SelectedValues;
                 else wartosc = ((CheckBox)c).Checked ? "1" : "0";
                 Konfiguracja.Instancja.ZapiszUstawienie(c.Name, wartosc);

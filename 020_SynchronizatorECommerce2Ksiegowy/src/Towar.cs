@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Security;
 
 namespace SynchronizatorECommerce2Ksiegowy
@@ -94,10 +95,10 @@ namespace SynchronizatorECommerce2Ksiegowy
             return string.Concat(PolaWlasne.Select(p => "<pole><nazwa>" + Helpers.Cdata(p.Key) + "</nazwa><wartosc>" + Helpers.Cdata(p.Value) + "</wartosc></pole>"));
         }
 
-        /// <summary>Fragment paczki: &lt;zdjecie&gt; dla każdego zdjęcia.</summary>
+        /// <summary>Fragment paczki: &lt;zdjecie&gt; z nazwą pliku każdego zdjęcia.</summary>
         public string ZdjeciaXML()
         {
-            return string.Concat(Zdjęcia.Select(z => "<zdjecie>" + Helpers.Cdata(z) + "</zdjecie>"));
+            return string.Concat(Zdjęcia.Select(z => "<zdjecie>" + Helpers.Cdata(Path.GetFileName(z)) + "</zdjecie>"));
         }
 
         /// <summary>Fragment paczki: &lt;zdjecie nazwa="plik"&gt;adres&lt;/zdjecie&gt; dla każdego zdjęcia http.</summary>

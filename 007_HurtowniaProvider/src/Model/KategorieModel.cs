@@ -271,25 +271,18 @@ namespace HurtowniaProvider.Model
                         if (nowaCena != cenaZmiana) cena = nowaCena;
                     }
                     break;
-                // Needs both rules and keeps the lower result; equal results leave cena at the
-                // base price.
+                // Mode 2 keeps the lower result, mode 3 the higher. A missing manufacturer or
+                // category rule leaves the price from the other rule; with neither, the base price
+                // stays. Equal results give that price.
                 case 2:
-                    if (!string.IsNullOrEmpty(producent) && ListaProducentów.ContainsKey(producent)  && !string.IsNullOrEmpty(kategoria) && ListaKategorii.ContainsKey(kategoria))
-                    {                        
-                        cenaP = ListaProducentów[producent].ObliczNowąCenę(cenaZmiana);
-                        cenaK = ListaKategorii[kategoria].ObliczNowąCenę(cenaZmiana);
-                        if (cenaK < cenaP)  cena = cenaK; else if(cenaP<cenaK) cena = cenaP;
-                    }
-                    break;
-                // Needs both rules and keeps the higher result; equal results leave cena at the
-                // base price.
                 case 3:
-                    if (!string.IsNullOrEmpty(producent) && ListaProducentów.ContainsKey(producent) && !string.IsNullOrEmpty(kategoria) && ListaKategorii.ContainsKey(kategoria))
-                    {                        
-                        cenaP = ListaProducentów[producent].ObliczNowąCenę(cenaZmiana);
-                        cenaK = ListaKategorii[kategoria].ObliczNowąCenę(cenaZmiana);
-                        if (cenaK > cenaP)  cena = cenaK;  else if (cenaP > cenaK)  cena = cenaP;
-                    }
+                    bool jestProducent = !string.IsNullOrEmpty(producent) && ListaProducentów.ContainsKey(producent);
+                    bool jestKategoria = !string.IsNullOrEmpty(kategoria) && ListaKategorii.ContainsKey(kategoria);
+                    if (jestProducent) cenaP = ListaProducentów[producent].ObliczNowąCenę(cenaZmiana);
+                    if (jestKategoria) cenaK = ListaKategorii[kategoria].ObliczNowąCenę(cenaZmiana);
+                    if (!jestKategoria) cena = cenaP;
+                    else if (!jestProducent) cena = cenaK;
+                    else cena = Konfiguracja.SposóbLiczeniaCen == 2 ? Math.Min(cenaK, cenaP) : Math.Max(cenaK, cenaP);
                     break;
                 default:
                     // Any other setting returns the base price, skipping the cenaWejsciowaProduktu

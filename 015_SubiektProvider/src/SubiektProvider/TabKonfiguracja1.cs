@@ -206,7 +206,7 @@ namespace SubiektProvider
 
                 try
                 {
-                    // The selection is matched against the price names from SubiektLib, not the
+                    // The selection (its value) is matched against the price level ids from SubiektLib, not the
                     // provider list used to fill the combo. An empty selection gets its own
                     // message.
                     if (!this.SubiektLib.NazwyCen().Values.Contains(Subiekt_NazwaCeny.SelectedItem))

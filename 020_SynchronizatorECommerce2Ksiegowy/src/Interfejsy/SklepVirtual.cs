@@ -28,9 +28,9 @@ namespace SynchronizatorECommerce2Ksiegowy.Interfejsy
         public virtual string AdresWywolaniaDuzejPaczki() { return ""; }
         public virtual string AdresWywolaniaPobieraniaZamowien() { return ""; }
         public virtual string AdresSprawdzanieLicencjiSklepu() { return Konfiguracja.PelnyAdresSklepuHttp; }
-        public virtual string AdresFTPWrzuceniaMalejPaczki() { return ""; }
-        public virtual string AdresFTPWrzuceniaDuzejPaczki() { return ""; }
-        public virtual string AdresFTPWrzuceniaPlikow() { return ""; }
+        public virtual string AdresFTPWrzuceniaMalejPaczki() { return KatalogSklepuNaFTP(); }
+        public virtual string AdresFTPWrzuceniaDuzejPaczki() { return KatalogSklepuNaFTP(); }
+        public virtual string AdresFTPWrzuceniaPlikow() { return KatalogSklepuNaFTP(); }
         public virtual string AdresFTPPobieraniaZamowien() { return ""; }
         public virtual string AdresPotwierdzeniaZamowienia(string id) { return AdresPotwierdzeniaZamowienia(id, null); }
         public virtual string AdresPotwierdzeniaZamowienia(string id, string nrdok) { return ""; }
@@ -82,5 +82,13 @@ namespace SynchronizatorECommerce2Ksiegowy.Interfejsy
         public virtual List<Towar> PobierzTowary() { return new List<Towar>(); }
         public virtual List<ISklepDodatki> ListaDodatkow() { return dodatki; }
         public virtual void DodajDodatek(ISklepDodatki dodatek) { dodatki.Add(dodatek); }
+
+        /// <summary>Katalog sklepu na jego serwerze FTP (SerwerFTP i KatalogNaSklepie), zakończony '/'; pusty bez serwera.</summary>
+        protected static string KatalogSklepuNaFTP()
+        {
+            if (string.IsNullOrEmpty(Konfiguracja.SerwerFTP)) return "";
+            string katalog = (Konfiguracja.KatalogNaSklepie ?? "").Trim('/');
+            return Konfiguracja.SerwerFTP.TrimEnd('/') + "/" + (katalog.Length > 0 ? katalog + "/" : "");
+        }
     }
 }

@@ -36,15 +36,17 @@ namespace Evrotec
         }
 
         /// <summary>
-        /// Tekst wybranego wpisu. Setting it selects the entry whose text or value (as a string)
-        /// matches; with no such entry yet the text is kept and returned until one is added.
+        /// Wartość wybranego wpisu jako tekst (its text when it has no value). Setting it selects
+        /// the entry whose text or value (as a string) matches; with no such entry yet the given
+        /// text is kept and returned until one is added.
         /// </summary>
         public string SelectedItem
         {
             get
             {
                 WpisUstawienia wpis = lista.SelectedItem as WpisUstawienia;
-                return wpis != null ? wpis.Tekst : (oczekujacy ?? "");
+                if (wpis == null) return oczekujacy ?? "";
+                return wpis.Wartosc != null ? wpis.Wartosc.ToString() : wpis.Tekst;
             }
             set
             {
@@ -54,18 +56,15 @@ namespace Evrotec
         }
 
         /// <summary>
-        /// Wartość wybranego wpisu jako tekst (its text when it has no value); otherwise as
-        /// SelectedItem. Setting it is the same as setting SelectedItem.
+        /// Tekst wybranego wpisu, as shown on the list; otherwise as SelectedItem.
         /// </summary>
-        public string SelectedValue
+        internal string WybranyTekst
         {
             get
             {
                 WpisUstawienia wpis = lista.SelectedItem as WpisUstawienia;
-                if (wpis == null) return oczekujacy ?? "";
-                return wpis.Wartosc != null ? wpis.Wartosc.ToString() : wpis.Tekst;
+                return wpis != null ? wpis.Tekst : (oczekujacy ?? "");
             }
-            set { SelectedItem = value; }
         }
 
         public int SelectedIndex
