@@ -344,7 +344,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                 string nazwaPliku = Path.GetFileName(plik);
                 if (zdjecia.Contains(nazwaPliku)) continue;
                 zdjecia.Add(nazwaPliku);
-                dopisane.Add(nazwaPliku);
+                dopisane.Add(plik);
                 xml += "<zdjecie><![CDATA[" + nazwaPliku + "]]></zdjecie>";
             }
             if (zdjeciaNaFTP != null && !Program.ProviderSklepowy.ImportZdjecPoStronieSklepu())
@@ -369,12 +369,12 @@ namespace SynchronizatorECommerce2Ksiegowy
         /// </summary>
         public void WrzucZdjeciaTowaruNaFTP(List<string> zdjecia, bool nadpisz, List<string> zdjeciaNaFTP)
         {
-            var pliki = Helpers.ListaPlikow;
+            List<string> pliki = null;
             foreach (var zdjecie in zdjecia)
             {
                 string nazwa = Path.GetFileName(zdjecie);
                 if (!nadpisz && zdjeciaNaFTP != null && zdjeciaNaFTP.Any(z => z.Equals(nazwa, StringComparison.OrdinalIgnoreCase))) continue;
-                string plik = File.Exists(zdjecie) ? zdjecie : pliki.FirstOrDefault(p => Path.GetFileName(p).Equals(nazwa, StringComparison.OrdinalIgnoreCase));
+                string plik = File.Exists(zdjecie) ? zdjecie : (pliki ?? (pliki = Helpers.ListaPlikow)).FirstOrDefault(p => Path.GetFileName(p).Equals(nazwa, StringComparison.OrdinalIgnoreCase));
                 if (plik == null) continue;
                 FTP.UploadFTP(plik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwa, false);
                 zdjeciaNaFTP?.Add(nazwa);
