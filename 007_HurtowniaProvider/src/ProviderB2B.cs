@@ -92,7 +92,7 @@ namespace HurtowniaProvider
 
             // The retail price feed may fail to parse; only that failure is tolerated, and then
             // only logged in debug mode. The variable stays null, so every retail lookup below
-            // throws and is caught, leaving the retail price at zero.
+            // throws and is caught, leaving the wholesale price in its place.
             XElement xmlCenyDetaliczne = null;
             try
             {
@@ -200,14 +200,16 @@ namespace HurtowniaProvider
 
                 try
                 {
-                    // A missing client price is ignored here, so the client price stays 0 and
-                    // ObliczNowąCenę receives 0 for that level.
+                    // A missing client price falls back to the wholesale price, so
+                    // ObliczNowąCenę does not receive 0 for that level.
                     XElement xCena = xmlCenyKlienta.Descendants("cena").Where(a => a.Element("kodProduktu").Value.Trim() == nowyTowar.Symbol).First();
                     cenaHurtowniNettoKlienta = Helpers.ParserPrzecinekKropka(xCena.Element("cenaNetto").Value);
                     cenaHurtowniBruttoKlienta = Helpers.ParserPrzecinekKropka(xCena.Element("cenaBrutto").Value);
                 }
                 catch (Exception ex)
                 {
+                    cenaHurtowniNettoKlienta = cenaHurtowniNetto;
+                    cenaHurtowniBruttoKlienta = cenaHurtowniBrutto;
                 }
 
                 decimal cenaDetalicznaNetto = 0.00M;
@@ -221,6 +223,8 @@ namespace HurtowniaProvider
                 }
                 catch (Exception ex)
                 {
+                    cenaDetalicznaNetto = cenaHurtowniNetto;
+                    cenaDetalicznaBrutto = cenaHurtowniBrutto;
                 }
 #endregion //ustawianie ceny z ceny hurtowni
                 nowyTowar.PodstawowyKodKreskowy = xTowar.Element("kod_kreskowy").Value;
@@ -559,8 +563,8 @@ namespace HurtowniaProvider
 
             XElement xmlTowary = XElement.Parse(towary);
             Log.Tip("Parsowanie stanów");
-            // The stock feed is parsed without the quote and '&' rewrite used in SaveFullXML.
-            XElement xmlStany = XElement.Parse(stany);
+            // The stock feed is parsed with the same quote and '&' rewrite used in SaveFullXML.
+            XElement xmlStany = XElement.Parse(stany.Replace("\"&", " \""));
             Log.Tip("Parsowanie cen");
             XElement xmlCeny = XElement.Parse(ceny.Replace("\"&", " \""));
 
@@ -640,8 +644,7 @@ namespace HurtowniaProvider
                 }
                 catch (Exception ex)
                 {
-                    // Unlike SaveFullXML, a missing client price falls back to the wholesale price
-                    // instead of 0.
+                    // As in SaveFullXML, a missing client price falls back to the wholesale price.
                     hcennaKlienta = hcena;
                     hcennaKlientaNetto = hcenanetto;
                 }
