@@ -261,27 +261,27 @@ namespace HurtowniaProvider
             foreach (var item in listaTowarów)
             {
                 item.Provider = "Hurtownia";
+                // The manufacturer name is cleaned before the exclusion lookup, so keys must
+                // match the cleaned form.
+                item.ProducentNazwa = HurtowniaHelpers.OczyscTekst(item.ProducentNazwa ?? "");
+                if (HurtowniaProvider.Model.KategorieModel.ListaProducentów.ContainsKey(item.ProducentNazwa) && HurtowniaProvider.Model.KategorieModel.ListaProducentów[item.ProducentNazwa].NieEksportuj)
+                {
+                    Log.StatusPerformStep(++counter);
+                    continue;
+                }
 
                 if (!string.IsNullOrEmpty(item.NazwaGrupy))
                 {
                     string[] kategorie = item.NazwaGrupy.Split(new [] { ';' });
-                    // The manufacturer name is cleaned before the exclusion lookup, so keys must
-                    // match the cleaned form.
-                    item.ProducentNazwa = HurtowniaHelpers.OczyscTekst(item.ProducentNazwa);
-                    if (HurtowniaProvider.Model.KategorieModel.ListaProducentów.ContainsKey(item.ProducentNazwa) && HurtowniaProvider.Model.KategorieModel.ListaProducentów[item.ProducentNazwa].NieEksportuj)
-                    {
-                        Log.StatusPerformStep(++counter);
-                        continue;
-                    }
                     item.NazwaGrupy = "";
                     foreach (var kategoria in kategorie)
                     {
                         var nazwaKat = kategoria.TrimEnd(new[] { '>' }).Trim();
                         var z = nazwaKat.Contains("/") ? '/' : '\\';
                         string kategoriaTMP = "";
-                        // Empty segments are kept here, unlike the full file, so "A//B" becomes "A
-                        // /  / B" and will not match a mapping keyed as "A / B".
-                        foreach (var item2 in nazwaKat.Split(new[] { z }))
+                        // Empty segments are dropped, as in the full file, so "A//B" still gives
+                        // "A / B".
+                        foreach (var item2 in nazwaKat.Split(new[] { z }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             kategoriaTMP += (!string.IsNullOrEmpty(kategoriaTMP) ? " / " : "") + item2.Trim();
                         }
