@@ -479,6 +479,7 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
         {
             // The test succeeds when opening the connection does not throw.
             XLLib.DB.Open();
+            XLLib.DB.Close();
         }
         public void TestujKonfiguracjeSystemKsiegowy()
         {
