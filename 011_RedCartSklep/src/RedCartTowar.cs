@@ -36,9 +36,9 @@ namespace RedCartSklep
         {
             // Convert.ToInt32 turns a null value into 0 but throws on non-numeric text.
             if (o.ContainsKey("products_id")) products_id = Convert.ToInt32(o["products_id"]);
-            if (o.ContainsKey("products_name")) products_name = o["products_name"].ToString();
-            if (o.ContainsKey("products_description")) products_description = o["products_description"].ToString();
-            if (o.ContainsKey("products_description_short")) products_description_short = o["products_description_short"].ToString();
+            if (o.ContainsKey("products_name")) products_name = Convert.ToString(o["products_name"]);
+            if (o.ContainsKey("products_description")) products_description = Convert.ToString(o["products_description"]);
+            if (o.ContainsKey("products_description_short")) products_description_short = Convert.ToString(o["products_description_short"]);
             // Prices pass through Helpers.ParserPrzecinekKropka and are cast to double, unlike the
             // decimal order amounts.
             if (o.ContainsKey("products_price")) products_price = (double)SynchronizatorECommerce2Ksiegowy.Helpers.ParserPrzecinekKropka(o["products_price"].ToString());

@@ -113,7 +113,7 @@ namespace RedCartSklep
         {
             if (słownik.ContainsKey("attribute_id")) attribute_id = Convert.ToInt32(słownik["attribute_id"]);
             if (słownik.ContainsKey("name")) name = słownik["name"].ToString();
-            if (słownik.ContainsKey("description")) description = słownik["description"].ToString();
+            if (słownik.ContainsKey("description")) description = Convert.ToString(słownik["description"]);
             if (słownik.ContainsKey("pres_id")) pres_id = Convert.ToInt32(słownik["pres_id"]);
             if (słownik.ContainsKey("order")) order = Convert.ToInt32(słownik["order"]);
             if (słownik.ContainsKey("type")) type = Convert.ToInt32(słownik["type"]);

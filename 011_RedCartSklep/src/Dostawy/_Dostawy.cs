@@ -45,7 +45,7 @@ namespace RedCartSklep.Dostawy
 
             if (o.ContainsKey("name")) name = o["name"].ToString();
             if (o.ContainsKey("url")) url = o["url"].ToString();
-            if (o.ContainsKey("description")) description = o["description"].ToString();
+            if (o.ContainsKey("description")) description = Convert.ToString(o["description"]);
             if (o.ContainsKey("max_cost")) max_cost = (double)Helpers.ParserPrzecinekKropka(o["max_cost"].ToString());
             if (o.ContainsKey("cost")) cost = (double)Helpers.ParserPrzecinekKropka(o["cost"].ToString());
             // max_weight and free_shipping are float, so values beyond about 7 significant digits
