@@ -257,7 +257,7 @@ namespace NokautSklep
             {
                 // Each custom attribute becomes one formatted element followed by a line break,
                 // and all of them fill one slot of the product template.
-                cechy = cechy+String.Format(NokautXML.Cecha, c.Key, c.Value) + Environment.NewLine;
+                cechy = cechy+String.Format(NokautXML.Cecha, System.Security.SecurityElement.Escape(c.Key), c.Value) + Environment.NewLine;
             }
 
             // The price uses the current culture's ToString, and a comma decimal separator is

@@ -250,7 +250,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                     pojedynczyTowar.CenaBrutto.ToString().Replace(",", "."),
                     pojedynczyTowar.StanDostepnyTowaru > 0 ? 1 : 99,
                     0,
-                    pojedynczyTowar.Masa,
+                    pojedynczyTowar.Masa.ToString().Replace(",", "."),
                     0,
                     Konfiguracja.LiczbyZamiastWartosci ? pojedynczyTowar.StanDostepnyTowaru.ToString() : pojedynczyTowar.StanDostepnyTowaru<10 ? "small" : pojedynczyTowar.StanDostepnyTowaru>50 ? "large" : "medium",
                     pojedynczyTowar.NazwaGrupy,
