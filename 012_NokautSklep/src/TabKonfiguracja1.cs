@@ -73,7 +73,7 @@ namespace NokautSklep
                     this._listadostepnosci = new List<string>(5);
                     this._listadostepnosci.Add("dostępny od ręki");
                     this._listadostepnosci.Add("dostępny do tygodnia");
-                    this._listadostepnosci.Add("dostępny powyżej\ttygodnia");
+                    this._listadostepnosci.Add("dostępny powyżej tygodnia");
                     this._listadostepnosci.Add("dostępny na życzenie");
                     this._listadostepnosci.Add("sprawdź w sklepie");
                 }
