@@ -208,7 +208,7 @@ namespace CeneoSklep
                 // separator is swapped for a dot. Stock text: below 10 is "small", above 50 is
                 // "large", anything else is "medium". So 10 and 50 both give "medium", and zero or
                 // negative stock gives "small".
-                w.WriteLine(String.Format(CeneoXML.Produkt, towar.ID, "", towar.CenaBrutto.ToString().Replace(",", "."), (towar.StanDostepnyTowaru>0?1:99), 0, towar.Masa, 0, (Konfiguracja.LiczbyZamiastWartosci?towar.StanDostepnyTowaru.ToString():(towar.StanDostepnyTowaru < 10 ? "small" : towar.StanDostepnyTowaru > 50 ? "large" : "medium")), towar.NazwaGrupy, towar.NazwaTowaru, zdjecia,towar.Opis,towar.ProducentNazwa,towar.Symbol,towar.PodstawowyKodKreskowy) + System.Environment.NewLine);
+                w.WriteLine(String.Format(CeneoXML.Produkt, towar.ID, "", towar.CenaBrutto.ToString().Replace(",", "."), (towar.StanDostepnyTowaru>0?1:99), 0, towar.Masa.ToString().Replace(",", "."), 0, (Konfiguracja.LiczbyZamiastWartosci?towar.StanDostepnyTowaru.ToString():(towar.StanDostepnyTowaru < 10 ? "small" : towar.StanDostepnyTowaru > 50 ? "large" : "medium")), towar.NazwaGrupy, towar.NazwaTowaru, zdjecia,towar.Opis,towar.ProducentNazwa,towar.Symbol,towar.PodstawowyKodKreskowy) + System.Environment.NewLine);
             }
             w.WriteLine(CeneoXML.XMLend);
             w.Close();
