@@ -41,7 +41,7 @@ namespace Subiekt.Infrastructure
 				dynamic config = null;
 				var sqlEnvType = "MsSqlEnvironment";
 				// First() throws when no config has type "MsSqlEnvironment"; the task then faults,
-				// but the continuation still runs, so the control is re-enabled without saving.
+				// and the continuation shows the error and re-enables the control without saving.
 				var env = new EndPointConfig().Environments.Configs.Where(c => c.Type == sqlEnvType).First();
 				config = env.Config;
 
@@ -52,6 +52,8 @@ namespace Subiekt.Infrastructure
 				env.Save();
 			}).ContinueWith(t =>
 			{
+				if (t.IsFaulted)
+					MessageBox.Show(t.Exception.GetBaseException().ToString());
 				Dispatcher.Invoke(new Action(() => IsEnabled = true));
 			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
@@ -83,6 +85,8 @@ namespace Subiekt.Infrastructure
 				}
 			}).ContinueWith(t =>
 			{
+				if (t.IsFaulted)
+					MessageBox.Show(t.Exception.GetBaseException().ToString());
 				Dispatcher.Invoke(new Action(() => IsEnabled = true));
 			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
