@@ -222,6 +222,7 @@ namespace Subiekt.Infrastructure.Wpf
             set
             {
                 _ErpCompanyName = value;
+                NotifyPropertyChanged("ServiceAllRequiredDataEntered");
                 NotifyPropertyChanged("ErpCompanyName");
             }
         }
@@ -236,6 +237,7 @@ namespace Subiekt.Infrastructure.Wpf
             {
                 _ErpUserName = value;
                 NotifyPropertyChanged("ErpUserName");
+                NotifyPropertyChanged("ServiceAllRequiredDataEntered");
             }
         }
 
@@ -263,6 +265,7 @@ namespace Subiekt.Infrastructure.Wpf
             {
                 _ErpSqlServer = value;
                 NotifyPropertyChanged("ErpSqlServer");
+                NotifyPropertyChanged("ServiceAllRequiredDataEntered");
             }
         }
 
@@ -279,6 +282,8 @@ namespace Subiekt.Infrastructure.Wpf
                 NotifyPropertyChanged("IsErpSqlWindowsAuth");
                 // Keeps bindings on the inverse flag in step with this one.
                 NotifyPropertyChanged("IsNotErpSqlWindowsAuth");
+                NotifyPropertyChanged("BackendAllRequiredDataEntered");
+                NotifyPropertyChanged("ServiceAllRequiredDataEntered");
             }
         }
 
@@ -305,6 +310,8 @@ namespace Subiekt.Infrastructure.Wpf
             {
                 _ErpSqlUserName = value;
                 NotifyPropertyChanged("ErpSqlUserName");
+                NotifyPropertyChanged("BackendAllRequiredDataEntered");
+                NotifyPropertyChanged("ServiceAllRequiredDataEntered");
             }
         }
 
