@@ -185,7 +185,7 @@ namespace SubiektProvider
                     if (Konfiguracja.Instancja.OpiekunNowychKlientow.HasValue)
                         kontrahent.OpiekunId = Konfiguracja.Instancja.OpiekunNowychKlientow.Value;
 
-                    if (kod_pocztowy.Length > 8) // sprzątamy kody pocztowe
+                    if (kod_pocztowy != null && kod_pocztowy.Length > 8) // sprzątamy kody pocztowe
                     {
                         Log.Error("Kod pocztowy jest dłuższy niż 8 znaków ! Na fakturze będzie tylko 8 pierwszych znaków");
                         kontrahent.KodPocztowy = kod_pocztowy.Remove(8);
@@ -276,9 +276,9 @@ namespace SubiektProvider
             {
                 nazwa = ":";
             }
-            // The result of the search is not used, so the method always returns true.
+            // Returns whether any cached product feature name contains the given name.
             var cechy = Cechy.Any(a => a.Value.Any(b => b.ctw_Nazwa.Contains(nazwa)));
-            return true;
+            return cechy;
         }
         public IDictionary<string, string> NazwyCechKontrahentow()
         {
