@@ -111,6 +111,7 @@ namespace SubiektProvider
 										}
 										else
 										{
+											ListaPolNowa.Clear();
 											PobierzWartoscPolaWlasnego(subiektProduct, ProductCustomFields[x], ref ListaPolNowa);
 											if (ListaPolNowa.Count > 0)
 											{
@@ -487,10 +488,11 @@ namespace SubiektProvider
 							// POLA STANDARDOWE
 							try
 							{
-								// The opis/charakterystyka/uwagi switch is reached only for the
-								// two "unnamed attribute" names. Any other name is resolved as a
+								// The opis/charakterystyka/uwagi switch is reached for those names
+								// and the two "unnamed attribute" names. Any other name is resolved as a
 								// standard field instead.
-								if (skladoweNazwyPolaWlasnego[0] != nazwaError2 && skladoweNazwyPolaWlasnego[0] != nazwaError)
+								if (skladoweNazwyPolaWlasnego[0] != nazwaError2 && skladoweNazwyPolaWlasnego[0] != nazwaError
+									&& !new[] { "opis", "charakterystyka", "uwagi" }.Contains(skladoweNazwyPolaWlasnego[0]))
 								{
 									FieldName = GetFieldNameStandard(skladoweNazwyPolaWlasnego[0]);
 								}
