@@ -73,18 +73,19 @@ namespace SubiektProvider
             // Jeżeli aktualizacja jest włączona, to usuwam dokumenty wystawione wcześniej dla numeru zamówienia
             if (order.AktualizujZamowienie)
             {
+                System.Collections.Generic.List<int> ids = null;
                 try
                 {
 
-                    var ids = PobierzIDZamowieniaPoNumerze(Konfiguracja.Instancja.PrefixZamówienZeSklepu + order.Numer);
+                    ids = PobierzIDZamowieniaPoNumerze(Konfiguracja.Instancja.PrefixZamówienZeSklepu + order.Numer);
                     if (ids.Any())
                     {
                         foreach (var id in ids)
                         {
                             // Every earlier document for this order number is removed before a new
                             // one is built. Any document that cannot be deleted stops the loop;
-                            // the catch below only logs it, so import continues and a duplicate
-                            // may result.
+                            // the catch below logs it and rethrows, so the import stops without
+                            // creating a duplicate.
                             var fakturaWczytana = GetSub.SuDokumentyManager.WczytajDokument(id);
                             
                             if(!fakturaWczytana.MoznaUsunac)
@@ -101,6 +102,9 @@ namespace SubiektProvider
                 catch (Exception ex)
                 {
                     Log.Error("Nie udało się usunąć starego zamówienia z powodu błędu: " + ex.Message, ex, true);
+                    // An order with no earlier document (the lookup throws) is imported anew.
+                    if (ids != null)
+                        throw;
                 }
             }
             #endregion
