@@ -21,7 +21,7 @@ namespace ShoperSklep
         {
             if (słownik.ContainsKey("availability_id")) availability_id = System.Convert.ToInt32(słownik["availability_id"]);
             if (słownik.ContainsKey("can_buy")) can_buy = System.Convert.ToInt32(słownik["can_buy"]);
-            if (słownik.ContainsKey("photo")) photo = słownik["photo"].ToString();
+            if (słownik.ContainsKey("photo")) photo = słownik["photo"]?.ToString();
             if (słownik.ContainsKey("ranges")) ranges = System.Convert.ToInt32(słownik["ranges"]);
             // A null value under "from" becomes 0 through Convert.ToInt32, not null.
             if (słownik.ContainsKey("from")) from = System.Convert.ToInt32(słownik["from"]);

@@ -79,7 +79,7 @@ namespace ShoperSklep
         {
             if (słownik.ContainsKey("attribute_id")) attribute_id = Convert.ToInt32(słownik["attribute_id"]);
             if (słownik.ContainsKey("name")) name = (słownik["name"].ToString());
-            if (słownik.ContainsKey("description")) description = (słownik["description"].ToString());
+            if (słownik.ContainsKey("description")) description = (słownik["description"]?.ToString());
             if (słownik.ContainsKey("pres_id")) pres_id = Convert.ToInt32(słownik["pres_id"]);
             if (słownik.ContainsKey("order")) order = Convert.ToInt32(słownik["order"]);
             if (słownik.ContainsKey("type")) type = Convert.ToInt32(słownik["type"]);
@@ -293,8 +293,8 @@ namespace ShoperSklep
             if (słownik.ContainsKey("translation_id")) translation_id = Convert.ToInt32(słownik["translation_id"]);
             if (słownik.ContainsKey("category_id")) category_id = Convert.ToInt32(słownik["category_id"]);
             if (słownik.ContainsKey("name")) name = (słownik["name"].ToString());
-            if(słownik.ContainsKey("description")) description = (słownik["description"].ToString());
-            if (słownik.ContainsKey("seo_description")) seo_description = (słownik["seo_description"].ToString());
+            if(słownik.ContainsKey("description")) description = (słownik["description"]?.ToString());
+            if (słownik.ContainsKey("seo_description")) seo_description = (słownik["seo_description"]?.ToString());
             if (słownik.ContainsKey("seo_keywords")) seo_keywords = (słownik["seo_keywords"].ToString());
             if (słownik.ContainsKey("seo_title")) seo_title = (słownik["seo_title"].ToString());
             if (słownik.ContainsKey("active")) active = Convert.ToInt32(słownik["active"]);

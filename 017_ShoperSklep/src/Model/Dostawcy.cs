@@ -41,7 +41,7 @@ namespace ShoperSklep.Model
 
             if (o.ContainsKey("name")) name = o["name"].ToString();
             if (o.ContainsKey("url")) url = o["url"].ToString();
-            if (o.ContainsKey("description")) description = o["description"].ToString();
+            if (o.ContainsKey("description")) description = o["description"]?.ToString();
             // Decimal fields go through ParserPrzecinekKropka so that both "12,50" and "12.50"
             // read as 12.5. Convert would depend on the current culture here.
             if (o.ContainsKey("max_cost")) max_cost = (double)Extensions.ParserPrzecinekKropka(o["max_cost"].ToString());
