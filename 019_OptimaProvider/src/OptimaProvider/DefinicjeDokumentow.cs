@@ -10,6 +10,7 @@ namespace OptimaProvider
 	public class DefinicjeDokumentow
 	{
 		private int klasa;
+		[Column(Storage = "klasa")]
 		public int Klasa
 		{
 			get
@@ -22,6 +23,7 @@ namespace OptimaProvider
 			}
 		}
 		private string symbol;
+		[Column(Storage = "symbol")]
 		public string Symbol
 		{
 			get
