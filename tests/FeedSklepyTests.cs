@@ -12,7 +12,7 @@ namespace Tests
     {
         private const string Paczka = "<produkty>"
             + "<produkt><id>1</id><indeks>S1</indeks><nazwa>Słuchawki</nazwa><kategoria>Audio</kategoria><ilosc>5</ilosc><cena_netto>100.00</cena_netto><cena_brutto>123.00</cena_brutto><opis>Opis</opis>"
-            + "<producent><nazwa>Sonix</nazwa></producent><pola_wlasne><pole><nazwa>Kolor</nazwa><wartosc>czarny</wartosc></pole></pola_wlasne><kod_kreskowy>5901234123457</kod_kreskowy><zdjecia><zdjecie>s1.jpg</zdjecie></zdjecia></produkt>"
+            + "<producent><nazwa>Sonix</nazwa></producent><pola_wlasne><pole><nazwa>Kolor</nazwa><wartosc>czarny</wartosc></pole><pole><nazwa>Gwarancja &amp; serwis</nazwa><wartosc>24 mies.</wartosc></pole></pola_wlasne><kod_kreskowy>5901234123457</kod_kreskowy><zdjecia><zdjecie>s1.jpg</zdjecie></zdjecia></produkt>"
             + "<produkt><id>2</id><indeks>S2</indeks><nazwa>Kabel</nazwa><kategoria>Audio / Kable</kategoria><ilosc>0</ilosc><cena_netto>10.00</cena_netto><cena_brutto>12.30</cena_brutto></produkt></produkty>";
 
         private static string ProfilZPaczka(string sklep)
@@ -37,6 +37,7 @@ namespace Tests
             Assert.Equal("http://sklep.test/p/S1", oferty[0].Element("url").Value);
             Assert.Equal("na zamówienie", oferty[1].Element("availability").Value);
             Assert.Equal("czarny", oferty[0].Elements("property").Single(p => (string)p.Attribute("name") == "Kolor").Value);
+            Assert.Equal("24 mies.", oferty[0].Elements("property").Single(p => (string)p.Attribute("name") == "Gwarancja & serwis").Value);
 
             using (var ftp = new SerwerFTP(2124))
             {

@@ -102,6 +102,8 @@ namespace Tests
         public void DuzaPaczka_OfertaB2BZRegulamiTrafiaDoSklepuCSV()
         {
             Hurtownia();
+            // EF-300 has no client price: its rule on the client price level starts from the wholesale price
+            File.WriteAllText(profil + "hurtownia_ceny.csv", "ef-300;0;10;mojej;procent;False\n");
             using (var ftp = new SerwerFTP(2107))
             {
                 ftp.UstawWKonfiguracji();
@@ -124,6 +126,7 @@ namespace Tests
             Assert.Equal("Narzędzia / Szlifierki", towary["CD-200"].NazwaGrupy);
             // producer taken from the custom field
             Assert.Equal("Noname", towary["EF-300"].ProducentNazwa);
+            Assert.Equal(13.53m, towary["EF-300"].CenaBrutto);
         }
 
         [Fact]
