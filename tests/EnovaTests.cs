@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>005_EnovaProvider as the host loads it, on a copy of tests/data/enova/Firma.xml (the SDK stand-in's database).</summary>
+    /// <summary>EnovaProvider as the host loads it, on a copy of tests/data/enova/Firma.xml (the SDK stand-in's database).</summary>
     public class EnovaTests
     {
         /// <summary>A profile with the shop (the CSV shop unless given) and Enova, whose database is the profile's copy of Firma.xml.</summary>

@@ -1,4 +1,4 @@
-// Tests of 007_HurtowniaProvider (the wholesaler provider) against the wholesaler stand-in stubs/Hurtownia.
+// Tests of HurtowniaProvider (the wholesaler provider) against the wholesaler stand-in stubs/Hurtownia.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-// Tests of 011_RedCartSklep (the RedCart shop plug-in) against the shop API stand-in stubs/RedCart.
+// Tests of RedCartSklep (the RedCart shop plug-in) against the shop API stand-in stubs/RedCart.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -14,7 +14,7 @@ using Api = cdn_api.cdn_api;
 namespace Tests
 {
     /// <summary>
-    /// 009_XLProvider. SQL Server does not run here: the database is set to 127.0.0.1 port 1, where
+    /// XLProvider. SQL Server does not run here: the database is set to 127.0.0.1 port 1, where
     /// nothing listens, so everything that reads the database stops at the connection.
     /// </summary>
     public class XLTests

@@ -1,4 +1,4 @@
-# Stand-in for the wholesaler's HTTP server used by 007_HurtowniaProvider (B2B sferahandler.ashx feeds, Rodium xml_interface, a program-format package with its photos); it serves only the files given on the command line.
+# Stand-in for the wholesaler's HTTP server used by HurtowniaProvider (B2B sferahandler.ashx feeds, Rodium xml_interface, a program-format package with its photos); it serves only the files given on the command line.
 """Local wholesaler stand-in (python3 standard library only, 127.0.0.1 only).
 
   /usr/bin/python3 stubs/Hurtownia/hurtownia_server.py --port 18007 --login LOGIN \
@@ -122,7 +122,7 @@ class Handler(BaseHTTPRequestHandler):
 
 
 def main():
-    p = argparse.ArgumentParser(description="Wholesaler stand-in for 007_HurtowniaProvider")
+    p = argparse.ArgumentParser(description="Wholesaler stand-in for HurtowniaProvider")
     p.add_argument("--port", type=int, default=18007)
     p.add_argument("--login", help="the only login the B2B feeds accept (any login when not given)")
     p.add_argument("--produkty")

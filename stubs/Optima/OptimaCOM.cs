@@ -1,6 +1,6 @@
 // Stand-in for the ERP's COM type library types that 019's interop declarations name but the
 // first commit lacks. Plain declarations only: 019 has no code that uses them, so they carry no
-// members. Compiled into 019_OptimaProvider.
+// members. Compiled into OptimaProvider.
 
 namespace CDNBase
 {

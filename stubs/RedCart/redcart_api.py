@@ -1,7 +1,7 @@
-# Stand-in for the RedCart shop API (form POST, JSON replies) used by 011_RedCartSklep; in-memory tables, 127.0.0.1 only.
+# Stand-in for the RedCart shop API (form POST, JSON replies) used by RedCartSklep; in-memory tables, 127.0.0.1 only.
 """Local stand-in of the RedCart shop API.
 
-Answers the module/method calls 011_RedCartSklep makes (hello, count/select/add/update for categories,
+Answers the module/method calls RedCartSklep makes (hello, count/select/add/update for categories,
 producers, units, products, productsToCategories and gallery, gallery/delete) from in-memory tables.
 The tables start from an optional fixture file (JSON object with one list per table) and change with
 every add/update/delete it gets. GET /tables returns the tables as JSON, to read what a run did.

@@ -1,5 +1,5 @@
 #!/usr/bin/python3
-# Stand-in for the Shoper shop REST WebAPI (webapi/rest/...), for 017_ShoperSklep: in-memory resources on 127.0.0.1,
+# Stand-in for the Shoper shop REST WebAPI (webapi/rest/...), for ShoperSklep: in-memory resources on 127.0.0.1,
 # filled by the plug-in's calls and by the fixture file given with --data (user, taxes, shippings, payments, orders...).
 import argparse, base64, binascii, datetime, json, os, re, threading, uuid
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer

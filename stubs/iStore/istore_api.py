@@ -1,4 +1,4 @@
-# Stand-in for the iStore shop's SOAP API (SOAP 1.1, RPC/encoded) used by 006_iStoreSklep: an in-memory shop on 127.0.0.1.
+# Stand-in for the iStore shop's SOAP API (SOAP 1.1, RPC/encoded) used by iStoreSklep: an in-memory shop on 127.0.0.1.
 """Local stand-in of the iStore sales-manager SOAP API.
 
 Answers the 25 operations the plug-in calls from an in-memory shop. The tables are filled from a

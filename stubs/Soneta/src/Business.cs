@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): sessions, transactions,
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): sessions, transactions,
 // tables, views and conditions, written from 005's calls. Data lives in memory (Soneta.Business.Db.Dane).
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): customers, written from
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): customers, written from
 // 005's calls.
 using System;
 using System.Linq;

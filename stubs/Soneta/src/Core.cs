@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): company data and VAT
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): company data and VAT
 // rates, written from 005's calls.
 using Soneta.Business;
 using Soneta.Types;

@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): the database held in
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): the database held in
 // memory, read from and written back to a plain XML data file.
 //
 // Format (root <baza>; numbers with a dot; every element optional and repeatable unless noted):

@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): trade documents and
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): trade documents and
 // their lines, written from 005's calls.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): payment methods and
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): payment methods and
 // the payments of documents, written from 005's calls.
 using System;
 using Soneta.Business;

@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): warehouses and stock,
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): warehouses and stock,
 // written from 005's calls.
 using System;
 using Soneta.Business;

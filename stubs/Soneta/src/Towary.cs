@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): products, prices and
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): products, prices and
 // attributes, written from 005's calls.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in of the ERP's SDK for running the plug-in here (005_EnovaProvider): value types, written
+// Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): value types, written
 // from 005's calls.
 using System;
 
