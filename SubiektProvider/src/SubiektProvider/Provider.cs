@@ -98,11 +98,11 @@ namespace SubiektProvider
         public void ImportZamowienia(ZamowienieGlobal o)
         {
             Konfiguracja.Instancja.Prowajder = this.Nazwa;
-            string numerZamowienia = "";
-            string numerKontrahenta = "";
-            // The order and contractor numbers are passed by ref but not used afterwards. The
+            string numerDokumentu = "";
+            string uwagi = "";
+            // The document number and remarks are passed by ref but not used afterwards. The
             // import always uses the generic document type.
-            SubiektLib.Import(o, ref numerZamowienia, ref numerKontrahenta, SubiektDokumentEnum.gtaSubiektDokumentDowolny);
+            SubiektLib.Import(o, ref numerDokumentu, ref uwagi, SubiektDokumentEnum.gtaSubiektDokumentDowolny);
         }
 
         /// <summary>

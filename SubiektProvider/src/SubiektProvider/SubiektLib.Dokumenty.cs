@@ -8,7 +8,7 @@ namespace SubiektProvider
 {
     public partial class SubiektLib : IDisposable
     {
-        private void SposobPlatnosci(ZamowienieGlobal zamowienie, SuDokument dokment)
+        private void SposobPlatnosci(ZamowienieGlobal zamowienie, SuDokument dokument)
         {
             string nazwaPlatnosci = Instancja.PobierzPlatnoscDoZamowienia(zamowienie, true);
             if (!String.IsNullOrEmpty(nazwaPlatnosci))
@@ -17,11 +17,11 @@ namespace SubiektProvider
                 {
                     // Each branch puts the full gross value into a single payment method, so the
                     // payment never splits across methods.
-                    dokment.PlatnoscPrzelewKwota = dokment.WartoscBrutto;
+                    dokument.PlatnoscPrzelewKwota = dokument.WartoscBrutto;
                 }
                 else if (nazwaPlatnosci == "Gotówka")
                 {
-                    dokment.PlatnoscGotowkaKwota = dokment.WartoscBrutto;
+                    dokument.PlatnoscGotowkaKwota = dokument.WartoscBrutto;
                 }
                 else
                 {
@@ -39,19 +39,19 @@ namespace SubiektProvider
                     switch (typ)
                     {
                         case 0:
-                            dokment.PlatnoscKredytId = platnoscId;
-                            dokment.PlatnoscKredytKwota = dokment.WartoscBrutto;
+                            dokument.PlatnoscKredytId = platnoscId;
+                            dokument.PlatnoscKredytKwota = dokument.WartoscBrutto;
                             // The due date counts the configured number of days from the moment of
                             // export, not from the order date.
-                            dokment.PlatnoscKredytTermin = DateTime.Now.AddDays(platnoscTermin);
+                            dokument.PlatnoscKredytTermin = DateTime.Now.AddDays(platnoscTermin);
                             break;
                         case 1:
-                            dokment.PlatnoscKartaId = platnoscId;
-                            dokment.PlatnoscKartaKwota = dokment.WartoscBrutto;
+                            dokument.PlatnoscKartaId = platnoscId;
+                            dokument.PlatnoscKartaKwota = dokument.WartoscBrutto;
                             break;
                         case 3:
-                            dokment.PlatnoscRatyId = platnoscId;
-                            dokment.PlatnoscRatyKwota = dokment.WartoscBrutto;
+                            dokument.PlatnoscRatyId = platnoscId;
+                            dokument.PlatnoscRatyKwota = dokument.WartoscBrutto;
                             break;
                     }
                 }
@@ -67,7 +67,7 @@ namespace SubiektProvider
                 uwagi = uwagi.Substring(0, 500 - dalszaCzescUwag.Length) + dalszaCzescUwag;
             }
 
-            dokment.Uwagi = uwagi;
+            dokument.Uwagi = uwagi;
         }
 
         #region Dodawanie dokumentu
@@ -106,13 +106,13 @@ namespace SubiektProvider
                 }
                 // This configuration value must be an integer here, since "1" is handled above.
                 // Any other text makes int.Parse throw.
-                var subiektDokumentEnum = int.Parse(Konfiguracja.Instancja.TypDokumentuWstawianegoDoSystemuKsiegowego);
+                var kodTypuDokumentu = int.Parse(Konfiguracja.Instancja.TypDokumentuWstawianegoDoSystemuKsiegowego);
                 // With configured type -8, an order the shop marks "ZZ" gets type -78 instead;
                 // every other order keeps the configured type.
-                if (-8 == subiektDokumentEnum && order.TypDokumentu == "ZZ") subiektDokumentEnum = -78;
+                if (-8 == kodTypuDokumentu && order.TypDokumentu == "ZZ") kodTypuDokumentu = -78;
 
-                Log.Tip("Tworzenie dokumentu o typie: " + subiektDokumentEnum);
-                doc = (SuDokument)GetSub.Dokumenty.Dodaj(subiektDokumentEnum);
+                Log.Tip("Tworzenie dokumentu o typie: " + kodTypuDokumentu);
+                doc = (SuDokument)GetSub.Dokumenty.Dodaj(kodTypuDokumentu);
             }
             // The same contractor is used as both buyer and recipient, and prices are treated as
             // gross.

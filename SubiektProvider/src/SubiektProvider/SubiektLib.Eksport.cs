@@ -24,7 +24,7 @@ namespace SubiektProvider
 			//Dane
 			var Dane = PobierzDaneTowaru(subiektProduct.ID.Value);
 			var ListaPolNowa = new List<PoleWlasne>(100);
-			var ListaPolNowa2 = new List<PoleWlasne>(100);
+			var dodanePola = new List<PoleWlasne>(100);
 
 			// pola własne
 			for (int x = 0; x < ProductCustomFields.Count; x++)
@@ -49,12 +49,12 @@ namespace SubiektProvider
 						foreach (PoleWlasne y in ListaPolNowa)
 						{
 							// ListaPolNowa is never cleared inside this loop, so earlier entries
-							// come back on every pass. ListaPolNowa2 remembers what was already
+							// come back on every pass. dodanePola remembers what was already
 							// emitted, so each entry is added once.
-							if (!ListaPolNowa2.Contains(y))
+							if (!dodanePola.Contains(y))
 							{
 								listaPol.Add(new KeyValuePair<string, string>(ProductCustomFields.Keys[x], y.Wartość));
-								ListaPolNowa2.Add(y);
+								dodanePola.Add(y);
 							}
 						}
 						i++;
@@ -163,22 +163,22 @@ namespace SubiektProvider
 		{
 			string sProductCustomFields_cechy = Konfiguracja.Instancja.PolaWlasnePodstawoweAtrybutyDoEksportu.ToString();
 
-			foreach (string PolaWlasnePodstawoweAtrybutyDoEksportu in sProductCustomFields_cechy.Split(','))
+			foreach (string nazwaPola in sProductCustomFields_cechy.Split(','))
 			{
 				try
 				{
-					if (string.IsNullOrEmpty(PolaWlasnePodstawoweAtrybutyDoEksportu)) continue;
+					if (string.IsNullOrEmpty(nazwaPola)) continue;
 
 					// The bitwise | and & evaluate all three calls, including both
 					// CzyIstniejeCecha queries. A name that exists without the "c_" prefix is
 					// added even if the key is already in the collection.
-					if (CzyIstniejeCecha(PolaWlasnePodstawoweAtrybutyDoEksportu.Replace("c_", ""))
-						| (CzyIstniejeCecha(PolaWlasnePodstawoweAtrybutyDoEksportu)
-						& !ProductCustomFields_cechy.AllKeys.Contains(PolaWlasnePodstawoweAtrybutyDoEksportu)))
+					if (CzyIstniejeCecha(nazwaPola.Replace("c_", ""))
+						| (CzyIstniejeCecha(nazwaPola)
+						& !ProductCustomFields_cechy.AllKeys.Contains(nazwaPola)))
 					{
 						// The key and the value are the same, so PolaWlasne later looks the field
 						// up by its own name.
-						ProductCustomFields_cechy.Add(PolaWlasnePodstawoweAtrybutyDoEksportu, PolaWlasnePodstawoweAtrybutyDoEksportu);
+						ProductCustomFields_cechy.Add(nazwaPola, nazwaPola);
 					}
 				}
 				catch (Exception) { }
@@ -189,8 +189,7 @@ namespace SubiektProvider
 		{
 			// Entries with an empty name or value never count as present, so callers may add them
 			// again.
-			PoleWlasne cos = polaWlasne.FirstOrDefault(a => a.Nazwa == nazwa && a.Wartość == wartosc && !String.IsNullOrEmpty(nazwa) && !String.IsNullOrEmpty(wartosc));
-			return cos != null ? true : false;
+			return polaWlasne.Any(a => a.Nazwa == nazwa && a.Wartość == wartosc && !String.IsNullOrEmpty(nazwa) && !String.IsNullOrEmpty(wartosc));
 		}
 
 		public void StartExport(ref DictionaryExt<int, Towar> listaTowarow)
@@ -233,7 +232,7 @@ namespace SubiektProvider
 			//dodajemy PolaWlasnePodstawoweAtrybutyDoEksportu
 			PolaWlasnePodstawoweAtrybutyDoEksportu(ProductCustomFields_cechy);
 
-			int z = 0;
+			int przetworzone = 0;
 
 			// The image count is only an estimate for the log. The progress maximum below is the
 			// number of products.
@@ -257,23 +256,23 @@ namespace SubiektProvider
 					if (ListaPol.Count > 0) subiektProduct.Rodzina = ListaPol.First().Wartość;
 				}
 
-				var zdjecie = new List<Zdjecie>();
+				var zdjecia = new List<Zdjecie>();
 				if (Konfiguracja.Instancja.EksportowanieZdjecZSystemuKsiegowegoNaSklep && subiektProduct.IDZdjec.Count > 0)
 				{
-					zdjecie = PrzeniesZdjeciaDoWrzucenia(subiektProduct);
-					PobierzZdjeciaTowaru(zdjecie);
+					zdjecia = PrzeniesZdjeciaDoWrzucenia(subiektProduct);
+					PobierzZdjeciaTowaru(zdjecia);
 				}
 				if (!String.IsNullOrEmpty(Konfiguracja.Instancja.SciezkaNaDyskuDoKataloguZeZdjeciami))
 				{
-					Helpers.Instancja.EksportPlikowDlaTowaru(subiektProduct.Symbol, FTPzdjecia, ref zdjecie);
+					Helpers.Instancja.EksportPlikowDlaTowaru(subiektProduct.Symbol, FTPzdjecia, ref zdjecia);
 				}
 
 				if (!Program.ProviderSklepowy.ImportZdjecPoStronieSklepu())
 				{
-					Helpers.Instancja.WrzucZdjeciaTowaruNaFTP(zdjecie, false, FTPzdjecia);
+					Helpers.Instancja.WrzucZdjeciaTowaruNaFTP(zdjecia, false, FTPzdjecia);
 				}
 
-				subiektProduct.Zdjęcia = zdjecie.Select(z => z.ZdjecieNazwaCzysta).ToList();
+				subiektProduct.Zdjęcia = zdjecia.Select(z => z.ZdjecieNazwaCzysta).ToList();
 
 				//Nazwa towaru
 				if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "3"
@@ -438,14 +437,14 @@ namespace SubiektProvider
 				// The third argument is passed as true on every insert, and it is what keeps a
 				// repeated product ID from failing here.
 				listaTowarow.Add(subiektProduct.ID.Value, subiektProduct, true);
-				z++;
+				przetworzone++;
 
 
 				// The UI status and message pump run only every 10 products, which limits
 				// overhead. A final batch of fewer than 10 is not reported.
-				if ((z % 10) == 0)
+				if ((przetworzone % 10) == 0)
 				{
-					Log.StatusPerformStep(z);
+					Log.StatusPerformStep(przetworzone);
 					Program.doEvents();
 				}
 			}
@@ -474,8 +473,8 @@ namespace SubiektProvider
 				{
 					try //pola wlasne
 					{
-						var PoleWlasneXml = GetCechaRozpoczynajacaSieOd(skladoweNazwyPolaWlasnego.First(), towar.ID.Value);
-						foreach (var z in PoleWlasneXml)
+						var wartosciCech = GetCechaRozpoczynajacaSieOd(skladoweNazwyPolaWlasnego.First(), towar.ID.Value);
+						foreach (var z in wartosciCech)
 						{
 							if (!CzyJestPole(skladoweNazwyPolaWlasnego[0], z, ref polaWlasne))
 							{
@@ -483,7 +482,7 @@ namespace SubiektProvider
 							}
 						}
 
-						if (PoleWlasneXml == null || PoleWlasneXml.Count == 0)
+						if (wartosciCech == null || wartosciCech.Count == 0)
 						{
 							// POLA STANDARDOWE
 							try

@@ -224,10 +224,10 @@ namespace SubiektProvider
             {
                 // True means the item is added as a one-off service by name rather than looked up
                 // by symbol.
-                bool uslugaSts = DodajTowar(towar);
+                bool jakoUsluga = DodajTowar(towar);
                 SuPozycja pozycja = null;
 
-                if (uslugaSts)
+                if (jakoUsluga)
                 {
                     Log.Tip(string.Format("Dodawanie usługi jednorazowej o nazwie: {0}", towar.NazwaTowaru), true, false);
                     pozycja = faktura.Pozycje.DodajUslugeJednorazowa();

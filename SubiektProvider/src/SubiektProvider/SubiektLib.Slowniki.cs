@@ -73,7 +73,7 @@ namespace SubiektProvider
                 List<int> KontrahenciIDs = KontrahenciIDsQuery.ToList();
                 if (KontrahenciIDs.Count > 0)
                 {
-                    kontrahent = GetSub.Kontrahenci.Wczytaj((int)KontrahenciIDs.First());
+                    kontrahent = GetSub.Kontrahenci.Wczytaj(KontrahenciIDs.First());
                 }
 
                 if (kontrahent == null)
@@ -85,39 +85,39 @@ namespace SubiektProvider
                     kontrahent.Aktywny = true;
                     kontrahent.Typ = KontrahentTypEnum.gtaKontrahentTypOdbiorca;
 
-                    string nbfsymbol = Konfiguracja.Instancja.PrefixSymboluKontrahenta;
-                    string nbfsym = nazwa.Trim();
-                    if (!String.IsNullOrEmpty(nbfsymbol)) nbfsym = nbfsymbol;
+                    string prefiksSymbolu = Konfiguracja.Instancja.PrefixSymboluKontrahenta;
+                    string podstawaSymbolu = nazwa.Trim();
+                    if (!String.IsNullOrEmpty(prefiksSymbolu)) podstawaSymbolu = prefiksSymbolu;
                     // The base is cut to 19 characters so that at least one digit of the number
                     // still fits into the 20-character symbol.
-                    nbfsym = nbfsym.Length > 19 ? nbfsym.Remove(19) : nbfsym;
+                    podstawaSymbolu = podstawaSymbolu.Length > 19 ? podstawaSymbolu.Remove(19) : podstawaSymbolu;
 
-                    // The search starts at the configured counter; an unparsable value leaves zero
+                    // The search starts at the configured counter; an unparsable value leaves wartoscPoczatkowa
                     // at 0 because TryParse overwrites it, so numbering then starts from 0.
-                    int zz = 1;
-                    int zero = 1;
-                    Int32.TryParse(Konfiguracja.Instancja.PoczatkowaWartoscNumeratoraKlientow, out zero);
-                    Log.Tip("Ustawianie prefiksa: "+nbfsymbol +" od: "+zero.ToString());
-                    zz = zero;
-                    for (; zz < 999999; zz++)
+                    int numer = 1;
+                    int wartoscPoczatkowa = 1;
+                    Int32.TryParse(Konfiguracja.Instancja.PoczatkowaWartoscNumeratoraKlientow, out wartoscPoczatkowa);
+                    Log.Tip("Ustawianie prefiksa: "+prefiksSymbolu +" od: "+wartoscPoczatkowa.ToString());
+                    numer = wartoscPoczatkowa;
+                    for (; numer < 999999; numer++)
                     {
                         // A symbol may be at most 20 characters; when the number grows a digit,
                         // the base is shortened so base plus number still fits. Example: a
                         // 19-character base with 9 gives 20 characters, but with 10 it would be
                         // 21, so one character is removed.
-                        if ((nbfsym + zz.ToString()).Length > 20) nbfsym = nbfsym.Remove(nbfsym.Length - zz.ToString().Length);
-                        if (!GetSub.Kontrahenci.Istnieje(nbfsym + zz.ToString())) break;
+                        if ((podstawaSymbolu + numer.ToString()).Length > 20) podstawaSymbolu = podstawaSymbolu.Remove(podstawaSymbolu.Length - numer.ToString().Length);
+                        if (!GetSub.Kontrahenci.Istnieje(podstawaSymbolu + numer.ToString())) break;
                     }
                     // The found number is written back so the next new customer starts searching
                     // from it instead of from the beginning.
-                    Konfiguracja.Instancja.PoczatkowaWartoscNumeratoraKlientow = zz.ToString();
-                    kontrahent.Symbol = nbfsym + zz.ToString();
+                    Konfiguracja.Instancja.PoczatkowaWartoscNumeratoraKlientow = numer.ToString();
+                    kontrahent.Symbol = podstawaSymbolu + numer.ToString();
 
 
                     if (!String.IsNullOrEmpty(telefon))
                         kontrahent.Telefony.Dodaj(telefon);
 
-                    Log.Tip("Dodawanie nowego kontrahenta o symbolu " + nbfsym + zz.ToString());
+                    Log.Tip("Dodawanie nowego kontrahenta o symbolu " + podstawaSymbolu + numer.ToString());
                     if (!String.IsNullOrEmpty(nip))
                     {
                         if (Konfiguracja.Instancja.FormatujNIPZKreskami)
@@ -193,7 +193,7 @@ namespace SubiektProvider
                     else
                         kontrahent.KodPocztowy = kod_pocztowy;
 
-                    string _symbol = kontrahent.Symbol.ToString();
+                    string symbolKontrahenta = kontrahent.Symbol.ToString();
                     // The property is set only when the COM object exposes it, so older library
                     // versions without it still work; when set, saving a duplicated tax number
                     // does not stop for a prompt.
@@ -214,13 +214,13 @@ namespace SubiektProvider
                     kontrahent.Zamknij();
                     // After Zamknij the object is no longer used; the customer is read again by
                     // symbol so the caller gets a fresh instance.
-                    Log.Tip("Kontrahent został zapisany poprawnie pod nazwą : " + GetSub.Kontrahenci.Wczytaj(_symbol).Nazwa);
-                    kontrahent = GetSub.Kontrahenci.Wczytaj(_symbol);
+                    Log.Tip("Kontrahent został zapisany poprawnie pod nazwą : " + GetSub.Kontrahenci.Wczytaj(symbolKontrahenta).Nazwa);
+                    kontrahent = GetSub.Kontrahenci.Wczytaj(symbolKontrahenta);
                     if (kontrahent != null)
                     {
                         return kontrahent;
                     }
-                    throw new Exception("KRYTYCZNY BŁĄD !!! Nie można pobrać klienta o identyfikatorze " + _symbol);
+                    throw new Exception("KRYTYCZNY BŁĄD !!! Nie można pobrać klienta o identyfikatorze " + symbolKontrahenta);
                 }
                 return kontrahent;
             }
@@ -277,8 +277,7 @@ namespace SubiektProvider
                 nazwa = ":";
             }
             // Returns whether any cached product feature name contains the given name.
-            var cechy = Cechy.Any(a => a.Value.Any(b => b.ctw_Nazwa.Contains(nazwa)));
-            return cechy;
+            return Cechy.Any(a => a.Value.Any(b => b.ctw_Nazwa.Contains(nazwa)));
         }
         public IDictionary<string, string> NazwyCechKontrahentow()
         {
@@ -299,9 +298,9 @@ namespace SubiektProvider
         {
             // The parameter holds the feature id as text, compared with the id converted to a
             // string; -1 means not found.
-            var ewCache = SubDB.sl_CechaKhs.FirstOrDefault(c => c.ckh_Id.ToString() == id);
-            if (ewCache != null)
-                return ewCache.ckh_Id;
+            var cecha = SubDB.sl_CechaKhs.FirstOrDefault(c => c.ckh_Id.ToString() == id);
+            if (cecha != null)
+                return cecha.ckh_Id;
             else return (-1);
         }
         public IDictionary<string, string> FormyPlatnosci()
@@ -375,22 +374,22 @@ namespace SubiektProvider
         public List<string> GetCechaRozpoczynajacaSieOd(string nazwaCechy, int idTowaru)
         {
             List<string> result = new List<string>();
-            var nazwacechy = nazwaCechy.Split(',').First();
+            var przedrostekCechy = nazwaCechy.Split(',').First();
             // A name ending with "_" or ":" stands for a feature without a name; it then matches
             // every feature starting with that separator.
-            string nazwadlabezimiennych = nazwacechy.EndsWith("_") ? "_" : nazwacechy.EndsWith(":") ? ":" : "";
-            if(nazwadlabezimiennych != "")
+            string separatorBezimiennych = przedrostekCechy.EndsWith("_") ? "_" : przedrostekCechy.EndsWith(":") ? ":" : "";
+            if(separatorBezimiennych != "")
             {
-                nazwacechy = "";
+                przedrostekCechy = "";
             }
             List<sl_CechaTw> lista = null;
-            if(nazwacechy == "")
+            if(przedrostekCechy == "")
             {
-                lista = PobierzCechyDlaTowaruoID(idTowaru).Where(s => (nazwadlabezimiennych == "_" && s.ctw_Nazwa.StartsWith(nazwacechy + "_")) || ((nazwadlabezimiennych == ":" && s.ctw_Nazwa.StartsWith(nazwacechy + ":")))).ToList() as List<sl_CechaTw>;
+                lista = PobierzCechyDlaTowaruoID(idTowaru).Where(s => (separatorBezimiennych == "_" && s.ctw_Nazwa.StartsWith(przedrostekCechy + "_")) || ((separatorBezimiennych == ":" && s.ctw_Nazwa.StartsWith(przedrostekCechy + ":")))).ToList();
             }
             else
             {
-                lista = PobierzCechyDlaTowaruoID(idTowaru).Where(s => s.ctw_Nazwa.StartsWith(nazwacechy + "_") | s.ctw_Nazwa.StartsWith(nazwacechy + ":")).ToList() as List<sl_CechaTw>;
+                lista = PobierzCechyDlaTowaruoID(idTowaru).Where(s => s.ctw_Nazwa.StartsWith(przedrostekCechy + "_") | s.ctw_Nazwa.StartsWith(przedrostekCechy + ":")).ToList();
             }
 
             if (lista != null)
@@ -430,8 +429,7 @@ namespace SubiektProvider
 
         public List<tw_JednMiary> PobierzJednostkiMiaryDlaProduktuID(int idproduktu)
         {
-            List<tw_JednMiary> jm = this.SubDB.ExecuteQuery<tw_JednMiary>("SELECT * FROM tw_JednMiary WHERE jm_IdTowar=" + idproduktu).ToList();
-            return jm;
+            return this.SubDB.ExecuteQuery<tw_JednMiary>("SELECT * FROM tw_JednMiary WHERE jm_IdTowar=" + idproduktu).ToList();
         }
 
         /// <summary>
@@ -440,14 +438,14 @@ namespace SubiektProvider
         /// <returns></returns>
         public Dictionary<string, decimal> PobierzDodatkoweJednostkiMiaryDlaTowaru(int id)
         {
-            List<tw_JednMiary> jednoskiListy;
+            List<tw_JednMiary> jednostkiMiary;
             Dictionary<string, decimal> jednostki;
             try
             {
-                jednoskiListy = this.PobierzJednostkiMiaryDlaProduktuID(id);
+                jednostkiMiary = this.PobierzJednostkiMiaryDlaProduktuID(id);
 
-                jednostki = new Dictionary<string, decimal>(jednoskiListy.Count);
-                foreach (var j in jednoskiListy)
+                jednostki = new Dictionary<string, decimal>(jednostkiMiary.Count);
+                foreach (var j in jednostkiMiary)
                 {
                     // Only the first conversion factor of a unit is kept if it appears more than
                     // once.
@@ -474,8 +472,7 @@ namespace SubiektProvider
         {
             try
             {
-                List<string> jednoski = this.SubDB.ExecuteQuery<string>("SELECT [jm_IdJednMiary] FROM [tw_JednMiary] GROUP BY [jm_IdJednMiary]").ToList();
-                return jednoski;
+                return this.SubDB.ExecuteQuery<string>("SELECT [jm_IdJednMiary] FROM [tw_JednMiary] GROUP BY [jm_IdJednMiary]").ToList();
             }
             catch (Exception ex)
             {

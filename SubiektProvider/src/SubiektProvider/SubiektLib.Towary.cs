@@ -277,7 +277,7 @@ AND cena.tc_CenaNetto{0} > 0 AND (klient.kh_Typ = 1 OR towar.tw_IdProducenta IS 
             string filtr = string.Empty;
 
             
-            string filtrIlosc = "";
+            string filtrMagazynow = "";
             
 
             string[] magazyny = Konfiguracja.Instancja.SymbolNazwaMagazynuSystemuKsiegowego;
@@ -287,9 +287,9 @@ AND cena.tc_CenaNetto{0} > 0 AND (klient.kh_Typ = 1 OR towar.tw_IdProducenta IS 
             for (int i = 0; i < magazyny.Length; i++)
             {
                 if (i > 0 && magazyny[i] != "")
-                    filtrIlosc += " OR ";
+                    filtrMagazynow += " OR ";
                 if (magazyny[i] != "")
-                    filtrIlosc += "st_MagId = " + magazyny[i];
+                    filtrMagazynow += "st_MagId = " + magazyny[i];
             }
 
             var poleCenaPromocyjna = "";
@@ -311,7 +311,7 @@ AND cena.tc_CenaNetto{0} > 0 AND (klient.kh_Typ = 1 OR towar.tw_IdProducenta IS 
             var query = string.Format(queryString,
                 Konfiguracja.Instancja.NazwaCenyDoEksportuNaSklep.ToString(),
                 Konfiguracja.Instancja.PoleOpisWSystemieKsiegowym.ToString(),
-                filtrIlosc,
+                filtrMagazynow,
                 filtr,
                 Konfiguracja.Instancja.NazwaTowarowNaSklep,
                 poleCenaPromocyjna,
@@ -346,7 +346,7 @@ AND cena.tc_CenaNetto{0} > 0";
             // available.
             if (magazyny.Length > 1)
             {
-                queryMagazyny = string.Format(queryMagazyny, Konfiguracja.Instancja.NazwaCenyDoEksportuNaSklep.ToString(), filtrIlosc, typPozycji).Replace("\r\n", " ");
+                queryMagazyny = string.Format(queryMagazyny, Konfiguracja.Instancja.NazwaCenyDoEksportuNaSklep.ToString(), filtrMagazynow, typPozycji).Replace("\r\n", " ");
                 var listaMagazyny = SubDB.ExecuteQuery<SubiektTowaryMagazyny>(queryMagazyny).ToList();
 
                 foreach (var towar in _towary)
@@ -387,7 +387,7 @@ AND cena.tc_CenaNetto{0} > 0";
         //pobieranie ilości z magazynu
         internal Dictionary<int, int?> GetQuantities(int magId)
         {
-            var quantitiesInMagazines = new Dictionary<int, int?>();
+            var quantitiesInWarehouses = new Dictionary<int, int?>();
             try
             {
                 var query = this.SubDB.vwTowars
@@ -400,14 +400,14 @@ AND cena.tc_CenaNetto{0} > 0";
                     // A null Dostepne stays null so the caller can tell unknown stock from zero;
                     // any failure returns the partially filled dictionary.
                     var quantity = item.Dostepne.HasValue ? (int?)item.Dostepne.Value : null;
-                    quantitiesInMagazines.Add(item.tw_Id, quantity);
+                    quantitiesInWarehouses.Add(item.tw_Id, quantity);
                 }
             }
             catch
             {
 
             }
-            return quantitiesInMagazines;
+            return quantitiesInWarehouses;
         }
 
         public string SymbolTowaru  {get{ return "Symbol towaru"; }}
@@ -428,8 +428,7 @@ AND cena.tc_CenaNetto{0} > 0";
         {
             // Matches either the display name or the column name; the list is read once and cached
             // in _pola for the life of this object.
-            var wynik = this.PolaTowaru.FirstOrDefault(a => a.pwp_Nazwa == nazwaPola || a.pwp_Pole == nazwaPola);
-            return wynik;
+            return this.PolaTowaru.FirstOrDefault(a => a.pwp_Nazwa == nazwaPola || a.pwp_Pole == nazwaPola);
         }
 
         public List<pw_Pole> PolaTowaru{
@@ -462,28 +461,28 @@ AND cena.tc_CenaNetto{0} > 0";
             }
 
             var parametryTowaru = this.PobierzParametryTowaru();
-            var jestWstantradrtnyt = string.Empty;
+            var nazwaPolaStandardowego = string.Empty;
             // Checked in order 1..8 without stopping, so if several labels are equal the last
             // match is used.
             if (fieldName == parametryTowaru.twp_Nazwa1)
-                jestWstantradrtnyt = "twp_Nazwa1";
+                nazwaPolaStandardowego = "twp_Nazwa1";
             if (fieldName == parametryTowaru.twp_Nazwa2)
-                jestWstantradrtnyt = "twp_Nazwa2";
+                nazwaPolaStandardowego = "twp_Nazwa2";
             if (fieldName == parametryTowaru.twp_Nazwa3)
-                jestWstantradrtnyt = "twp_Nazwa3";
+                nazwaPolaStandardowego = "twp_Nazwa3";
             if (fieldName == parametryTowaru.twp_Nazwa4)
-                jestWstantradrtnyt = "twp_Nazwa4";
+                nazwaPolaStandardowego = "twp_Nazwa4";
             if (fieldName == parametryTowaru.twp_Nazwa5)
-                jestWstantradrtnyt = "twp_Nazwa5";
+                nazwaPolaStandardowego = "twp_Nazwa5";
             if (fieldName == parametryTowaru.twp_Nazwa6)
-                jestWstantradrtnyt = "twp_Nazwa6";
+                nazwaPolaStandardowego = "twp_Nazwa6";
             if (fieldName == parametryTowaru.twp_Nazwa7)
-                jestWstantradrtnyt = "twp_Nazwa7";
+                nazwaPolaStandardowego = "twp_Nazwa7";
             if (fieldName == parametryTowaru.twp_Nazwa8)
-                jestWstantradrtnyt = "twp_Nazwa8";
-            if (jestWstantradrtnyt != string.Empty)
+                nazwaPolaStandardowego = "twp_Nazwa8";
+            if (nazwaPolaStandardowego != string.Empty)
             {
-                custom.Add(fieldName, jestWstantradrtnyt);
+                custom.Add(fieldName, nazwaPolaStandardowego);
                 return;
             }
             var pola = this.PolaDodatkowe();
@@ -498,7 +497,7 @@ AND cena.tc_CenaNetto{0} > 0";
             }
             // Reached with null only when nothing matched, so only a null name throws; an unknown
             // non-null name returns silently.
-            if (jestWstantradrtnyt == string.Empty && fieldName == null)
+            if (nazwaPolaStandardowego == string.Empty && fieldName == null)
             {
                 throw new Exception("Brak pola wlasnego w Subiekcie - " + fieldName);
             }

@@ -38,12 +38,12 @@ namespace SubiektProvider
         List<Towar> _towary = null;
         List<pw_Pole> _pola = null;
 
-        public SubiektLib(string subiektUzytkownik = null, string subietkHaslo = null, string serwerBazy = null, string loginBazy = null, string hasloBazy = null, string podmiotNazwa = null)
+        public SubiektLib(string subiektUzytkownik = null, string subiektHaslo = null, string serwerBazy = null, string loginBazy = null, string hasloBazy = null, string podmiotNazwa = null)
         {
             if (!string.IsNullOrEmpty(subiektUzytkownik))
             {
                 this.SubiektUzytkownik = subiektUzytkownik;
-                this.SubiektHaslo = subietkHaslo;
+                this.SubiektHaslo = subiektHaslo;
                 this.SerwerBazy = serwerBazy;
                 this.LoginBazy = loginBazy;
                 this.HasloBazy = hasloBazy;
@@ -290,8 +290,7 @@ namespace SubiektProvider
                 , symbol, nazwaPola, nazwaPola.Replace(":", "_")
                 ).ToList();
 
-            bool ma = w.Count > 0;
-            return ma;
+            return w.Count > 0;
         }
 
         /// <summary>
@@ -385,8 +384,7 @@ namespace SubiektProvider
         {
             if (this.DaneTowaru.ContainsKey(towarID))
             {
-                pw_Dane pz_dane = this.DaneTowaru[towarID];
-                return pz_dane;
+                return this.DaneTowaru[towarID];
             }
             // Null is returned both for products not in listaidtowarow and for products without a
             // pw_Dane row.
@@ -403,13 +401,13 @@ namespace SubiektProvider
                     // The dictionary is filled only once, from listaidtowarow as it stands at
                     // first access. Ids added to the list later are not loaded until _dane is set
                     // back to null. A product with no pw_Dane row is stored with a null value.
-                    foreach (var kat in this.listaidtowarow)
+                    foreach (var idTowaru in this.listaidtowarow)
                     {
-                        if (!_dane.ContainsKey(kat))
+                        if (!_dane.ContainsKey(idTowaru))
                         {                            
-                            _dane.Add(kat,
+                            _dane.Add(idTowaru,
                                this.SubDB.ExecuteQuery<pw_Dane>(
-                                   "SELECT TOP 1 * FROM pw_Dane WHERE pwd_TypObiektu = -14 AND pwd_IdObiektu = " + kat
+                                   "SELECT TOP 1 * FROM pw_Dane WHERE pwd_TypObiektu = -14 AND pwd_IdObiektu = " + idTowaru
                                    ).FirstOrDefault());
                         }
                     }
@@ -421,8 +419,7 @@ namespace SubiektProvider
         public tw__Towar PobierzTowarPoID(Int32 id)
         {
             // This returns null when no product has that id.
-            var towar = this.SubDB.ExecuteQuery<tw__Towar>("Select * FROM tw__Towar where tw_Id = " + id).FirstOrDefault();
-            return towar;
+            return this.SubDB.ExecuteQuery<tw__Towar>("Select * FROM tw__Towar where tw_Id = " + id).FirstOrDefault();
         }
 
         public string GetFieldValue(String name, pw_Dane field)
@@ -635,15 +632,15 @@ namespace SubiektProvider
             // string is returned.
             if (listaAtrybutow.Count > 0)
             {
-                string wyraz = @" tw_id in(
+                string warunekCechy = @" tw_id in(
   SELECT [cht_IdTowar]
   FROM tw_CechaTw where cht_IdCecha = {0}
   )";
 
                 string query = @"  select tw_symbol from tw__Towar where ";
-                foreach (int zmienna in listaAtrybutow)
+                foreach (int idCechy in listaAtrybutow)
                 {
-                    query = query + string.Format(wyraz, zmienna) + " AND ";
+                    query = query + string.Format(warunekCechy, idCechy) + " AND ";
                 }
                 // Trim with "AND".ToArray() strips any of the characters 'A', 'N' and 'D' from
                 // both ends, not the word. This removes the trailing " AND " left by the loop. The

@@ -21,8 +21,8 @@ namespace SubiektProvider
         public void StartExportMaly(ref DictionaryExt<int, Towar> listaTowarow)
         {
             Log.Tip("Pobieranie towarów");
-            List<Towar> n = GetProducts();
-            listaidtowarow = n.Select((Towar a) => { return a.ID.Value; }).ToList();
+            List<Towar> towary = GetProducts();
+            listaidtowarow = towary.Select((Towar a) => { return a.ID.Value; }).ToList();
 
             NameValueCollection attrsStandard = new NameValueCollection();
             // Each comma-separated entry is resolved separately, so one unknown field is logged
@@ -42,97 +42,97 @@ namespace SubiektProvider
             int i = 0;
             {
                 Log.Tip("Przetwarzanie towarów");
-                Log.StatusMax(n.Count);
-                foreach (Towar j in n)
+                Log.StatusMax(towary.Count);
+                foreach (Towar towar in towary)
                 {
-                    j.Provider = Konfiguracja.Instancja.Prowajder;
-                    if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "1" && (!string.IsNullOrEmpty(j.Opis) && !string.IsNullOrEmpty(j.Opis)))
+                    towar.Provider = Konfiguracja.Instancja.Prowajder;
+                    if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "1" && (!string.IsNullOrEmpty(towar.Opis) && !string.IsNullOrEmpty(towar.Opis)))
                     {
-                        j.NazwaTowaru = j.Opis;
+                        towar.NazwaTowaru = towar.Opis;
                     }
                     if (Konfiguracja.Instancja.NazwaTowarowNaSklep == "3" && !string.IsNullOrEmpty(Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru))
                     {
                         List<PoleWlasne> listaPol = new List<PoleWlasne>(1000);
                         // Only the part of the setting before the first SplitterCech character is
                         // used as the field name.
-                        PobierzWartoscPolaWlasnego(j, Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru.Split(Konfiguracja.Instancja.SplitterCech).First(), ref listaPol);
+                        PobierzWartoscPolaWlasnego(towar, Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru.Split(Konfiguracja.Instancja.SplitterCech).First(), ref listaPol);
                         if (listaPol.Count > 0 && !string.IsNullOrEmpty(listaPol.First().Wartość))
                         {
-                            j.NazwaTowaru = listaPol.First().Wartość;
+                            towar.NazwaTowaru = listaPol.First().Wartość;
                         }
                     }
                     if (!string.IsNullOrEmpty(Konfiguracja.Instancja.NazwaPolaRodzina))
                     {
                         List<PoleWlasne> listaPol2 = new List<PoleWlasne>(1000);
-                        PobierzWartoscPolaWlasnego(j, Konfiguracja.Instancja.NazwaPolaRodzina, ref listaPol2);
+                        PobierzWartoscPolaWlasnego(towar, Konfiguracja.Instancja.NazwaPolaRodzina, ref listaPol2);
                         if (listaPol2.Count > 0)
                         {
-                            j.Rodzina = listaPol2.First().Wartość;
+                            towar.Rodzina = listaPol2.First().Wartość;
                         }
                     }
                     // When warehouse symbols are configured and per-warehouse stock was loaded,
                     // the on-order attribute fallback below is never used, even if summing is
                     // switched off and the stock is zero.
-                    if (Konfiguracja.Instancja.SymbolNazwaMagazynuSystemuKsiegowego.Length > 1 && j.MagazynyStan != null)
+                    if (Konfiguracja.Instancja.SymbolNazwaMagazynuSystemuKsiegowego.Length > 1 && towar.MagazynyStan != null)
                     {
                         if (Konfiguracja.Instancja.SumowanieIlosciTowarowZMagazynow)
                         {
                             // The available stock is replaced by the plain sum of every entry in
                             // MagazynyStan, so a warehouse with negative stock lowers the total.
                             decimal s = 0m;
-                            foreach (KeyValuePair<string, decimal> k in j.MagazynyStan)
+                            foreach (KeyValuePair<string, decimal> k in towar.MagazynyStan)
                             {
                                 s += k.Value;
                             }
-                            j.StanDostepnyTowaru = s;
+                            towar.StanDostepnyTowaru = s;
                         }
                     }
-                    else if (j.StanDostepnyTowaru <= 0m && !string.IsNullOrEmpty(Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie))
+                    else if (towar.StanDostepnyTowaru <= 0m && !string.IsNullOrEmpty(Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie))
                     {
-                        string magazyn = "";
+                        string stanZAtrybutu = "";
                         // A "c_" prefix means the rest of the setting names a feature prefix, not
                         // a custom field; only the first matching feature is used.
                         if (Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie.StartsWith("c_"))
                         {
-                            magazyn = GetCechaRozpoczynajacaSieOd(Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie.Remove(0, 2), j.ID.Value).FirstOrDefault();
+                            stanZAtrybutu = GetCechaRozpoczynajacaSieOd(Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie.Remove(0, 2), towar.ID.Value).FirstOrDefault();
                         }
                         else
                         {
                             List<PoleWlasne> listaPol3 = new List<PoleWlasne>(1000);
-                            PobierzWartoscPolaWlasnego(j, Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie, ref listaPol3);
+                            PobierzWartoscPolaWlasnego(towar, Konfiguracja.Instancja.AtrybutZktoregoPobieracStanTowarowNaZamowienie, ref listaPol3);
                             if (listaPol3.Count > 0 && !string.IsNullOrEmpty(listaPol3.First().Wartość))
                             {
-                                magazyn = listaPol3.First().Wartość;
+                                stanZAtrybutu = listaPol3.First().Wartość;
                             }
                         }
                         decimal outparse = 0m;
                         // A value that is empty or not a decimal leaves the existing stock
                         // unchanged. Parsing follows the current culture's decimal separator.
-                        if (!string.IsNullOrEmpty(magazyn) && decimal.TryParse(magazyn, out outparse))
+                        if (!string.IsNullOrEmpty(stanZAtrybutu) && decimal.TryParse(stanZAtrybutu, out outparse))
                         {
-                            j.StanDostepnyTowaru = outparse;
+                            towar.StanDostepnyTowaru = outparse;
                         }
                     }
 
                     if (Program.ProviderSklepowy.WymagaCechDlaMalejpaczki())  //tej akcji wymaga malaPaczka
                     {
-                        j.PolaWlasne = PolaWlasne(attrsStandard, j);
+                        towar.PolaWlasne = PolaWlasne(attrsStandard, towar);
                     }
 
                     // Worked number: with a 10 markup, a CenaNetto of 100 becomes 110, and with a
                     // StawkaVAT of 23 CenaBrutto becomes 135.30. A markup of 0 leaves both prices
                     // untouched.
-                    decimal a = j.CenaNetto * ((100m + Konfiguracja.Instancja.ZwiekszCeneZKsiegowego) / 100m);
-                    if (a != j.CenaNetto)
+                    decimal cenaNetto = towar.CenaNetto * ((100m + Konfiguracja.Instancja.ZwiekszCeneZKsiegowego) / 100m);
+                    if (cenaNetto != towar.CenaNetto)
                     {
-                        j.CenaBrutto = Math.Round(a * (100m + j.StawkaVAT) / 100m, 2);
-                        j.CenaNetto = a;
+                        towar.CenaBrutto = Math.Round(cenaNetto * (100m + towar.StawkaVAT) / 100m, 2);
+                        towar.CenaNetto = cenaNetto;
                     }
                     i++;
                     Log.StatusPerformStep(i);
                     // The third argument is passed as true; products are keyed by ID, so every
                     // product here must have an ID.
-                    listaTowarow.Add(j.ID.Value, j, true);
+                    listaTowarow.Add(towar.ID.Value, towar, true);
                     // A progress message is written every 350 products, for example at 350, 700
                     // and 1050.
                     if (i % 350 == 0)

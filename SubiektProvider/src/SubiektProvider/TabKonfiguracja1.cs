@@ -189,7 +189,7 @@ namespace SubiektProvider
 
                 // The warehouse and price lists are refilled if still empty, so the checks below
                 // do not fail just because the lists were never loaded.
-                this.NazwyCenIMazazynów();
+                this.NazwyCenIMagazynów();
 
                 testowanie.Status = "Testowanie wymaganych ustawień";
 
@@ -384,7 +384,7 @@ namespace SubiektProvider
             }
 
             // Unlike the other lists, warehouses and prices are filled only when empty.
-            this.NazwyCenIMazazynów();
+            this.NazwyCenIMagazynów();
             
             this.Subiekt_NazwaCechyDlaTworzonychKontrahentow.Clear();
 
@@ -489,7 +489,7 @@ namespace SubiektProvider
         /// main price list with the promotional and import price lists. Both checks look only at
         /// the first list of each group, so the lists in a group stay in step.
         /// </summary>
-        void NazwyCenIMazazynów()
+        void NazwyCenIMagazynów()
         {
             if (Subiekt_NazwaMagazynu.Count() == 0)
             {

@@ -28,15 +28,15 @@ namespace SubiektProvider
             if (!string.IsNullOrEmpty(order.SymbolMagazynu)){
                 SubiektLib.ZmienMagazynSubiekta(order.SymbolMagazynu);            
             }
-            InsERT.Kontrahent aSuKntKontrahent = WybieranieKlienta(order);
+            InsERT.Kontrahent kontrahent = WybieranieKlienta(order);
 
-            InsERT.SuDokument aSuDokumentSprzedaz_FSxk = RodzajDokumentu(order, aSuKntKontrahent);
+            InsERT.SuDokument faktura = RodzajDokumentu(order, kontrahent);
 
-            ZapisFaktury(order, aSuDokumentSprzedaz_FSxk);
+            ZapisFaktury(order, faktura);
 
-            SprawdzenieIlosciPozycjiWFakturze(order, aSuDokumentSprzedaz_FSxk);
+            SprawdzenieIlosciPozycjiWFakturze(order, faktura);
 
-            aSuDokumentSprzedaz_FSxk.Zamknij();
+            faktura.Zamknij();
         }
 
         private static void SprawdzenieIlosciPozycjiWFakturze(ZamowienieGlobal zamowienie, InsERT.SuDokument faktura)
@@ -49,8 +49,8 @@ namespace SubiektProvider
                 throw new Exception("Krytyczny błąd - ilość pozycji na dokumencie nie jest równa ilości pozcji zamówienia. Proszę skontaktować się z administratorem sklepu.");
             }
             // Any line lacking stock blocks saving.
-            InsERT.SuBraki aSuBrakPozycje_5i1 = faktura.PozycjeBrakujace;
-            if (aSuBrakPozycje_5i1.Liczba > 0)
+            InsERT.SuBraki pozycjeBrakujace = faktura.PozycjeBrakujace;
+            if (pozycjeBrakujace.Liczba > 0)
             {
                 throw new Exception("Nie można wystawić dokumentu sprzedaży - BRAK TOWARU");
             }
@@ -81,18 +81,18 @@ namespace SubiektProvider
             foreach (Towar vTowar in zamowienie.Towary)
             {
                 bool dodajUslugeJednorazowa = Towary.DodajTowar(vTowar);
-                InsERT.SuPozycja aSuPozycjaSprzedaży_P5yVUg4;
+                InsERT.SuPozycja pozycja;
                 if (dodajUslugeJednorazowa)
                 {
                     Log.Tip(String.Format("Dodawanie usługi jednorazowej o nazwie: {0}", vTowar.NazwaTowaru), true);
-                    aSuPozycjaSprzedaży_P5yVUg4 = faktura.Pozycje.DodajUslugeJednorazowa();
-                    aSuPozycjaSprzedaży_P5yVUg4.UslJednNazwa = vTowar.NazwaTowaru;
+                    pozycja = faktura.Pozycje.DodajUslugeJednorazowa();
+                    pozycja.UslJednNazwa = vTowar.NazwaTowaru;
                     // The VAT id is set only when a matching rate is found for the net and gross
                     // price; otherwise the service keeps its default rate.
                     if (Towary.PodajVATId(vTowar.CenaNetto, vTowar.CenaBrutto) != null)
                     {
                         Log.Tip(String.Format("Dodawanie usługi jednorazowej stawki VAT: {0}", Towary.PodajVATId(vTowar.CenaNetto, vTowar.CenaBrutto)), true);
-                        aSuPozycjaSprzedaży_P5yVUg4.VatId = Towary.PodajVATId(vTowar.CenaNetto, vTowar.CenaBrutto);
+                        pozycja.VatId = Towary.PodajVATId(vTowar.CenaNetto, vTowar.CenaBrutto);
                     }
                 }
                 else
@@ -100,7 +100,7 @@ namespace SubiektProvider
                     try
                     {
                         Log.Tip(String.Format("Dodawanie pozycji o symbolu: {0}", vTowar.Symbol), true);
-                        aSuPozycjaSprzedaży_P5yVUg4 = faktura.Pozycje.Dodaj(vTowar.Symbol);
+                        pozycja = faktura.Pozycje.Dodaj(vTowar.Symbol);
                     }
                     catch (Exception ex)
                     {
@@ -116,26 +116,26 @@ namespace SubiektProvider
                     var jedMiary = vTowar.JednostkaMiary;
                     if (!string.IsNullOrEmpty(jedMiary))
                     {
-                        aSuPozycjaSprzedaży_P5yVUg4.Jm = jedMiary;
+                        pozycja.Jm = jedMiary;
                     }
                     // A unit from the unit list wins over the single unit set just above, because
                     // it is assigned last.
                     if (vTowar.JednostkiMiary.Count > 0)
                     {
                         Log.Tip(String.Format("Ustawienie innej jednostki - zmiana na jednostkę: {0}", vTowar.JednostkiMiary.First().Nazwa));
-                        aSuPozycjaSprzedaży_P5yVUg4.Jm = vTowar.JednostkiMiary.First().Nazwa;
+                        pozycja.Jm = vTowar.JednostkiMiary.First().Nazwa;
 
                     }
                 }catch (Exception jme)
                 {
                     Log.Error("Błąd ustawiania jednostki miary.", jme);
                 }
-                aSuPozycjaSprzedaży_P5yVUg4.IloscJm = vTowar.Ilosc;
+                pozycja.IloscJm = vTowar.Ilosc;
                 // Discount is zeroed before setting prices after discount so the gross price and
                 // value from the shop are taken as final.
-                aSuPozycjaSprzedaży_P5yVUg4.RabatProcent = 0;
-                aSuPozycjaSprzedaży_P5yVUg4.CenaBruttoPoRabacie = vTowar.CenaBrutto;
-                aSuPozycjaSprzedaży_P5yVUg4.WartoscBruttoPoRabacie = vTowar.WartoscBrutto;
+                pozycja.RabatProcent = 0;
+                pozycja.CenaBruttoPoRabacie = vTowar.CenaBrutto;
+                pozycja.WartoscBruttoPoRabacie = vTowar.WartoscBrutto;
             }
             faktura.NumerOryginalny = zamowienie.Numer;
             SposobPlatnosci(zamowienie, faktura);
@@ -218,7 +218,7 @@ namespace SubiektProvider
 
         private static InsERT.SuDokument RodzajDokumentu(ZamowienieGlobal order, InsERT.Kontrahent kontrahent)
         {
-            InsERT.SuDokument fSuDokumentSprzedaz_oU3hj = null;
+            InsERT.SuDokument dokument = null;
 
             // Setting "1" chooses the document by customer: an invoice when a tax id is present, a
             // named receipt otherwise; any other setting must be a numeric document type.
@@ -227,38 +227,38 @@ namespace SubiektProvider
                 if (!string.IsNullOrEmpty(order.Klient.NIP))
                 {
                     Log.Tip("Klient jest firmą - wystawiam fakturę");
-                    fSuDokumentSprzedaz_oU3hj = SubiektLib.GetSub.Dokumenty.Dodaj(InsERT.SubiektDokumentEnum.gtaSubiektDokumentFS);
+                    dokument = SubiektLib.GetSub.Dokumenty.Dodaj(InsERT.SubiektDokumentEnum.gtaSubiektDokumentFS);
                 }
                 else
                 {
                     Log.Tip("Klient jest osobą fizyczną - wystawiam paragon imienny");
-                    fSuDokumentSprzedaz_oU3hj = SubiektLib.GetSub.Dokumenty.Dodaj(InsERT.SubiektDokumentEnum.gtaSubiektDokumentPAi);
+                    dokument = SubiektLib.GetSub.Dokumenty.Dodaj(InsERT.SubiektDokumentEnum.gtaSubiektDokumentPAi);
                 }
             }
             else
             {
                 Log.Tip("Tworzenie dokumentu o typie: " + Konfiguracja.TypDokumentuWstawianegoDoSystemuKsiegowego);
-                fSuDokumentSprzedaz_oU3hj = SubiektLib.GetSub.Dokumenty.Dodaj(int.Parse(Konfiguracja.TypDokumentuWstawianegoDoSystemuKsiegowego));
+                dokument = SubiektLib.GetSub.Dokumenty.Dodaj(int.Parse(Konfiguracja.TypDokumentuWstawianegoDoSystemuKsiegowego));
             }
-            fSuDokumentSprzedaz_oU3hj.KontrahentId = kontrahent.Identyfikator;
+            dokument.KontrahentId = kontrahent.Identyfikator;
             // Prices are entered as gross, so the document must compute from gross prices to keep
             // the shop totals.
-            fSuDokumentSprzedaz_oU3hj.LiczonyOdCenBrutto = true;
-            return fSuDokumentSprzedaz_oU3hj;
+            dokument.LiczonyOdCenBrutto = true;
+            return dokument;
         }
 
         private static InsERT.Kontrahent WybieranieKlienta(ZamowienieGlobal order)
         {
             Log.Tip("Wybieranie klienta z Subiekta");
-            InsERT.Kontrahent vSuKntKontrahentFormularz = null;
+            InsERT.Kontrahent kontrahent = null;
 
             // The tax id is passed for both lookup parameters; the company name is used when
             // present, otherwise the person's name.
-            vSuKntKontrahentFormularz = SubiektLib.pobierzKontrahenta(order.Klient.NIP, order.Klient.NIP, string.IsNullOrEmpty(order.Klient.Firma) ? order.Klient.ImieNazwisko : order.Klient.Firma,
+            kontrahent = SubiektLib.pobierzKontrahenta(order.Klient.NIP, order.Klient.NIP, string.IsNullOrEmpty(order.Klient.Firma) ? order.Klient.ImieNazwisko : order.Klient.Firma,
                                                                     order.Klient.Adres.Ulica, order.Klient.Adres.KodPocztowy,
                                                                     order.Klient.Adres.Miasto, order.Klient.Adres.Panstwo, order.Klient.Adres.Email, order.Klient.Adres.Telefon);
 
-            if (vSuKntKontrahentFormularz == null)
+            if (kontrahent == null)
             {
                 throw new Exception("Nie wybrano klienta z Subiekta. Obiekt kontrahenta jest pusty");
             }
@@ -266,18 +266,18 @@ namespace SubiektProvider
             {
                 if (order.AdresDostawy != null)
                 {
-                    vSuKntKontrahentFormularz.AdresDostawy = true;
+                    kontrahent.AdresDostawy = true;
                     try
                     {
                         // The street is first set to a single space before the real value is
                         // assigned.
-                        vSuKntKontrahentFormularz.AdrDostUlica = " ";
+                        kontrahent.AdrDostUlica = " ";
                         try
                         {
-                            vSuKntKontrahentFormularz.AdrDostUlica = order.AdresDostawy.Ulica;
-                            vSuKntKontrahentFormularz.AdrDostNazwa = order.AdresDostawy.Nazwa;
-                            vSuKntKontrahentFormularz.AdrDostKodPocztowy = order.AdresDostawy.KodPocztowy;
-                            vSuKntKontrahentFormularz.AdrDostMiejscowosc = order.AdresDostawy.Miasto;
+                            kontrahent.AdrDostUlica = order.AdresDostawy.Ulica;
+                            kontrahent.AdrDostNazwa = order.AdresDostawy.Nazwa;
+                            kontrahent.AdrDostKodPocztowy = order.AdresDostawy.KodPocztowy;
+                            kontrahent.AdrDostMiejscowosc = order.AdresDostawy.Miasto;
                         }
                         catch (Exception ex)
                         {
@@ -290,14 +290,14 @@ namespace SubiektProvider
                     }
                     // Saving the customer here persists the delivery address; a failure is only
                     // logged and the import continues.
-                    vSuKntKontrahentFormularz.Zapisz();
+                    kontrahent.Zapisz();
                 }
             }
             catch (Exception ex)
             {
                 Log.Error("Nie udało się dodać adresu dostawy z powodu błędu " + ex.Message, ex);
             }
-            return vSuKntKontrahentFormularz;
+            return kontrahent;
         }
     }
 }

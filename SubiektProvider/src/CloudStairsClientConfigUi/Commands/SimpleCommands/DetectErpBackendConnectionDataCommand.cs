@@ -34,15 +34,15 @@ namespace CloudStairsClientConfigUi.Commands.SimpleCommands
                 return;
 
             var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"InsERT\InsERT GT\Subiekt.xml");
-            var systemIniContents = _readFile(path);
-            if (string.IsNullOrEmpty(systemIniContents))
+            var subiektXmlContents = _readFile(path);
+            if (string.IsNullOrEmpty(subiektXmlContents))
                 return;
 
             XDocument doc;
             // DTDs and external resolution are off, so parsing the file never fetches anything
             // else.
             var readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null, IgnoreWhitespace = true };
-            using (var reader = XmlReader.Create(new StringReader(systemIniContents), readerSettings))
+            using (var reader = XmlReader.Create(new StringReader(subiektXmlContents), readerSettings))
             {
                 doc = XDocument.Load(reader);
             }

@@ -30,7 +30,7 @@ namespace Subiekt.Infrastructure.Wpf
         private string _ErpUserName;
         private string _ErpUserPassword;
         private string _ErpSqlServer;
-        private bool _IsErpWindowsAuth;
+        private bool _IsErpSqlWindowsAuth;
         private string _ErpSqlUserName;
         private string _ErpSqlUserPassword;
         private readonly ObservableCollection<string> _erpOperators = new ThreadSafeObservableCollection<string>();
@@ -274,11 +274,11 @@ namespace Subiekt.Infrastructure.Wpf
         {
             get
             {
-                return _IsErpWindowsAuth;
+                return _IsErpSqlWindowsAuth;
             }
             set
             {
-                _IsErpWindowsAuth = value;
+                _IsErpSqlWindowsAuth = value;
                 NotifyPropertyChanged("IsErpSqlWindowsAuth");
                 // Keeps bindings on the inverse flag in step with this one.
                 NotifyPropertyChanged("IsNotErpSqlWindowsAuth");
