@@ -104,7 +104,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                 string polaWlasne = "";
                 foreach (KeyValuePair <string, string> polaWlasneTowaru in pojedynczyTowar.PolaWlasne)
                 {
-                    polaWlasne += string.Format(NokautSklep.NokautXML.Cecha, polaWlasneTowaru.Key, polaWlasneTowaru.Value) + Environment.NewLine;
+                    polaWlasne += string.Format(NokautSklep.NokautXML.Cecha, SecurityElement.Escape(polaWlasneTowaru.Key), polaWlasneTowaru.Value) + Environment.NewLine;
                 }
                 // The price is written with a dot decimal separator whatever the current culture.
                 // The values go into CDATA or plain elements without escaping, so a "]]>" or "<"
@@ -337,7 +337,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                         string polaWlasne = "";
                         foreach (KeyValuePair<string, string> polaWlasneTowaru in pojedynczyTowar.PolaWlasne)
                         {
-                            polaWlasne += string.Format(RalneLia.CynevexXML.Cecha, polaWlasneTowaru.Key, polaWlasneTowaru.Value) + Environment.NewLine;
+                            polaWlasne += string.Format(RalneLia.CynevexXML.Cecha, SecurityElement.Escape(polaWlasneTowaru.Key), polaWlasneTowaru.Value) + Environment.NewLine;
                         }
                         sw.WriteLine(string.Format(
                             RalneLia.CynevexXML.ProduktOpis, 
