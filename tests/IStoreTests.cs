@@ -299,7 +299,7 @@ namespace Tests
 
                 PoleTekstowe(wczytany, "iStoreSklep_FTPHaslo").TextBox = "złe";
                 test = new Testowanie();
-                Assert.False(((ITabTest)wczytany).TestujCechyIPola(test));
+                Assert.False(wczytany.TestujCechyIPola(test));
                 Assert.Contains("Sklep odrzucił logowanie", test.Log);
                 Assert.True(test.Niepowodzenie);
             }

@@ -68,19 +68,19 @@ namespace SynchronizatorECommerce2Ksiegowy
                         // The local file is matched by file name only, ignoring case and
                         // directory. For example "C:\foto\ABC.JPG" matches zdjecie "abc.jpg". The
                         // first match in Helpers.ListaPlikow wins.
-                        string plikIstnieje = Helpers.ListaPlikow.FirstOrDefault(a => (new FileInfo(a.ToLower())).Name == zdjecie.ToLower());
+                        string znalezionyPlik = Helpers.ListaPlikow.FirstOrDefault(a => (new FileInfo(a.ToLower())).Name == zdjecie.ToLower());
                         // The FTP check compares the exact name and is case-sensitive, unlike the
                         // local match above, so "ABC.jpg" on the server does not stop an upload of
                         // "abc.jpg".
-                        if (plikIstnieje != null && !FTPZdjecia.Contains(zdjecie))
+                        if (znalezionyPlik != null && !FTPZdjecia.Contains(zdjecie))
                         {
                             if (Konfiguracja.Debug) Log.Tip(string.Format("Wysyłanie zdjęcia {1} dla {0}", pojedynczyTowar.Symbol, zdjecie));
-                            FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
+                            FTP.UploadFTP(znalezionyPlik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                         }
                         // The link is set even if the upload was skipped because the file already
                         // exists on the server. When the local file is missing, the offer gets an
                         // empty image.
-                        if (plikIstnieje != null)
+                        if (znalezionyPlik != null)
                         {
                             if (Konfiguracja.CzyMaByćInnyLinkZamiastFTP)
                             {
@@ -102,9 +102,9 @@ namespace SynchronizatorECommerce2Ksiegowy
                 // characters in the name end up in the link as they are.
                 string linkDoProduktu = Konfiguracja.WzorLinkuTowaru.Replace("{nazwa}", pojedynczyTowar.NazwaTowaru).Replace("{symbol}", pojedynczyTowar.Symbol).Replace("{id}", pojedynczyTowar.ID.ToString());
                 string polaWlasne = "";
-                foreach (KeyValuePair <string, string> polaWlasneTowaru in pojedynczyTowar.PolaWlasne)
+                foreach (KeyValuePair <string, string> poleWlasne in pojedynczyTowar.PolaWlasne)
                 {
-                    polaWlasne += string.Format(NokautSklep.NokautXML.Cecha, SecurityElement.Escape(polaWlasneTowaru.Key), polaWlasneTowaru.Value) + Environment.NewLine;
+                    polaWlasne += string.Format(NokautSklep.NokautXML.Cecha, SecurityElement.Escape(poleWlasne.Key), poleWlasne.Value) + Environment.NewLine;
                 }
                 // The price is written with a dot decimal separator whatever the current culture.
                 // The values go into CDATA or plain elements without escaping, so a "]]>" or "<"
@@ -125,22 +125,22 @@ namespace SynchronizatorECommerce2Ksiegowy
             FileStream fs = File.Create(Konfiguracja.KatalogWybranegoProfilu + nazwaPliku);
             sw = new StreamWriter(fs, Encoding.Default);
             sw.WriteLine(Konfiguracja.CSV_start);
-            foreach (Towar Towar in towary)
+            foreach (Towar towar in towary)
             {
-                string cu1;
+                string cenaPromocyjnaNetto;
                 // The promo prices are quoted here. The try/catch leaves the column empty if
                 // reading the property throws.
                 try
                 {
-                    cu1 = "\"" + Towar.CenaPromocyjnaNetto + "\"";
+                    cenaPromocyjnaNetto = "\"" + towar.CenaPromocyjnaNetto + "\"";
                 }
-                catch { cu1 = ""; }
-                string cu2;
+                catch { cenaPromocyjnaNetto = ""; }
+                string cenaPromocyjnaBrutto;
                 try
                 {
-                    cu2 = "\"" + Towar.CenaPromocyjnaBrutto + "\"";
+                    cenaPromocyjnaBrutto = "\"" + towar.CenaPromocyjnaBrutto + "\"";
                 }
-                catch { cu2 = ""; }
+                catch { cenaPromocyjnaBrutto = ""; }
                 // There are two column layouts, and the CSV_element template must expect the
                 // matching order and count: five arguments in the old layout and seven in the new
                 // one.
@@ -148,24 +148,24 @@ namespace SynchronizatorECommerce2Ksiegowy
                 {
                     sw.WriteLine(string.Format(
                         Konfiguracja.CSV_element,
-                        Towar.Symbol.Replace("\"", ""),
-                        Towar.NazwaTowaru.Replace("\"", ""),
-                        Towar.CenaBrutto,
-                        Towar.StanDostepnyTowaru,
-                        Towar.CenaNetto
+                        towar.Symbol.Replace("\"", ""),
+                        towar.NazwaTowaru.Replace("\"", ""),
+                        towar.CenaBrutto,
+                        towar.StanDostepnyTowaru,
+                        towar.CenaNetto
                         ));
                 }
                 else
                 {
                     sw.WriteLine(string.Format(
                         Konfiguracja.CSV_element,
-                        Towar.NazwaTowaru,
-                        Towar.Symbol.Replace("\"", ""),
-                        Towar.StanDostepnyTowaru.ToString().Replace("\"", ""),
-                        Towar.CenaBrutto,
-                        Towar.CenaNetto,
-                        cu2,
-                        cu1
+                        towar.NazwaTowaru,
+                        towar.Symbol.Replace("\"", ""),
+                        towar.StanDostepnyTowaru.ToString().Replace("\"", ""),
+                        towar.CenaBrutto,
+                        towar.CenaNetto,
+                        cenaPromocyjnaBrutto,
+                        cenaPromocyjnaNetto
               ));
                 }
             }
@@ -220,15 +220,15 @@ namespace SynchronizatorECommerce2Ksiegowy
                     {
                         if (Konfiguracja.Debug) Log.Tip(string.Format("Liczba zdjęć do wysłania dla {0}:{1}", pojedynczyTowar.Symbol, pojedynczyTowar.Zdjęcia.Count));
                         string zdjecie = pojedynczyTowar.Zdjęcia.First();
-                        string plikIstnieje = Helpers.ListaPlikow.FirstOrDefault(a => (new FileInfo(a.ToLower())).Name == zdjecie.ToLower());
+                        string znalezionyPlik = Helpers.ListaPlikow.FirstOrDefault(a => (new FileInfo(a.ToLower())).Name == zdjecie.ToLower());
                         // When the list is null, no upload happens, but the local-file link is
                         // still produced.
-                        if (plikIstnieje != null && FTPZdjecia != null && !FTPZdjecia.Contains(zdjecie))
+                        if (znalezionyPlik != null && FTPZdjecia != null && !FTPZdjecia.Contains(zdjecie))
                         {
                             if (Konfiguracja.Debug) Log.Tip(string.Format("Wysyłanie zdjęcia {1} dla {0}", pojedynczyTowar.Symbol, zdjecie));
-                            FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
+                            FTP.UploadFTP(znalezionyPlik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                         }
-                        if (plikIstnieje != null)
+                        if (znalezionyPlik != null)
                         {
                             if (Konfiguracja.CzyMaByćInnyLinkZamiastFTP)
                             {
@@ -295,7 +295,6 @@ namespace SynchronizatorECommerce2Ksiegowy
                     }
                     foreach (Towar pojedynczyTowar in towary)
                     {
-                        string zdjecieString = "";
                         string linkDoZdjecia = "";
                         string zdjecie = "";
                         if (wysylacZdjecia)
@@ -309,13 +308,13 @@ namespace SynchronizatorECommerce2Ksiegowy
                             {
                                 if (Konfiguracja.Debug) Log.Tip(string.Format("Liczba zdjęć do wysłania dla {0}:{1}", pojedynczyTowar.Symbol, pojedynczyTowar.Zdjęcia.Count));
                                 zdjecie = pojedynczyTowar.Zdjęcia.First();
-                                string plikIstnieje = Helpers.ListaPlikow.FirstOrDefault(a => (new FileInfo(a.ToLower())).Name == zdjecie.ToLower());
-                                if (plikIstnieje != null && !FTPzdjecia.Contains(zdjecie))
+                                string znalezionyPlik = Helpers.ListaPlikow.FirstOrDefault(a => (new FileInfo(a.ToLower())).Name == zdjecie.ToLower());
+                                if (znalezionyPlik != null && !FTPzdjecia.Contains(zdjecie))
                                 {
                                     if (Konfiguracja.Debug) Log.Tip(string.Format("Wysyłanie zdjęcia {1} dla {0}", pojedynczyTowar.Symbol, zdjecie));
-                                    FTP.UploadFTP(plikIstnieje, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
+                                    FTP.UploadFTP(znalezionyPlik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + zdjecie, false);
                                 }
-                                if (plikIstnieje != null)
+                                if (znalezionyPlik != null)
                                 {
                                     if (Konfiguracja.CzyMaByćInnyLinkZamiastFTP)
                                     {
@@ -335,9 +334,9 @@ namespace SynchronizatorECommerce2Ksiegowy
                             if (!string.IsNullOrEmpty(linkDoZdjecia)) linkDoZdjecia = string.Format(RalneLia.CynevexXML.Image, linkDoZdjecia);
                         }
                         string polaWlasne = "";
-                        foreach (KeyValuePair<string, string> polaWlasneTowaru in pojedynczyTowar.PolaWlasne)
+                        foreach (KeyValuePair<string, string> poleWlasne in pojedynczyTowar.PolaWlasne)
                         {
-                            polaWlasne += string.Format(RalneLia.CynevexXML.Cecha, SecurityElement.Escape(polaWlasneTowaru.Key), polaWlasneTowaru.Value) + Environment.NewLine;
+                            polaWlasne += string.Format(RalneLia.CynevexXML.Cecha, SecurityElement.Escape(poleWlasne.Key), poleWlasne.Value) + Environment.NewLine;
                         }
                         sw.WriteLine(string.Format(
                             RalneLia.CynevexXML.ProduktOpis, 
@@ -361,14 +360,14 @@ namespace SynchronizatorECommerce2Ksiegowy
                 }
                 else
                 {
-                    string offer = "";
-                    string cenniki = "";
+                    string oferty = "";
+                    string ceny = "";
                     foreach (Towar towar in towary)
                     {
                         // The net price is lowered by the percentage in ZmniejszCeneZeSklepu. For
                         // example 100 with a 15 percent reduction gives 100 * (85/100) = 85.
                         decimal cena = towar.CenaNetto * ((100 - Konfiguracja.ZmniejszCeneZeSklepu) / 100); 
-                        offer += string.Format(
+                        oferty += string.Format(
                             CynevexXML.Offer, 
                             SecurityElement.Escape(towar.Symbol),
                             "",
@@ -384,7 +383,7 @@ namespace SynchronizatorECommerce2Ksiegowy
                             );
                         // The price-list entries use the gross price for both the original price
                         // and the current price.
-                        cenniki += string.Format(
+                        ceny += string.Format(
                             CynevexXML.Price,
                             SecurityElement.Escape(towar.Symbol),
                             "",
@@ -397,13 +396,13 @@ namespace SynchronizatorECommerce2Ksiegowy
                     }
                     // Local time is formatted with a "Z" suffix even though it is not converted to
                     // UTC.
-                    string oferta = string.Format(RalneLia.CynevexXML.OfferList, String.Format("{0:yyyy-MM-dd'T'HH:mm:ss'Z'}", DateTime.Now), "", "CennikCynevex", offer);
-                    string cenniki2 = string.Format(RalneLia.CynevexXML.PriceLists, String.Format("{0:yyyy-MM-dd'T'HH:mm:ss'Z'}", DateTime.Now), "CennikKlienta", cenniki);
-                    sw.WriteLine(RalneLia.CynevexXML.Cennik, Konfiguracja.IdentyfikatorPartnera, Konfiguracja.IdentyfikatorPartnera, "7", oferta, cenniki2);
+                    string listaOfert = string.Format(RalneLia.CynevexXML.OfferList, String.Format("{0:yyyy-MM-dd'T'HH:mm:ss'Z'}", DateTime.Now), "", "CennikCynevex", oferty);
+                    string listaCennikow = string.Format(RalneLia.CynevexXML.PriceLists, String.Format("{0:yyyy-MM-dd'T'HH:mm:ss'Z'}", DateTime.Now), "CennikKlienta", ceny);
+                    sw.WriteLine(RalneLia.CynevexXML.Cennik, Konfiguracja.IdentyfikatorPartnera, Konfiguracja.IdentyfikatorPartnera, "7", listaOfert, listaCennikow);
                     if(cennik && Konfiguracja.Debug)
                     {
-                        Log.Tip("oferta " + oferta.Length);
-                        Log.Tip("cenniki " + cenniki2.Length);
+                        Log.Tip("oferta " + listaOfert.Length);
+                        Log.Tip("cenniki " + listaCennikow.Length);
                     }
                 }
                 if (cennik && Konfiguracja.Debug)

@@ -45,7 +45,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             {
 
                 var request = (FtpWebRequest)WebRequest.Create(remotedirectory);
-                request.Method = "MKD";
+                request.Method = WebRequestMethods.Ftp.MakeDirectory;
 
                 request.Credentials = new NetworkCredential(Konfiguracja.LoginFTP, Konfiguracja.HasloFTP);
 
@@ -135,7 +135,7 @@ namespace SynchronizatorECommerce2Ksiegowy
         public static bool FtpFileExists(string file)
         {
             FtpWebRequest Request = (FtpWebRequest)System.Net.WebRequest.Create(file);
-            Request.Method = "MDTM";
+            Request.Method = WebRequestMethods.Ftp.GetDateTimestamp;
             Request.KeepAlive = false;
             Request.Credentials = new NetworkCredential(Konfiguracja.LoginFTP, Konfiguracja.HasloFTP);
 
@@ -313,18 +313,17 @@ namespace SynchronizatorECommerce2Ksiegowy
 
             FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
             FileStream writeStream = new FileStream(localFilePath, FileMode.CreateNew);
-            Stream s1 = response.GetResponseStream();
-            long cl = response.ContentLength;
+            Stream responseStream = response.GetResponseStream();
             // Copies the response in 2048-byte blocks until Read returns 0.
             int bufferSize = 2048;
             int readCount;
             byte[] buffer = new byte[bufferSize];
 
-            readCount = s1.Read(buffer, 0, bufferSize);
+            readCount = responseStream.Read(buffer, 0, bufferSize);
             while (readCount > 0)
             {
                 writeStream.Write(buffer, 0, readCount);
-                readCount = s1.Read(buffer, 0, bufferSize);
+                readCount = responseStream.Read(buffer, 0, bufferSize);
             }
 
             writeStream.Close();

@@ -231,7 +231,7 @@ namespace SynchronizatorECommerce2Ksiegowy
             try
             {
                 var zadanie = (HttpWebRequest)WebRequest.Create(adres);
-                zadanie.Method = "HEAD";
+                zadanie.Method = WebRequestMethods.Http.Head;
                 using (var odpowiedz = (HttpWebResponse)zadanie.GetResponse())
                     return odpowiedz.StatusCode == HttpStatusCode.OK;
             }

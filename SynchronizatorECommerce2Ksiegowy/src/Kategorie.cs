@@ -100,11 +100,11 @@ namespace SynchronizatorECommerce2Ksiegowy
         {
             // Only direct children of this level, so each subcategory is added once, under its
             // own parent's path.
-            var l = podkategoriaXML.Elements("podkategoria" + poziom);
+            var podkategorie = podkategoriaXML.Elements("podkategoria" + poziom);
             Kategoria kategoria;
             string nazwa;
 
-            foreach (var k in l)
+            foreach (var k in podkategorie)
             {
                 kategoria = new Kategoria();
                 kategoria.NazwaKategoriiNaSklepie = k.Attribute("kategoriaNaSklepie").Value;

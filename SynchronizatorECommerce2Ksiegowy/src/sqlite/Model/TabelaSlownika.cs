@@ -13,11 +13,11 @@ namespace SynchronizatorECommerce2Ksiegowy.sqlite.Model
         public int IdAdresuPlatformy { get => _idAdresuPlatformy; set => _idAdresuPlatformy = value; }
         public string AdresPlatformy { get => _adresPlatformy; set => _adresPlatformy = value; }
         /// <summary>
-        /// Parameter i is ignored; Id is always derived from p and idA.
+        /// Parameter i is ignored; Id is always derived from platforma and idAdresuPlatformy.
         /// </summary>
-        public TabelaSlownika(int i, string p, int idA, string a)
+        public TabelaSlownika(int i, string platforma, int idAdresuPlatformy, string adresPlatformy)
         {
-            AdresPlatformy = a; IdAdresuPlatformy = idA; Platforma = p;
+            AdresPlatformy = adresPlatformy; IdAdresuPlatformy = idAdresuPlatformy; Platforma = platforma;
         }
     }
 }
