@@ -70,7 +70,7 @@ namespace EnovaProvider
         /// The local login is only disposed when this class created it. A login that belongs to the
         /// host context is left alone.
         /// </summary>
-        public static void KillProogram()
+        public static void KillProgram()
         {
             if (SynchronizatorECommerce2Ksiegowy.Program.EnovaContext != null)
             {
@@ -360,7 +360,7 @@ namespace EnovaProvider
                         }                        
 
                         //pola wlasne
-                        List<KeyValuePair<string, string>> polaWlasneAray = new List<KeyValuePair<string, string>>();
+                        List<KeyValuePair<string, string>> polaWlasne = new List<KeyValuePair<string, string>>();
                         foreach (string nazwaPola in nazwyPolWlasnych)
                         {
                             try
@@ -368,7 +368,7 @@ namespace EnovaProvider
                                 if (!string.IsNullOrEmpty(nazwaPola))
                                 {
                                     string polewlasne = PobierzCecheTowaru(t, nazwaPola);
-                                    polaWlasneAray.Add(new KeyValuePair<string, string>(nazwaPola, polewlasne));
+                                    polaWlasne.Add(new KeyValuePair<string, string>(nazwaPola, polewlasne));
                                 }
                             }
                             catch (Exception exp)
@@ -383,10 +383,10 @@ namespace EnovaProvider
                         string nazwa = t.Nazwa;
                         if (SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.NazwaTowarowNaSklep == "1" && !string.IsNullOrEmpty(SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru))
                         {
-                            string _nazwa = PobierzCecheTowaru(t, SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru);
-                            if (!string.IsNullOrEmpty(_nazwa))
+                            string nazwaZAtrybutu = PobierzCecheTowaru(t, SynchronizatorECommerce2Ksiegowy.Konfiguracja.Instancja.AtrybutZKtoregoPobieracNazweTowaru);
+                            if (!string.IsNullOrEmpty(nazwaZAtrybutu))
                             {
-                                nazwa = _nazwa;
+                                nazwa = nazwaZAtrybutu;
                             }
                         }
 
@@ -412,7 +412,7 @@ namespace EnovaProvider
                             ProducentNazwa = nazwaProducenta,
                             ProducentID = (producentID == 0 ? null : producentID),
                             Zdjęcia = zdjecia,
-                            PolaWlasne = polaWlasneAray,
+                            PolaWlasne = polaWlasne,
                             PodstawowyKodKreskowy = t.EAN
                         };                        
                           
@@ -702,10 +702,10 @@ namespace EnovaProvider
 
                 foreach (Towar t in vt)
                 {
-                    string CechaFirma = PobierzCecheTowaru(t, pole);
-                    if (!lista.Contains(CechaFirma) & CechaFirma != "")
+                    string wartoscCechy = PobierzCecheTowaru(t, pole);
+                    if (!lista.Contains(wartoscCechy) & wartoscCechy != "")
                     {
-                        lista.AddItem(new SynchronizatorECommerce2Ksiegowy.WpisUstawienia(CechaFirma, 0));
+                        lista.AddItem(new SynchronizatorECommerce2Ksiegowy.WpisUstawienia(wartoscCechy, 0));
                     }
                 }
             }

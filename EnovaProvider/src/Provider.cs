@@ -46,7 +46,7 @@ namespace EnovaProvider
         public  void ZresetujProgram()
         {
             Konfiguracja.Instancja.Prowajder = Nazwa();
-            EnovaLib.KillProogram();
+            EnovaLib.KillProgram();
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace EnovaProvider
         /// </summary>
         public void Dispose()
         {
-            EnovaLib.KillProogram();
+            EnovaLib.KillProgram();
         }
 
         public IDictionary<String, String> FormyPlatnosci()
@@ -88,7 +88,7 @@ namespace EnovaProvider
             {
                 Konfiguracja.Instancja.Prowajder = Nazwa();
                 EnovaLib.PobierzNIPFirm();
-                EnovaLib.KillProogram();
+                EnovaLib.KillProgram();
             }
             catch
             {
@@ -102,7 +102,7 @@ namespace EnovaProvider
             {
                 Konfiguracja.Instancja.Prowajder = Nazwa();
                 EnovaLib.PobierzNIPFirm();
-                EnovaLib.KillProogram();
+                EnovaLib.KillProgram();
             }
             catch
             {

@@ -94,9 +94,9 @@ namespace EnovaProvider
             System.Environment.CurrentDirectory = Konfiguracja.Instancja.KatalogZzainstalowanymSystememKsięgowym;
             try
             {
-                // Any exception from EnovaLib.KillProogram is swallowed, so the database test
+                // Any exception from EnovaLib.KillProgram is swallowed, so the database test
                 // below runs whether or not this call succeeds.
-                EnovaLib.KillProogram();
+                EnovaLib.KillProgram();
             }
             catch { }
             try

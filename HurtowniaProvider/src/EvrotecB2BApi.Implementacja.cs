@@ -188,25 +188,25 @@ namespace HurtowniaProvider
             try
             {
                 // A reply that is not JSON, such as XML, throws here and goes to the catch below.
-                // A JSON null reply leaves temp null, so the Result check throws and also ends up
+                // A JSON null reply leaves status null, so the Result check throws and also ends up
                 // in the catch.
-                var temp = JsonConvert.DeserializeObject<Status>(content);
+                var status = JsonConvert.DeserializeObject<Status>(content);
 
                 
                 //wyjatek w przypadku, gdy odebrana tresc
-                if (temp.Result != StatusApi.Ok)
+                if (status.Result != StatusApi.Ok)
                 {                    
-                    Log.Error(temp.Message);
+                    Log.Error(status.Message);
                     throw new InvalidOperationException(
                         string.Format("Nie udało się wywołać API {0} z powodu błędu: {1}", 
                         adresMetody, 
-                        temp.Message)
+                        status.Message)
                         );
                 }
                 else
                 {
                     throw new InvalidOperationException("API zwróciło dane w niepoprawnym formacie. Adres wywołania: "
-                        + adresMetody + ". Komunikat " + temp.Message);
+                        + adresMetody + ". Komunikat " + status.Message);
                 }
             }
             catch (Exception ex)

@@ -122,7 +122,7 @@ namespace HurtowniaProvider
 
             // This is the number of producers marked as not to export. When at least one exists,
             // products with an empty producer name are skipped as well.
-            int add = KategorieModel.ListaProducentów.Where(a => a.Value.NieEksportuj == true).ToList().Count;
+            int liczbaPomijanychProducentow = KategorieModel.ListaProducentów.Where(a => a.Value.NieEksportuj == true).ToList().Count;
 
             int usun = 0;
 
@@ -230,7 +230,7 @@ namespace HurtowniaProvider
                 nowyTowar.PodstawowyKodKreskowy = xTowar.Element("kod_kreskowy").Value;
 
                 //sprawdzanie producenta, czy nie znajduje się na liscie producentów do pominięcia
-                if ((String.IsNullOrEmpty(nowyTowar.ProducentNazwa) && add > 0)
+                if ((String.IsNullOrEmpty(nowyTowar.ProducentNazwa) && liczbaPomijanychProducentow > 0)
                     | (KategorieModel.ListaProducentów.ContainsKey(nowyTowar.ProducentNazwa) && KategorieModel.ListaProducentów[nowyTowar.ProducentNazwa].NieEksportuj == true))
                 {
                     Log.StatusPerformStep(++status);
@@ -340,16 +340,16 @@ namespace HurtowniaProvider
 
                     foreach (XElement zdjecie in zdjecia)
                     {
-                        string adresZdjecia = "";
+                        string nazwaPlikuZdjecia = "";
                         try
                         {
                             //pobieranie zdjecia
-                            adresZdjecia = Helpers.PobierzIZapiszPlikZSerwera(@zdjecie.Value, sciezkaDocelowa);
+                            nazwaPlikuZdjecia = Helpers.PobierzIZapiszPlikZSerwera(@zdjecie.Value, sciezkaDocelowa);
 
                             // HttpZdjęcia maps the local file name to its source URL; a repeated
                             // file name keeps the first URL.
-                            if (!nowyTowar.HttpZdjęcia.ContainsKey(adresZdjecia))
-                                nowyTowar.HttpZdjęcia.Add(adresZdjecia, zdjecie.Value);
+                            if (!nowyTowar.HttpZdjęcia.ContainsKey(nazwaPlikuZdjecia))
+                                nowyTowar.HttpZdjęcia.Add(nazwaPlikuZdjecia, zdjecie.Value);
                         }
                         catch (Exception ex)
                         {
@@ -366,8 +366,8 @@ namespace HurtowniaProvider
                             try
                             {
                                 //sprawdzanie czy nie ma na FTP
-                                if (!FTPzdjecia.Contains(adresZdjecia) && !String.IsNullOrEmpty(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
-                                    FTP.UploadFTP(sciezkaDocelowa + adresZdjecia, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + adresZdjecia, false);
+                                if (!FTPzdjecia.Contains(nazwaPlikuZdjecia) && !String.IsNullOrEmpty(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
+                                    FTP.UploadFTP(sciezkaDocelowa + nazwaPlikuZdjecia, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwaPlikuZdjecia, false);
                             }
                             catch (Exception ex)
                             {
@@ -378,8 +378,8 @@ namespace HurtowniaProvider
                             }
                         }
 
-                        if (!String.IsNullOrEmpty(adresZdjecia))
-                            nowyTowar.Zdjęcia.Add(adresZdjecia);
+                        if (!String.IsNullOrEmpty(nazwaPlikuZdjecia))
+                            nowyTowar.Zdjęcia.Add(nazwaPlikuZdjecia);
                     }
 
                     // sprawdzanie czy towar posiada jakieś zdjęcia.
@@ -619,13 +619,13 @@ namespace HurtowniaProvider
                 }
 
 
-                decimal hcena = 0, hcenanetto = 0;
+                decimal cenaHurtowniBrutto = 0, cenaHurtowniNetto = 0;
                 try
                 {
                     XElement xCena = xmlCeny.Descendants("cena").Where(a => a.Element("kodProduktu").Value == nowyTowar.Symbol).First();
 
-                    hcena = Helpers.ParserPrzecinekKropka(xCena.Element("cenaBrutto").Value);
-                    hcenanetto = Helpers.ParserPrzecinekKropka(xCena.Element("cenaNetto").Value);
+                    cenaHurtowniBrutto = Helpers.ParserPrzecinekKropka(xCena.Element("cenaBrutto").Value);
+                    cenaHurtowniNetto = Helpers.ParserPrzecinekKropka(xCena.Element("cenaNetto").Value);
                 }
                 catch (Exception ex)
                 {
@@ -635,18 +635,18 @@ namespace HurtowniaProvider
                     continue;
                 }
 
-                decimal hcennaKlienta = 0, hcennaKlientaNetto = 0;
+                decimal cenaHurtowniBruttoKlienta = 0, cenaHurtowniNettoKlienta = 0;
                 try
                 {
                     XElement xCena = xmlCenyKlienta.Descendants("cena").Where(a => a.Element("kodProduktu").Value.Trim() == nowyTowar.Symbol).First();
-                    hcennaKlienta = Helpers.ParserPrzecinekKropka(xCena.Element("cenaBrutto").Value);
-                    hcennaKlientaNetto = Helpers.ParserPrzecinekKropka(xCena.Element("cenaNetto").Value);
+                    cenaHurtowniBruttoKlienta = Helpers.ParserPrzecinekKropka(xCena.Element("cenaBrutto").Value);
+                    cenaHurtowniNettoKlienta = Helpers.ParserPrzecinekKropka(xCena.Element("cenaNetto").Value);
                 }
                 catch (Exception ex)
                 {
                     // As in SaveFullXML, a missing client price falls back to the wholesale price.
-                    hcennaKlienta = hcena;
-                    hcennaKlientaNetto = hcenanetto;
+                    cenaHurtowniBruttoKlienta = cenaHurtowniBrutto;
+                    cenaHurtowniNettoKlienta = cenaHurtowniNetto;
                 }
 
                 decimal cenaDetaliczna = 0, cenaDetalicznaNetto = 0;
@@ -660,8 +660,8 @@ namespace HurtowniaProvider
                 {
                     // A missing retail price, or an unparsed retail feed, likewise falls back to
                     // the wholesale price.
-                    cenaDetaliczna = hcena;
-                    cenaDetalicznaNetto = hcenanetto;
+                    cenaDetaliczna = cenaHurtowniBrutto;
+                    cenaDetalicznaNetto = cenaHurtowniNetto;
                 }
 
                 try
@@ -725,8 +725,8 @@ namespace HurtowniaProvider
 
                             // Without a price list check, every mapped category always sets the
                             // price.
-                            nowyTowar.CenaBrutto = KategorieModel.ObliczNowąCenę(tempNazwaGrupy, producent, hcena, hcennaKlienta, cenaDetaliczna, KategorieModel.ListaKategorii[tempNazwaGrupy].PrzeliczanieCen.PoziomCeny, nowyTowar.CenaBrutto);
-                            nowyTowar.CenaNetto = KategorieModel.ObliczNowąCenę(tempNazwaGrupy, producent, hcenanetto, hcennaKlientaNetto, cenaDetalicznaNetto, KategorieModel.ListaKategorii[tempNazwaGrupy].PrzeliczanieCen.PoziomCeny, nowyTowar.CenaNetto);
+                            nowyTowar.CenaBrutto = KategorieModel.ObliczNowąCenę(tempNazwaGrupy, producent, cenaHurtowniBrutto, cenaHurtowniBruttoKlienta, cenaDetaliczna, KategorieModel.ListaKategorii[tempNazwaGrupy].PrzeliczanieCen.PoziomCeny, nowyTowar.CenaBrutto);
+                            nowyTowar.CenaNetto = KategorieModel.ObliczNowąCenę(tempNazwaGrupy, producent, cenaHurtowniNetto, cenaHurtowniNettoKlienta, cenaDetalicznaNetto, KategorieModel.ListaKategorii[tempNazwaGrupy].PrzeliczanieCen.PoziomCeny, nowyTowar.CenaNetto);
                             
                         }
                         else
@@ -840,10 +840,10 @@ namespace HurtowniaProvider
                             {
                                 // Backslashes are turned into '/' and a trailing '>' is dropped, as
                                 // the Save methods do, so the names listed here match their keys.
-                                string tempSklep = kategoria.Trim().TrimEnd('>').Replace('\\', '/');
-                                tempSklep = tempSklep.Trim();
-                                if (!listaKategorii.Contains(tempSklep) && !String.IsNullOrEmpty(tempSklep))
-                                    listaKategorii.Add(tempSklep);
+                                string nazwaKategorii = kategoria.Trim().TrimEnd('>').Replace('\\', '/');
+                                nazwaKategorii = nazwaKategorii.Trim();
+                                if (!listaKategorii.Contains(nazwaKategorii) && !String.IsNullOrEmpty(nazwaKategorii))
+                                    listaKategorii.Add(nazwaKategorii);
                             }
                         }
                         #endregion

@@ -21,7 +21,7 @@ namespace HurtowniaProvider
             _innyProvider = innyProvider;
         }
 
-        private static List<string> _ftPzdjecia;
+        private static List<string> _ftpZdjecia;
 
         /// <summary>
         /// Builds the full product file. Products are dropped for an excluded manufacturer, for
@@ -45,10 +45,10 @@ namespace HurtowniaProvider
             
             // The list of photos already in the shop is fetched only when some photo or file
             // export is configured. The FTP check further down reads this list.
-            _ftPzdjecia = new List<string>();
+            _ftpZdjecia = new List<string>();
             if (Konfiguracja.EksportowanieZdjecZSystemuKsiegowegoNaSklep || !string.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZeZdjeciami) || !string.IsNullOrEmpty(Konfiguracja.SciezkaNaDyskuDoKataloguZPlikami))
             {
-                _ftPzdjecia = Program.ProviderSklepowy.PobierzListeZdjec();
+                _ftpZdjecia = Program.ProviderSklepowy.PobierzListeZdjec();
             }
             // The mappings are reloaded on every call, so edits made between runs take effect
             // without a restart.
@@ -165,7 +165,7 @@ namespace HurtowniaProvider
                             try
                             {
                                 
-                                if (!_ftPzdjecia.Contains(nazwaLokPliku) && !string.IsNullOrEmpty(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
+                                if (!_ftpZdjecia.Contains(nazwaLokPliku) && !string.IsNullOrEmpty(Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow()))
                                 {
                                     FTP.UploadFTP(ścieżkaZÓryginałami + nazwaLokPliku, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwaLokPliku, false);
                                 }

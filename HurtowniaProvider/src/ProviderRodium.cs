@@ -89,7 +89,7 @@ namespace HurtowniaProvider
                     string[] kategorie = row.Descendants("kategoria").First().Value.Split(';');
                     bool szukaj = Konfiguracja.SzukajNajwyższejCenyPrzyWieluKategoriach;
                     towar.NazwaGrupy = "";
-                    decimal cenNetto = towar.CenaNetto;
+                    decimal cenaNetto = towar.CenaNetto;
                     decimal cenaBrutto = towar.CenaBrutto;
 
                     bool przeliczOstatecznaCene = false;
@@ -99,7 +99,7 @@ namespace HurtowniaProvider
                     if (KategorieModel.ListaCen.ContainsKey(towar.Symbol.ToLower()))
                     {
                         towar.CenaBrutto = KategorieModel.ObliczNowąCenę(cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaCen[towar.Symbol.ToLower()].PrzeliczanieCen.PoziomCeny, towar.CenaBrutto, towar.Symbol.ToLower());
-                        towar.CenaNetto = KategorieModel.ObliczNowąCenę(cenNetto, cenNetto, cenNetto, KategorieModel.ListaCen[towar.Symbol.ToLower()].PrzeliczanieCen.PoziomCeny, towar.CenaNetto, towar.Symbol.ToLower(), towar.StawkaVAT);
+                        towar.CenaNetto = KategorieModel.ObliczNowąCenę(cenaNetto, cenaNetto, cenaNetto, KategorieModel.ListaCen[towar.Symbol.ToLower()].PrzeliczanieCen.PoziomCeny, towar.CenaNetto, towar.Symbol.ToLower(), towar.StawkaVAT);
                         przeliczOstatecznaCene = true;
                     }
 
@@ -126,8 +126,8 @@ namespace HurtowniaProvider
                             towar.NazwaGrupy += (String.IsNullOrEmpty(KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu) ? nowaNazwaKategorii : KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu) + ";";
                             if (!przeliczOstatecznaCene)
                             {
-                                decimal nowyCenaBrutto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, "", cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
-                                decimal nowaCenaNetto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, "", cenNetto, cenNetto, cenNetto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
+                                decimal nowaCenaBrutto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, "", cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
+                                decimal nowaCenaNetto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, "", cenaNetto, cenaNetto, cenaNetto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
                                 // With szukaj set, the highest recalculated price over all mapped
                                 // categories wins; otherwise the lowest wins. The comparison is
                                 // against the current value, which starts as the feed price. So
@@ -135,15 +135,15 @@ namespace HurtowniaProvider
                                 // without it the price never rises above it.
                                 if (szukaj)
                                 {
-                                    if (nowyCenaBrutto > towar.CenaBrutto)
-                                        towar.CenaBrutto = nowyCenaBrutto;
+                                    if (nowaCenaBrutto > towar.CenaBrutto)
+                                        towar.CenaBrutto = nowaCenaBrutto;
                                     if (nowaCenaNetto > towar.CenaNetto)
                                         towar.CenaNetto = nowaCenaNetto;
                                 }
                                 else
                                 {
-                                    if (nowyCenaBrutto < towar.CenaBrutto)
-                                        towar.CenaBrutto = nowyCenaBrutto;
+                                    if (nowaCenaBrutto < towar.CenaBrutto)
+                                        towar.CenaBrutto = nowaCenaBrutto;
                                     if (nowaCenaNetto < towar.CenaNetto)
                                         towar.CenaNetto = nowaCenaNetto;
                                 }
@@ -174,13 +174,13 @@ namespace HurtowniaProvider
                     var sciezka = Konfiguracja.KatalogWybranegoProfilu + "hurtownia_zdjecia\\";
                     foreach (var zdjecie in nazwyZdjec)
                     {
-                        var nazwaPlikuDocelwego = "";
+                        var nazwaPlikuDocelowego = "";
                         try
                         {
                             // A failed download is logged and skips only this photo. The product
                             // is still exported unless photos are required.
-                            nazwaPlikuDocelwego = Helpers.PobierzIZapiszPlikZSerwera(zdjecie, sciezka);
-                            towar.HttpZdjęcia.Add(nazwaPlikuDocelwego, zdjecie);
+                            nazwaPlikuDocelowego = Helpers.PobierzIZapiszPlikZSerwera(zdjecie, sciezka);
+                            towar.HttpZdjęcia.Add(nazwaPlikuDocelowego, zdjecie);
                         }
                         catch (Exception ex)
                         {
@@ -194,8 +194,8 @@ namespace HurtowniaProvider
                         {
                             try
                             {
-                                if (!FTPzdjecia.Contains(nazwaPlikuDocelwego))
-                                    FTP.UploadFTP(sciezka + nazwaPlikuDocelwego, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwaPlikuDocelwego);
+                                if (!FTPzdjecia.Contains(nazwaPlikuDocelowego))
+                                    FTP.UploadFTP(sciezka + nazwaPlikuDocelowego, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwaPlikuDocelowego);
                             }
                             catch (Exception ex)
                             {
@@ -203,7 +203,7 @@ namespace HurtowniaProvider
                                 continue;
                             }
                         }
-                        towar.Zdjęcia.Add(nazwaPlikuDocelwego);
+                        towar.Zdjęcia.Add(nazwaPlikuDocelowego);
                     }
                     // With NieWysylajTowarowBezZdjec set, a product whose photos all failed is
                     // left out.
@@ -217,7 +217,7 @@ namespace HurtowniaProvider
 
                         towar.Opis = "";
                         towar.DodatkoweOpisy = new Dictionary<string, string>(0);
-                        string kolozlota = "";
+                        string kolorZlota = "";
                         string szlif = "";
                         string sre = "";
                         string dlu = "";
@@ -231,8 +231,8 @@ namespace HurtowniaProvider
                         // simply not added to PolaWlasne.
                         try
                         {
-                            kolozlota = row.Element("kolor_zlota").Value;
-                            towar.PolaWlasne.Add(new KeyValuePair<string, string>("Kolor złota", kolozlota));
+                            kolorZlota = row.Element("kolor_zlota").Value;
+                            towar.PolaWlasne.Add(new KeyValuePair<string, string>("Kolor złota", kolorZlota));
                         }
                         catch { }
                         try
@@ -302,7 +302,7 @@ namespace HurtowniaProvider
             file.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<produkty>");
             Log.Tip("Otwieranie pliku: " + nazwaPliku + " do zapisu");
             Log.StatusMax(lista.Count);
-            int iloraz = 0;
+            int licznik = 0;
             Log.Tip("Zapisywanie towarów do pliku xml");
             foreach (Towar towar in lista)
             {
@@ -359,7 +359,7 @@ namespace HurtowniaProvider
                                                                        "",
                                                                        towar.HttpZdjęcia != null ? towar.ZdjeciaHttpXML() : "",
                                                                        Konfiguracja.Prowajder));
-                Log.StatusPerformStep(++iloraz);
+                Log.StatusPerformStep(++licznik);
             }
 
 
@@ -439,19 +439,19 @@ namespace HurtowniaProvider
                     if (KategorieModel.ListaKategorii.ContainsKey(nowaNazwaKategorii))
                     {
                         towar.NazwaGrupy += (String.IsNullOrEmpty(KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu) ? nowaNazwaKategorii : KategorieModel.ListaKategorii[nowaNazwaKategorii].KategoriaSklepu) + ";";
-                        decimal nowyCenaBrutto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
+                        decimal nowaCenaBrutto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaBrutto, cenaBrutto, cenaBrutto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
                         decimal nowaCenaNetto = KategorieModel.ObliczNowąCenę(nowaNazwaKategorii, producent, cenaNetto, cenaNetto, cenaNetto, KategorieModel.ListaKategorii[nowaNazwaKategorii].PrzeliczanieCen.PoziomCeny);
                         if (szukaj)
                         {
-                            if (nowyCenaBrutto > towar.CenaBrutto)
-                                towar.CenaBrutto = nowyCenaBrutto;
+                            if (nowaCenaBrutto > towar.CenaBrutto)
+                                towar.CenaBrutto = nowaCenaBrutto;
                             if (nowaCenaNetto > towar.CenaNetto)
                                 towar.CenaNetto = nowaCenaNetto;
                         }
                         else
                         {
-                            if (nowyCenaBrutto < towar.CenaBrutto)
-                                towar.CenaBrutto = nowyCenaBrutto;
+                            if (nowaCenaBrutto < towar.CenaBrutto)
+                                towar.CenaBrutto = nowaCenaBrutto;
                             if (nowaCenaNetto < towar.CenaNetto)
                                 towar.CenaNetto = nowaCenaNetto;
                         }

@@ -36,7 +36,7 @@ namespace HurtowniaProvider
         private string NazwaPlikuXMLZProducentami = Konfiguracja.KatalogWybranegoProfilu + "hurtownia_producenci.xml";
         private string NazwaPlikuXMLZKategoriamiSklepu = Konfiguracja.KatalogWybranegoProfilu + "sklep_kategorie.xml";
         private string NazwaPlikuXMLZAtrybutami = Konfiguracja.KatalogWybranegoProfilu + "hurtownia_atrybuty.xml";
-        private string NazwaPlikuXMLZCenamiIndywidualnymi = Konfiguracja.KatalogWybranegoProfilu + "hurtownia_ceny.csv";
+        private string NazwaPlikuCSVZCenamiIndywidualnymi = Konfiguracja.KatalogWybranegoProfilu + "hurtownia_ceny.csv";
         /// <summary>
         /// One counter gives IDs to every category in all trees: feed, shop, loaded and newly added
         /// ones. Removal looks up a category by this ID, so IDs must stay unique within a tree.
@@ -75,7 +75,7 @@ namespace HurtowniaProvider
             tableLayoutPanel1.RowStyles[1].Height = Konfiguracja.Debug ? 120 : 0;
         }
 
-        private void InitializeProcudentTreeListExample()
+        private void InitializeProducentTreeListExample()
         {
             // Producers form a flat list, so no row is expandable.
             treeProducenci.CanExpandGetter = delegate(object x)
@@ -303,16 +303,16 @@ namespace HurtowniaProvider
             try
             {
                 //spróbuj połączyć się z adresem hurtowni z użyciem loginu
-                string xl = Wywolania.PobierzXMLZeStrony(String.Format("{0}/sferahandler.ashx?login={1}", Hurtownia_BazaSerwer.TextBox, Hurtownia_BazaLogin.TextBox));
+                string xml = Wywolania.PobierzXMLZeStrony(String.Format("{0}/sferahandler.ashx?login={1}", Hurtownia_BazaSerwer.TextBox, Hurtownia_BazaLogin.TextBox));
 
                 // The answer must start with an XML declaration. An HTML error page or an empty
                 // body is treated as "no EvrotecB2B wholesaler at this address".
-                if (!xl.StartsWith("<?xml"))
+                if (!xml.StartsWith("<?xml"))
                 {
                     throw new Exception("Pod podanym adresem nie znaleziono hurtowni EvrotecB2B.");
                 }
 
-                XElement xdoc = XElement.Parse(xl);
+                XElement xdoc = XElement.Parse(xml);
                 var products = xdoc.Descendants("produkt");
                 testowanie.Log = "Połączenie z hurtownią...OK";
             }
@@ -425,14 +425,14 @@ namespace HurtowniaProvider
             Konfiguracja.HurtowniaDodatkowyAdresTowarow = Hurtownia_DodatkowyAdresTowarow.TextBox;
             
 
-            IProviderHurtowni hp2 = HurtowniaLib.GetProvider(path);
+            IProviderHurtowni providerHurtowni = HurtowniaLib.GetProvider(path);
 
             string xml = String.Empty;
 
             try
             {
 
-                xml = hp2.GetXML(path, Hurtownia_BazaLogin.TextBox, Hurtownia_BazaHaslo.TextBox);
+                xml = providerHurtowni.GetXML(path, Hurtownia_BazaLogin.TextBox, Hurtownia_BazaHaslo.TextBox);
 
                 // The raw feed is written first, then read back through Helpers.PrintXML and
                 // written again to the same file. PrintXML takes a path, so the file has to exist
@@ -453,7 +453,7 @@ namespace HurtowniaProvider
             List<string> kategorie = new List<string>(100000);
             // GetContents still runs when the download above failed, with xml left as an empty
             // string. The trees are then rebuilt from whatever the lists held before.
-            hp2.GetContents(xml, ref kategorie, ref producenci);
+            providerHurtowni.GetContents(xml, ref kategorie, ref producenci);
 
             foreach (string s in producenci)
             {
@@ -516,7 +516,7 @@ namespace HurtowniaProvider
             }
 
             InitializeTreeListExample();
-            InitializeProcudentTreeListExample();
+            InitializeProducentTreeListExample();
             InitializeTowaryRabatyTreeListExample();
 
             status.Visible = false;
@@ -558,7 +558,7 @@ namespace HurtowniaProvider
 
         private void ZapiszCeny()
         {
-            StreamWriter cenyCSV = new StreamWriter(NazwaPlikuXMLZCenamiIndywidualnymi, false, Encoding.UTF8);
+            StreamWriter cenyCSV = new StreamWriter(NazwaPlikuCSVZCenamiIndywidualnymi, false, Encoding.UTF8);
             cenyCSV.AutoFlush = false;
             foreach (TowaryRabaty innernode in treeListCenyIndywidualne.Roots)
             {
@@ -831,9 +831,9 @@ namespace HurtowniaProvider
 
 
                 //zbir ceny indywidualne
-                if (File.Exists(NazwaPlikuXMLZCenamiIndywidualnymi))
+                if (File.Exists(NazwaPlikuCSVZCenamiIndywidualnymi))
                 {
-                    StreamReader sr1 = new StreamReader(NazwaPlikuXMLZCenamiIndywidualnymi);
+                    StreamReader sr1 = new StreamReader(NazwaPlikuCSVZCenamiIndywidualnymi);
                     while (!sr1.EndOfStream)
                     {
                         // A CSV line holds six fields separated by ';', in the order ZapiszCeny
@@ -856,7 +856,7 @@ namespace HurtowniaProvider
             }
 
             InitializeTreeListExample();
-            InitializeProcudentTreeListExample();
+            InitializeProducentTreeListExample();
             InitializeShopCategoryTreeListExample();
             InitializeTowaryRabatyTreeListExample();
 

@@ -242,7 +242,7 @@ namespace HurtowniaProvider
         /// Both radio handlers set the two panels to opposite Enabled states, so only one set of
         /// inputs can be edited at a time.
         /// </summary>
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonCenaWyliczana_CheckedChanged(object sender, EventArgs e)
         {
             panelCenyWyliczanej.Enabled = radioButtonCenaWyliczana.Checked;
             panelCenyStalej.Enabled = !panelCenyWyliczanej.Enabled;
@@ -460,7 +460,7 @@ namespace HurtowniaProvider
             radioButtonCenaWyliczana.TabStop = true;
             radioButtonCenaWyliczana.Text = @"Wyliczana cena";
             radioButtonCenaWyliczana.UseVisualStyleBackColor = true;
-            radioButtonCenaWyliczana.CheckedChanged += radioButton2_CheckedChanged;
+            radioButtonCenaWyliczana.CheckedChanged += radioButtonCenaWyliczana_CheckedChanged;
             // 
             // radioButtonCenaSztywna
             // 

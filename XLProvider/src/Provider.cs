@@ -109,7 +109,6 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                 Dictionary<int, Towar> produkty = new Dictionary<int, Towar>();
                 while (reader.Read())
                 {
-                    NameValueCollection wartosciAtybutowDodatkowychPól = new NameValueCollection();
                     string jm = DataHelper.dbs("Twr_Jm", reader);
                     int id = DataHelper.dbi("Twr_GIDNumer", reader);
                     // Rows with a non-positive ID are skipped, so they never reach the dictionary
@@ -122,14 +121,14 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                     towar.PodstawowyKodKreskowy = DataHelper.dbs("Twr_Ean", reader);
                     towar.ID = id;
 
-                    string nazwaOryginalana = DataHelper.dbs("nazwa", reader);
+                    string nazwaOryginalna = DataHelper.dbs("nazwa", reader);
                     string nazwaTlumaczenie = DataHelper.dbs("nazwa_tlumaczenie", reader);
                     // The translated name wins when present and non-empty. Otherwise the base name
                     // is used.
                     if (!string.IsNullOrEmpty(nazwaTlumaczenie))
                         towar.NazwaTowaru = nazwaTlumaczenie;
                     else
-                        towar.NazwaTowaru = nazwaOryginalana;
+                        towar.NazwaTowaru = nazwaOryginalna;
 
                     towar.Masa = DataHelper.dbd("Twr_WagaBrutto", reader);
                     towar.Symbol = DataHelper.dbs("Twr_Kod", reader);
@@ -186,15 +185,15 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                 command = new SqlCommand(queryZdjec, XLLib.DB);
                 command.CommandTimeout = 100000;
                 reader = command.ExecuteReader();
-                Dictionary<int, List<int>> migawki = new Dictionary<int, List<int>>();
+                Dictionary<int, List<int>> idZdjecTowarow = new Dictionary<int, List<int>>();
                 while (reader.Read())
                 {
                     int towarID = DataHelper.dbi("TowarID", reader);
                     int zdjecieID = DataHelper.dbi("ZdjecieID", reader);
                     // Each product gets one list, and all of its picture IDs go into that list.
-                    if (!migawki.ContainsKey(towarID))
-                        migawki.Add(towarID, new List<int>());
-                    migawki[towarID].Add(zdjecieID);
+                    if (!idZdjecTowarow.ContainsKey(towarID))
+                        idZdjecTowarow.Add(towarID, new List<int>());
+                    idZdjecTowarow[towarID].Add(zdjecieID);
                 }
 
                 if (reader != null) { reader.Close(); reader.Dispose(); }
@@ -209,7 +208,7 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                     // IDZdjec is reset on every product, so products without pictures get an empty
                     // list rather than null.
                     t.IDZdjec = new List<int>();
-                    foreach (var pair in migawki)
+                    foreach (var pair in idZdjecTowarow)
                     {
                         if (t.ID == pair.Key)
                         {
@@ -333,7 +332,6 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                 reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    NameValueCollection wartosciAtybutowDodatkowychPól = new NameValueCollection();
                     string jm = DataHelper.dbs("Twr_Jm", reader);
                     int id = DataHelper.dbi("Twr_GIDNumer", reader);
                     if (id <= 0)
@@ -345,12 +343,12 @@ where ceny.[TwC_TwrLp] = @poziomCeny and twg_gidtyp = 16 and twg_gronumer <> 0 a
                     towar.ID = id;
 
 
-                    string nazwaOryginalana = DataHelper.dbs("nazwa", reader);
+                    string nazwaOryginalna = DataHelper.dbs("nazwa", reader);
                     string nazwaTlumaczenie = DataHelper.dbs("nazwa_tlumaczenie", reader);
                     if (!string.IsNullOrEmpty(nazwaTlumaczenie))
                         towar.NazwaTowaru = nazwaTlumaczenie;
                     else
-                        towar.NazwaTowaru = nazwaOryginalana;
+                        towar.NazwaTowaru = nazwaOryginalna;
                     towar.Symbol = DataHelper.dbs("Twr_Kod", reader);
                     towar.StawkaVAT = DataHelper.dbd("Twr_StawkaPodSpr", reader);                    
                     towar.CenaNetto = DataHelper.dbd("TwC_Wartosc", reader);

@@ -102,16 +102,16 @@ namespace XLProvider
         /// <param name="DBuser">użytkownik dostępu do bazy danych kolejki zdarzeń</param>
         /// <param name="DBpass">hasło użytkownika dostępu do bazy danych kolejki zdarzeń</param>
         /// <param name="server">nazwa serwera</param>
-        /// <param name="SubiektDB">nazwa bazy danych systemu księgowego</param>
+        /// <param name="nazwaBazy">nazwa bazy danych systemu księgowego</param>
         /// <returns></returns>
         public static string CreateConnectionString(string agentName, string agentPassword, string DBuser,
-            string DBpass, string server, string SubiektDB)
+            string DBpass, string server, string nazwaBazy)
         {
 
             // With no database user the connection uses Windows authentication, otherwise SQL
             // login. The API user and password are only stored, not put into the string.
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("Data Source={0};Initial Catalog={1};", server, SubiektDB);
+            sb.AppendFormat("Data Source={0};Initial Catalog={1};", server, nazwaBazy);
             if (String.IsNullOrEmpty(DBuser))
             {
                 sb.Append("Integrated Security=SSPI");
@@ -446,34 +446,34 @@ namespace XLProvider
         /// <summary>
         /// Dodaje zamówienie do programu finansowo-księgowego XL
         /// </summary>
-        /// <param name="or"></param>
-        public static void DodajZamowienie(ZamowienieGlobal or)
+        /// <param name="zamowienie"></param>
+        public static void DodajZamowienie(ZamowienieGlobal zamowienie)
         {
             // Finds the customer, creating it if needed. This can throw before any API call is
             // made.
-            KeyValuePair<int?, string> kontrahent = PobierzIDSymbolKlienta(or.Klient.NIP, or.Klient.Adres.Email, or.Klient);
+            KeyValuePair<int?, string> kontrahent = PobierzIDSymbolKlienta(zamowienie.Klient.NIP, zamowienie.Klient.Adres.Email, zamowienie.Klient);
 
-            DodajZamowienie(or, kontrahent);
+            DodajZamowienie(zamowienie, kontrahent);
         }
 
         /// <summary>
         /// Zapisuje zamówienie dla znalezionego kontrahenta (Key = ID, Value = akronim)
         /// </summary>
-        public static void DodajZamowienie(ZamowienieGlobal or, KeyValuePair<int?, string> kontrahent)
+        public static void DodajZamowienie(ZamowienieGlobal zamowienie, KeyValuePair<int?, string> kontrahent)
         {
             // Any setting other than "Netto" sends flag "2" to the document header.
             bool ObliczenieNetto = Konfiguracja.Instancja.ObliczanieCenyWg == "Netto";
 
             string seriaDokumentu = Konfiguracja.Instancja.SeriaDokumentu;
 
-            int orderNumber = 0;
+            int uchwytDokumentu = 0;
 
             //Pobierz numer firmy
-            int xlIDFirma = (int)Konfiguracja.Instancja.FirmaID;
+            int xlIDFirma = Konfiguracja.Instancja.FirmaID;
 
 
             if (!kontrahent.Key.HasValue || string.IsNullOrEmpty(kontrahent.Value))
-                throw new Exception($"W systemie ERP nie znaleziono klienta o nr NIP: {or.Klient.NIP} i adresie email: {or.Klient.Adres.Email}");
+                throw new Exception($"W systemie ERP nie znaleziono klienta o nr NIP: {zamowienie.Klient.NIP} i adresie email: {zamowienie.Klient.Adres.Email}");
 
             var xlIDklient = kontrahent.Key.Value;
 
@@ -486,7 +486,7 @@ namespace XLProvider
             Log.Tip($"Firma ID: {xlIDFirma}", true);
 
             // The header built below is opened in the API session; the API gives back the
-            // document's handle in orderNumber and fills Numer, Rok and GIDNumer of the header.
+            // document's handle in uchwytDokumentu and fills Numer, Rok and GIDNumer of the header.
             cdn_api.cdn_api.XLPolaczenie(
                        new XLPolaczenieInfo_21
                        {
@@ -506,7 +506,7 @@ namespace XLProvider
                 KntFirma = xlIDFirma,
                 MagFirma = xlIDFirma,
                 MagNumer = idMagazynu,
-                Opis = Helpers.Instancja.ParserUwagDoZamowienia(or, false),
+                Opis = Helpers.Instancja.ParserUwagDoZamowienia(zamowienie, false),
                 Akronim = kontrahent.Value
             };
 
@@ -515,7 +515,7 @@ namespace XLProvider
 
             Log.Tip($"Dokument numer 1: {infoDokumentZamNag.Numer}");
 
-            _infoDocumentHeader = cdn_api.cdn_api.XLNowyDokumentZam(SessionId, ref orderNumber, infoDokumentZamNag);
+            _infoDocumentHeader = cdn_api.cdn_api.XLNowyDokumentZam(SessionId, ref uchwytDokumentu, infoDokumentZamNag);
 
             Log.Tip($"Dokument numer 3: {infoDokumentZamNag.Numer}");
 
@@ -523,7 +523,7 @@ namespace XLProvider
             if (_infoDocumentHeader != 0)
                 ErrorAPI(ApiVersion, 8, _infoDocumentHeader);
 
-            foreach (var towar in or.Towary)
+            foreach (var towar in zamowienie.Towary)
             {
                 if (Konfiguracja.Instancja.Debug)
                 {
@@ -543,10 +543,10 @@ namespace XLProvider
                     infoAddItem.Towar = towar.Symbol;
                     infoAddItem.Wartosc = (towar.WartoscNetto.ToString());
 
-                    // Lines are added to the document opened above (handle orderNumber). Any line
+                    // Lines are added to the document opened above (handle uchwytDokumentu). Any line
                     // error is wrapped with the product symbol, so the first bad line stops the
                     // rest.
-                    _infoAddItem = cdn_api.cdn_api.XLDodajPozycjeZam(orderNumber, infoAddItem);
+                    _infoAddItem = cdn_api.cdn_api.XLDodajPozycjeZam(uchwytDokumentu, infoAddItem);
                     if (_infoAddItem != 0)
                         ErrorAPI(ApiVersion, 9, _infoAddItem);
                 }
@@ -564,7 +564,7 @@ namespace XLProvider
             };
 
             // Closing the document. Function 11 is the close call in the error numbering.
-            _infoXlClose = cdn_api.cdn_api.XLZamknijDokumentZam(orderNumber, infoXlClose);
+            _infoXlClose = cdn_api.cdn_api.XLZamknijDokumentZam(uchwytDokumentu, infoXlClose);
 
             if (_infoXlClose != 0)
                 ErrorAPI(ApiVersion, 11, _infoXlClose);
@@ -575,7 +575,7 @@ namespace XLProvider
             // year part.
             string numerDokumentu = "ZS-" + infoDokumentZamNag.Numer+ (infoDokumentZamNag.Rok.ToString().Length > 3 ? "/" + infoDokumentZamNag.Rok.ToString().Substring(2, 2) : "") + (string.IsNullOrEmpty(infoDokumentZamNag.ZamSeria)?"":"/"+infoDokumentZamNag.ZamSeria);
 
-            or.NowyDokument = numerDokumentu;            
+            zamowienie.NowyDokument = numerDokumentu;            
         }
 
         public static int DodajKlienta(Klient klient)

@@ -120,11 +120,11 @@ namespace HurtowniaProvider.Model
 
         }
 
-        public ZmianaCenyProduktu(string rodzaj, decimal oile, bool zaoglaglic,string poziom)
+        public ZmianaCenyProduktu(string rodzaj, decimal oile, bool zaokraglic,string poziom)
         {
             this.RodzajZmiany = rodzaj;
             this.Oile = oile;
-            this.ZaokraglijDoPelnychZlotych = zaoglaglic;
+            this.ZaokraglijDoPelnychZlotych = zaokraglic;
             this.PoziomCeny = poziom;
         }
 

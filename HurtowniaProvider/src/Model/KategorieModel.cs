@@ -48,7 +48,7 @@ namespace HurtowniaProvider.Model
                 {
                     // Subcategory levels start at 1: children are read as podkategoria1, their
                     // children as podkategoria2, and so on.
-                    int id = 1;
+                    int poziom = 1;
                     Kategorie kategoria = new Kategorie(xmlKategoria.Element("nazwa").Value, 0);
                     kategoria.KategoriaSklepu = xmlKategoria.Attribute("kategoriaNaSklepie").Value;
                     // The raw opcje is stored first. The switch only lowercases "procent" and
@@ -80,7 +80,7 @@ namespace HurtowniaProvider.Model
                     string nazwa = xmlKategoria.Element("nazwa").Value;
                     if (!ListaKategorii.ContainsKey(nazwa)) ListaKategorii.Add(nazwa, kategoria);
                     else ListaKategorii[nazwa] = kategoria;
-                    DodajPodkategorie(xmlKategoria, id, nazwa);
+                    DodajPodkategorie(xmlKategoria, poziom, nazwa);
                 }
             }
         }
@@ -143,15 +143,15 @@ namespace HurtowniaProvider.Model
                 StreamReader sr = new StreamReader(sciezka);
                 while (!sr.EndOfStream)
                 {
-                    string[] towaryrabaty = sr.ReadLine().Split(';');
-                    TowaryRabaty kategoria = new TowaryRabaty(towaryrabaty[0]);
-                    kategoria.PrzeliczanieCen.CenyKlienta = towaryrabaty[1];
-                    kategoria.PrzeliczanieCen.Oile = Helpers.ParserPrzecinekKropka(towaryrabaty[2]);
-                    kategoria.PrzeliczanieCen.PoziomCeny = towaryrabaty[3];
-                    kategoria.PrzeliczanieCen.RodzajZmiany = towaryrabaty[4];
-                    kategoria.PrzeliczanieCen.ZaokraglijDoPelnychZlotych = Convert.ToBoolean(towaryrabaty[5]);
+                    string[] pola = sr.ReadLine().Split(';');
+                    TowaryRabaty regulaTowaru = new TowaryRabaty(pola[0]);
+                    regulaTowaru.PrzeliczanieCen.CenyKlienta = pola[1];
+                    regulaTowaru.PrzeliczanieCen.Oile = Helpers.ParserPrzecinekKropka(pola[2]);
+                    regulaTowaru.PrzeliczanieCen.PoziomCeny = pola[3];
+                    regulaTowaru.PrzeliczanieCen.RodzajZmiany = pola[4];
+                    regulaTowaru.PrzeliczanieCen.ZaokraglijDoPelnychZlotych = Convert.ToBoolean(pola[5]);
                     // The key is lowercased, so lookups must pass the lowercased symbol.
-                    ListaCen.Add(towaryrabaty[0].ToLower(), kategoria);
+                    ListaCen.Add(pola[0].ToLower(), regulaTowaru);
                 }
                 sr.Close();
             }
