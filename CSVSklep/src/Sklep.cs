@@ -132,31 +132,31 @@ namespace CSVSklep
             sw2.WriteLine(Konfiguracja.CSV_start);
             //tutaj zapisujemy elementy
 
-            String zap,zap2;
+            String cena2Netto,cena2Brutto;
             // Only "produkt" children of a root named "produkty" are read. A root with another
             // name throws NullReferenceException.
             foreach (XElement towar in xDocument.Element("produkty").Elements("produkt"))
             {
-                zap = "";
+                cena2Netto = "";
                 try
                 {
                     // cena2_netto is optional. If it is missing, Element returns null and .Value
                     // throws, which leaves an empty, unquoted field. A value that is present is
                     // wrapped in double quotes.
-                    zap = "\""+ towar.Element("cena2_netto").Value+"\"";
+                    cena2Netto = "\""+ towar.Element("cena2_netto").Value+"\"";
                 }
                 catch
                 {
-                    zap = "";                    
+                    cena2Netto = "";                    
                 }
-                zap2 = "";
+                cena2Brutto = "";
                 try
                 {
-                    zap2 = "\"" + towar.Element("cena2_brutto").Value + "\"";
+                    cena2Brutto = "\"" + towar.Element("cena2_brutto").Value + "\"";
                 }
                 catch
                 {
-                    zap2 = "";
+                    cena2Brutto = "";
                 }
                 // The old layout passes 5 arguments (indeks, nazwa, cena_brutto, ilosc,
                 // cena_netto). The new layout passes 7 (nazwa, indeks, ilosc, cena_brutto,
@@ -178,8 +178,8 @@ namespace CSVSklep
                     towar.Element("ilosc").Value,
                     towar.Element("cena_brutto").Value,
                     towar.Element("cena_netto").Value,
-                    zap2,
-                    zap
+                    cena2Brutto,
+                    cena2Netto
 
                     ));
 
@@ -252,8 +252,7 @@ namespace CSVSklep
 
         public List<string> PobierzListeZdjec()
         {
-            var x = new List<string>(0);
-            return x;
+            return new List<string>(0);
         }
 
 

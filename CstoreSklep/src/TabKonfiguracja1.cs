@@ -75,8 +75,8 @@ namespace CstoreSklep
 			{
 				// Relative path, so the one-byte file is created in the current working directory.
 				Stream s = File.Create("temporary.file");
-				const byte serwer_ftp_działa = 0x05;
-				s.WriteByte(serwer_ftp_działa);
+				const byte bajtTestowy = 0x05;
+				s.WriteByte(bajtTestowy);
 				s.Close();
 				s = null;
 

@@ -199,22 +199,22 @@ namespace NokautSklep
                             Log.Tip($"Liczba zdjęć do wysłania dla {towar.Symbol}:"+towar.Zdjęcia.Count);
                         }
 
-                        var first2 = towar.Zdjęcia.First();
+                        var nazwaZdjecia = towar.Zdjęcia.First();
                         // Matches the photo name against the local file list case-insensitively by
                         // comparing only the file name part, so the first file with that name in
                         // any folder wins.
-                        var plik = Helpers.ListaPlikow.FirstOrDefault(a => new FileInfo(a.ToLower()).Name == first2.ToLower());
+                        var plik = Helpers.ListaPlikow.FirstOrDefault(a => new FileInfo(a.ToLower()).Name == nazwaZdjecia.ToLower());
 
                         // Uploads only when the file exists locally and is not already on the
                         // server list; the comparison with the server list is case-sensitive,
                         // unlike the local match above.
-                        if (plik != null && !listaZdjec.Contains(first2))
+                        if (plik != null && !listaZdjec.Contains(nazwaZdjecia))
                         {
                             if (Konfiguracja.Debug)
                             {
-                                Log.Tip($"Wysyłanie zdjęcia {first2} dla {towar.Symbol}");
+                                Log.Tip($"Wysyłanie zdjęcia {nazwaZdjecia} dla {towar.Symbol}");
                             }
-                            FTP.UploadFTP(plik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + first2, false);
+                            FTP.UploadFTP(plik, Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow() + nazwaZdjecia, false);
                         }
                         // A link is written only when a local file was found, even if the upload
                         // was skipped because the photo is already on the server.
@@ -222,12 +222,12 @@ namespace NokautSklep
                         {
                             if (Konfiguracja.CzyMaByćInnyLinkZamiastFTP)
                             {
-                                zdjecie = Konfiguracja.InnyLinkZamiastFTP + first2;
+                                zdjecie = Konfiguracja.InnyLinkZamiastFTP + nazwaZdjecia;
 
                             }
                             else
                             {
-                                zdjecie = Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow().Replace("ftp://","http://") + first2;
+                                zdjecie = Program.ProviderSklepowy.AdresFTPWrzuceniaPlikow().Replace("ftp://","http://") + nazwaZdjecia;
 
                             }
 

@@ -129,13 +129,13 @@ namespace PustySklep
         {
             // Only the large package is translated, and in place: each addon that is both a shop
             // addon and a package translator runs on this file, and the same path is returned.
-            string pathNaDyskuTempDoPrzetlumaczenia = Konfiguracja.KatalogWybranegoProfilu + "towary.xml";
+            string sciezkaPaczki = Konfiguracja.KatalogWybranegoProfilu + "towary.xml";
 
             foreach (KeyValuePair<string, IDodatek> d in Program.Dodatki)
                 if (d.Value is IDodatekSklepowy)
                     if (d.Value is IDodatekTranslacjaPaczki)
-                        d.Value.Uruchom(pathNaDyskuTempDoPrzetlumaczenia);
-            return pathNaDyskuTempDoPrzetlumaczenia;
+                        d.Value.Uruchom(sciezkaPaczki);
+            return sciezkaPaczki;
         }
 
         public string ITranslacjaMalaPaczka()

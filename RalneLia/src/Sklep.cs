@@ -83,9 +83,9 @@ namespace RalneLia
                 string plik_do_wyslania_lokalny = SynchronizatorECommerce2Ksiegowy.Konfiguracja.KatalogWybranegoProfilu + (SynchronizatorECommerce2Ksiegowy.Helpers.OczyscNazwePliku(t.Symbol + ".xml", true));
                 // Product files go to the server root, not to the shop directory.
                 string plik_do_wyslania_na_ftp = SynchronizatorECommerce2Ksiegowy.Konfiguracja.SerwerFTP + (SynchronizatorECommerce2Ksiegowy.Helpers.OczyscNazwePliku(t.Symbol + ".xml", true));
-                List<SynchronizatorECommerce2Ksiegowy.Towar> tt = new List<SynchronizatorECommerce2Ksiegowy.Towar>(1);
-                tt.Add(t);
-                SynchronizatorECommerce2Ksiegowy.XMLextensions.ToCynevex(tt, plik_do_wyslania_lokalny, folder_jest, false, lista_zdjec);
+                List<SynchronizatorECommerce2Ksiegowy.Towar> jedenTowar = new List<SynchronizatorECommerce2Ksiegowy.Towar>(1);
+                jedenTowar.Add(t);
+                SynchronizatorECommerce2Ksiegowy.XMLextensions.ToCynevex(jedenTowar, plik_do_wyslania_lokalny, folder_jest, false, lista_zdjec);
                 // The upload is skipped when no server is set or nothing was written locally.
                 if (!String.IsNullOrEmpty(SynchronizatorECommerce2Ksiegowy.Konfiguracja.SerwerFTP) && File.Exists(plik_do_wyslania_lokalny))
                 {

@@ -159,7 +159,7 @@ namespace RedCartSklep
             Log.Tip("Synchronizowanie kategorii");
             int licznik = 0;
             Log.StatusMax(kategorieTowaru.Count);
-            List<string> kategorieEans;
+            List<string> sciezkiKategorii;
             foreach (var towar in kategorieTowaru)
             {
                 // Products with a zero gross price or zero available stock create no categories
@@ -169,15 +169,15 @@ namespace RedCartSklep
                     Log.StatusPerformStep(++licznik);
                     continue;
                 }
-                kategorieEans = towar.NazwaGrupy.Split(';').ToList();
-                foreach (var kategorieEan in kategorieEans)
+                sciezkiKategorii = towar.NazwaGrupy.Split(';').ToList();
+                foreach (var sciezkaKategorii in sciezkiKategorii)
                 {
-                    if (string.IsNullOrEmpty(kategorieEan))
+                    if (string.IsNullOrEmpty(sciezkaKategorii))
                         continue;
                     string nazwakategorii = "";
                     string kategoria1 = "";
-                    char znak = kategorieEan.Contains(@"\") ? '\\' : '/';
-                    string[] podzielonepodkategoria = kategorieEan.Split(znak);
+                    char znak = sciezkaKategorii.Contains(@"\") ? '\\' : '/';
+                    string[] podzielonepodkategoria = sciezkaKategorii.Split(znak);
                     // For "A/B", level 0 builds path "A" with no parent (parent id 0), and level 1
                     // builds "A / B" under the id stored for "A".
                     for (int i = 0; i < podzielonepodkategoria.Length; i++)

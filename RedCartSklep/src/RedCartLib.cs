@@ -84,11 +84,11 @@ namespace RedCartSklep
                     if (strOutput.Contains("E_CONNECTION_LIMIT"))
                         throw new Exception("Przekroczono limit połączeń do API. Spróbuj później.");
 
-                    object DataReveiced = FromJson(strOutput);
+                    object DataReceived = FromJson(strOutput);
                     powtorz = true;
                     proby--;
                     licznikAPI++;
-                    return DataReveiced;
+                    return DataReceived;
                 }
                 catch (Exception e)
                 {
@@ -109,11 +109,11 @@ namespace RedCartSklep
         public static bool sayHello(string Klucz, string słowoSprawdzające)
         {
             string methodParams = "parameters[name]=" + HttpUtility.UrlEncode(słowoSprawdzające);
-            object decodedDataReveiced = sendApiRequest(Klucz, "hello", "hello", methodParams);
+            object decodedDataReceived = sendApiRequest(Klucz, "hello", "hello", methodParams);
 
-            if (decodedDataReveiced is Dictionary<string, object>)
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                string napis = (decodedDataReveiced as Dictionary<string, object>)["hello"].ToString();
+                string napis = (decodedDataReceived as Dictionary<string, object>)["hello"].ToString();
                 if (napis == słowoSprawdzające)
                     return true;
             }
@@ -124,13 +124,13 @@ namespace RedCartSklep
         public static int countCategories(string Klucz)
         {
             var methodParams = new Dictionary<String, Object>(0);
-            object decodedDataReveiced = sendApiRequest(Klucz, "categories", "count", "parameters[]");
+            object decodedDataReceived = sendApiRequest(Klucz, "categories", "count", "parameters[]");
 
             try
             {
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    return Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                    return Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                 }
             }
             catch (Exception)
@@ -143,11 +143,11 @@ namespace RedCartSklep
         public static int countCategoriesProducts(string Klucz)
         {
             var methodParams = new Dictionary<String, Object>(0);
-            object decodedDataReveiced = sendApiRequest(Klucz, "productsToCategories", "count", "parameters[]");
+            object decodedDataReceived = sendApiRequest(Klucz, "productsToCategories", "count", "parameters[]");
 
-            if (decodedDataReveiced is Dictionary<string, object>)
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                return Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                return Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
             }
             return 0;
         }
@@ -160,13 +160,13 @@ namespace RedCartSklep
             // limit of 200.
             for (int i = 0; i < ilosc; )
             {
-                object decodedDataReveiced = sendApiRequest(klucz, "producers", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "producers", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    int licznik = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                    int licznik = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                     i += licznik;
-                    object d = (decodedDataReveiced as Dictionary<string, object>)["producers"];
+                    object d = (decodedDataReceived as Dictionary<string, object>)["producers"];
 
                     foreach (Dictionary<string, object> producers in d as object[])
                     {
@@ -184,11 +184,11 @@ namespace RedCartSklep
         public static int countProducers(string Klucz)
         {
             var methodParams = new Dictionary<String, Object>(0);
-            object decodedDataReveiced = sendApiRequest(Klucz, "producers", "count", "parameters[]");
+            object decodedDataReceived = sendApiRequest(Klucz, "producers", "count", "parameters[]");
 
-            if (decodedDataReveiced is Dictionary<string, object>)
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                return Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                return Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
             }
             return 0;
         }
@@ -201,13 +201,13 @@ namespace RedCartSklep
             {
                 // The format string has no placeholders, so every request asks for the same
                 // unpaged unit list and i and 200 are ignored.
-                object decodedDataReveiced = sendApiRequest(klucz, "units", "select", string.Format("parameters[]", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "units", "select", string.Format("parameters[]", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    int licznik = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                    int licznik = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                     i += licznik;
-                    object d = (decodedDataReveiced as Dictionary<string, object>)["units"];
+                    object d = (decodedDataReceived as Dictionary<string, object>)["units"];
 
                     foreach (Dictionary<string, object> jend in d as object[])
                     {
@@ -232,11 +232,11 @@ namespace RedCartSklep
         public static int countUnits(string Klucz)
         {
             var methodParams = new Dictionary<String, Object>(0);
-            object decodedDataReveiced = sendApiRequest(Klucz, "units", "count", "parameters[]");
+            object decodedDataReceived = sendApiRequest(Klucz, "units", "count", "parameters[]");
 
-            if (decodedDataReveiced is Dictionary<string, object>)
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                return Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                return Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
             }
             return 0;
         }
@@ -348,13 +348,13 @@ namespace RedCartSklep
             var kat = new List<Kategorie>(100000);
             for (int i = 0; i < ilosc; )
             {
-                object decodedDataReveiced = sendApiRequest(klucz, "categories", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "categories", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    int licznik = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                    int licznik = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                     i += licznik;
-                    object d = (decodedDataReveiced as Dictionary<string, object>)["categories"];
+                    object d = (decodedDataReceived as Dictionary<string, object>)["categories"];
 
                     foreach (Dictionary<string, object> towar in d as object[])
                     {
@@ -374,13 +374,13 @@ namespace RedCartSklep
             var kategorieTowarow = new List<KategorieTowaru>(100000);
             for (int i = 0; i < ilosc; )
             {
-                object decodedDataReveiced = sendApiRequest(klucz, "productsToCategories", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "productsToCategories", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    int licznik = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                    int licznik = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                     i += licznik;
-                    object d = (decodedDataReveiced as Dictionary<string, object>)["products_to_categories"];
+                    object d = (decodedDataReceived as Dictionary<string, object>)["products_to_categories"];
 
                     foreach (Dictionary<string, object> towar in d as object[])
                     {
@@ -393,12 +393,12 @@ namespace RedCartSklep
 
         public static int addProducer(string klucz, string nazwaProducenta)
         {
-            object decodedDataReveiced = sendApiRequest(klucz, "producers", "add", "parameters[][pr_name]=" + HttpUtility.UrlEncode(nazwaProducenta));
-            if (decodedDataReveiced is Dictionary<string, object>)
+            object decodedDataReceived = sendApiRequest(klucz, "producers", "add", "parameters[][pr_name]=" + HttpUtility.UrlEncode(nazwaProducenta));
+            if (decodedDataReceived is Dictionary<string, object>)
             {
                 // The shop returns added ids as an array; only the first one is used since a
                 // single producer is sent.
-                return Convert.ToInt32(((decodedDataReveiced as Dictionary<string, object>)["id"] as object[]).First());
+                return Convert.ToInt32(((decodedDataReceived as Dictionary<string, object>)["id"] as object[]).First());
             }
             return 0;
         }
@@ -426,11 +426,11 @@ namespace RedCartSklep
         public static int getProductsCount(string klucz)
         {
             var methodParams = new Dictionary<String, Object>(0);
-            object decodedDataReveiced = sendApiRequest(klucz, "products", "count", "parameters[]");
+            object decodedDataReceived = sendApiRequest(klucz, "products", "count", "parameters[]");
 
-            if (decodedDataReveiced is Dictionary<string, object>)
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                return Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                return Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
             }
             return 0;
         }
@@ -443,13 +443,13 @@ namespace RedCartSklep
             var produkty = new List<RedCartTowar>(100000);
             for (int i = 0; i < ilosc; )
             {
-                object decodedDataReveiced = sendApiRequest(klucz, "products", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "products", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    int licznik = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                    int licznik = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                     i += licznik;
-                    object d = (decodedDataReveiced as Dictionary<string, object>)["products"];
+                    object d = (decodedDataReceived as Dictionary<string, object>)["products"];
 
                     foreach (Dictionary<string, object> towar in d as object[])
                     {
@@ -466,12 +466,12 @@ namespace RedCartSklep
             var produkty = new List<Zdjecia>(ilosc);
             for (int i = 0; i < ilosc; i += 100)
             {
-                object decodedDataReveiced = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    object xx = (decodedDataReveiced as Dictionary<string, object>)["gallery"];
-                    foreach (object z in xx as object[])
+                    object galeria = (decodedDataReceived as Dictionary<string, object>)["gallery"];
+                    foreach (object z in galeria as object[])
                     {
                         var zdjecie = new Zdjecia(z);
                         // Upper-cased stored names are compared with the new name as it arrives,
@@ -492,13 +492,13 @@ namespace RedCartSklep
         {
             // Category names are URL-encoded; rodzic is the parent category id passed as
             // options[categoryParentId].
-            object decodedDataReveiced = sendApiRequest(klucz, "categories", "add", "parameters[0][name]=" + HttpUtility.UrlEncode(nazwaKategorii) + "&options[categoryParentId]=" + rodzic);
-            if (decodedDataReveiced is Dictionary<string, object>)
+            object decodedDataReceived = sendApiRequest(klucz, "categories", "add", "parameters[0][name]=" + HttpUtility.UrlEncode(nazwaKategorii) + "&options[categoryParentId]=" + rodzic);
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                int licznik = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                int licznik = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                 if (licznik > 0)
                 {
-                    object x = (decodedDataReveiced as Dictionary<string, object>)["id"];
+                    object x = (decodedDataReceived as Dictionary<string, object>)["id"];
                     return Convert.ToInt32(((x as object[])).First());
                 }
                 else
@@ -558,10 +558,10 @@ namespace RedCartSklep
         {
             // Deletes one photo; returns true only when the shop reports at least one deleted
             // item.
-            object decodedDataReveiced = sendApiRequest(klucz, "gallery", "delete", "parameters[id][0]=" + idZdjecia);
-            if (decodedDataReveiced is Dictionary<string, object>)
+            object decodedDataReceived = sendApiRequest(klucz, "gallery", "delete", "parameters[id][0]=" + idZdjecia);
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                Dictionary<string, object> slownik = (Dictionary<string, object>)decodedDataReveiced;
+                Dictionary<string, object> slownik = (Dictionary<string, object>)decodedDataReceived;
                 try
                 {
                     int licznik = Convert.ToInt32(slownik["count"]);
@@ -598,12 +598,12 @@ namespace RedCartSklep
             var produkty = new List<int>(ilosc);
             for (int i = 0; i < ilosc; i += 100)
             {
-                object decodedDataReveiced = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
 
-                if (decodedDataReveiced is Dictionary<string, object>)
+                if (decodedDataReceived is Dictionary<string, object>)
                 {
-                    object xx = (decodedDataReveiced as Dictionary<string, object>)["gallery"];
-                    foreach (object z in xx as object[])
+                    object galeria = (decodedDataReceived as Dictionary<string, object>)["gallery"];
+                    foreach (object z in galeria as object[])
                     {
                         produkty.Add(Convert.ToInt32(((Dictionary<string, object>)z)["id"]));
                     }
@@ -615,11 +615,11 @@ namespace RedCartSklep
 
         public static int getPhotosCount(string klucz)
         {
-            object decodedDataReveiced = sendApiRequest(klucz, "gallery", "count", "parameters[]");
+            object decodedDataReceived = sendApiRequest(klucz, "gallery", "count", "parameters[]");
 
-            if (decodedDataReveiced is Dictionary<string, object>)
+            if (decodedDataReceived is Dictionary<string, object>)
             {
-                int count = Convert.ToInt32((decodedDataReveiced as Dictionary<string, object>)["count"]);
+                int count = Convert.ToInt32((decodedDataReceived as Dictionary<string, object>)["count"]);
                 return count;
             }
             return 0;

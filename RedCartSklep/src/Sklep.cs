@@ -195,8 +195,8 @@ namespace RedCartSklep
                     var produkt1 = produkt;
                     // Products are matched to the shop by symbol against fk_symbol. The first
                     // match wins.
-                    var towarXml = produktySklep.FirstOrDefault(a => a.fk_symbol == produkt1.Symbol);
-                    var czyDodac = towarXml == null;
+                    var towarSklep = produktySklep.FirstOrDefault(a => a.fk_symbol == produkt1.Symbol);
+                    var czyDodac = towarSklep == null;
 
                     if (czyDodac)
                     {
@@ -287,7 +287,7 @@ namespace RedCartSklep
 
                         // Updates carry the shop's products_id so the existing record is changed
                         // rather than a new one added.
-                        aktualizowaneTowary.Add(new BuforTowaru(produkt, idProducenta, towarXml.products_id));
+                        aktualizowaneTowary.Add(new BuforTowaru(produkt, idProducenta, towarSklep.products_id));
                         sumaAktualizowanych++;
                     }
 
@@ -356,7 +356,7 @@ namespace RedCartSklep
                 Log.StatusMax(produktySklep.Count);
                 iter = 0;
                 var zdjeciaList = RedCartLib.getPhotosList(Konfiguracja.KluczSklepu);
-                var zdjeciapath = new List<BuforTowaru>(200);
+                var buforZdjec = new List<BuforTowaru>(200);
                 var zdjeciaCount = 0;
                 // Photos are sent in batches sized by photo count rather than product count, to
                 // keep each request bounded.
@@ -369,24 +369,24 @@ namespace RedCartSklep
                     {
                         // An unmatched last product still flushes whatever is pending, so the
                         // final batch is not left unsent.
-                        if (iter == produktySklep.Count - 1 && zdjeciapath.Count > 0)
-                            RedCartLib.saveProductPhoto(Konfiguracja.KluczSklepu, zdjeciapath, zdjeciaList);
+                        if (iter == produktySklep.Count - 1 && buforZdjec.Count > 0)
+                            RedCartLib.saveProductPhoto(Konfiguracja.KluczSklepu, buforZdjec, zdjeciaList);
                         Log.StatusPerformStep(++iter);
                         continue;
                     }
 
                     zdjeciaCount = towar.Zdjęcia.Count() + zdjeciaCount;
 
-                    zdjeciapath.Add(new BuforTowaru(t.products_id, towar));
+                    buforZdjec.Add(new BuforTowaru(t.products_id, towar));
 
                     // The batch is flushed once more than 180 photos are pending, or at the last
                     // product. For example, products with 100 and then 90 photos give 190, which
                     // triggers a send.
                     if (zdjeciaCount > 180 || iter == produktySklep.Count - 1)
                     {
-                        RedCartLib.saveProductPhoto(Konfiguracja.KluczSklepu, zdjeciapath, zdjeciaList);
+                        RedCartLib.saveProductPhoto(Konfiguracja.KluczSklepu, buforZdjec, zdjeciaList);
                         zdjeciaCount = 0;
-                        zdjeciapath = new List<BuforTowaru>(200);
+                        buforZdjec = new List<BuforTowaru>(200);
                         // GC.Collect runs after each photo batch, which keeps the memory used by
                         // the sent photo buffers from piling up between batches.
                         GC.Collect();

@@ -272,7 +272,7 @@ namespace ShoperSklep
             return PobierzListe(session, "shippings").Select(a => new Dostawa(a)).ToList();
         }
 
-        public static List<string> getDeilvery(string session)
+        public static List<string> getDelivery(string session)
         {
             return getShippingList(session).Select(a => a.name).ToList();
         }
@@ -289,7 +289,7 @@ namespace ShoperSklep
         /// <summary>
         /// Grupy cech z zagnieżdżonymi cechami i ich wartościami.
         /// </summary>
-        public static List<OptionGroupList> Wariaty_PobierzListeGrupCech(string session)
+        public static List<OptionGroupList> Warianty_PobierzListeGrupCech(string session)
         {
             List<Dictionary<string, object>> grupy = PobierzListe(session, "option-groups");
             List<Dictionary<string, object>> opcje = PobierzListe(session, "options");

@@ -75,8 +75,8 @@ namespace ShoperSklep
                  //szukanie grupy atrybutu, jeżeli nie ma, tworzenie jej 
 
                  //dalszy ciąg -> szukanie atrybutu, jeżeli nie ma tworzenie atrybutu, jeżeli jest to  przejście po atrybutach i ich wartościach
-                 Atrybuty grupaAtrubutow = atrybuty.FirstOrDefault(x => x.name == wg.Key);
-                 if (grupaAtrubutow == null)
+                 Atrybuty grupaAtrybutow = atrybuty.FirstOrDefault(x => x.name == wg.Key);
+                 if (grupaAtrybutow == null)
                  {
                     
                      int presID= ShoperAPI.addAttributeGroup(session, wg.Key, wg.Value, ref kategorie);
@@ -93,10 +93,10 @@ namespace ShoperSklep
                  else
                  {
                      //sprawdzenie czy jest jakaś kategoria, która powinna znaleźć się w grupie
-                     if (kategorie.Any(x => !grupaAtrubutow.categories.Contains(x)))
+                     if (kategorie.Any(x => !grupaAtrybutow.categories.Contains(x)))
                      {
                          //znaleziono kategorię, która powinna się pojawić w tej grupie
-                          ShoperAPI.updateAttributeGroup(session, grupaAtrubutow, kategorie);
+                          ShoperAPI.updateAttributeGroup(session, grupaAtrybutow, kategorie);
                      }
 
                  }

@@ -449,12 +449,12 @@ namespace ShoperSklep
                 
                 List<KategorieDrzewo> drzewoKategoriiNaSklepie = ShoperAPI.getCategoriesTree(KluczSesji, ref kategorieZSklepu);
                 var idkategorii = kategorieZSklepu.Select(a => a.category_id).ToList();
-                List<OptionGroupList> grupywariantow = ShoperAPI.Wariaty_PobierzListeGrupCech(KluczSesji);
+                List<OptionGroupList> grupywariantow = ShoperAPI.Warianty_PobierzListeGrupCech(KluczSesji);
                 List<Atrybuty> atrybuty = ShoperAPI.getAttributes(KluczSesji);
                 ShoperLib.synchronizeAttributes(KluczSesji, towaryXML, ref idkategorii, grupywariantow, atrybuty);
 
                 
-                grupywariantow = ShoperAPI.Wariaty_PobierzListeGrupCech(KluczSesji);
+                grupywariantow = ShoperAPI.Warianty_PobierzListeGrupCech(KluczSesji);
                 atrybuty = ShoperAPI.getAttributes(KluczSesji);
 
                 Dictionary<string, int> slownikIDAtrybutow = new Dictionary<string, int>();
@@ -572,7 +572,7 @@ namespace ShoperSklep
                     wirtualnyTowarERP.StanDostepnyTowaru = wariantyTowaruERP.Sum(x => x.StanDostepnyTowaru);
                     
 
-                    ShoperTowar wirtualnyTowarSklepID = null;
+                    ShoperTowar wirtualnyTowarSklep = null;
                     //Sprawdzenie czy towar wirtualny istnieje:
                     TabelaIdentyfikatorow idRekord = null;
 
@@ -594,7 +594,7 @@ namespace ShoperSklep
                         
                          if (towarySklepID.ContainsKey(idRekord.IDprodsklep))
                          {
-                             wirtualnyTowarSklepID = towarySklepID[idRekord.IDprodsklep];
+                             wirtualnyTowarSklep = towarySklepID[idRekord.IDprodsklep];
                          }
                          else
                          {
@@ -608,19 +608,19 @@ namespace ShoperSklep
                     try
                     {
                         // Tworzenie / Aktualizacja wirtualnego produktu na sklepie
-                        bool czybyladodany = DodajAlboAktualizujProdukt(wirtualnyTowarERP,jednostkiSklepu, taxes, drzewoKategorii, dodaneKategorie, ref wirtualnyTowarSklepID, grupywariantow, kategorieLaczniki);
+                        bool czybyladodany = DodajAlboAktualizujProdukt(wirtualnyTowarERP,jednostkiSklepu, taxes, drzewoKategorii, dodaneKategorie, ref wirtualnyTowarSklep, grupywariantow, kategorieLaczniki);
                         if (czybyladodany && !bylaZmianaNaProduktach)
                         {
                             bylaZmianaNaProduktach = true;
                         }
 
                         List<ShoperWariant> listaWariantowTowaruWirtualnego = new List<ShoperWariant>();
-                        if ( wariantySklepSlownik.ContainsKey(wirtualnyTowarSklepID.product_id))
+                        if ( wariantySklepSlownik.ContainsKey(wirtualnyTowarSklep.product_id))
                         {
-                            listaWariantowTowaruWirtualnego = wariantySklepSlownik[wirtualnyTowarSklepID.product_id];
+                            listaWariantowTowaruWirtualnego = wariantySklepSlownik[wirtualnyTowarSklep.product_id];
                         }
 
-                        SynchronizujRodziny(wariantyTowaruERP, wirtualnyTowarSklepID, listaWariantowTowaruWirtualnego, grupywariantow, wariantySklep, wirtualnyTowarERP);
+                        SynchronizujRodziny(wariantyTowaruERP, wirtualnyTowarSklep, listaWariantowTowaruWirtualnego, grupywariantow, wariantySklep, wirtualnyTowarERP);
                     } 
                     catch (Exception e)
                     {
@@ -1099,20 +1099,20 @@ namespace ShoperSklep
         }
 
 
-        private void SynchronizujRodziny(List<Towar> wariantyTowaruERP, ShoperTowar wirtualnyTowarSklepID,
+        private void SynchronizujRodziny(List<Towar> wariantyTowaruERP, ShoperTowar wirtualnyTowarSklep,
             List<ShoperWariant> listaObecnychWariantowNaSklepie, List<OptionGroupList> grupywariantow,
             List<ShoperWariant> listaWszystkichWariantowObecnieNaSklepie, Towar ojciecRodziny)
         {
-            foreach (Towar wTERP in wariantyTowaruERP)
+            foreach (Towar wariantERP in wariantyTowaruERP)
             {
-                Dictionary<int, int> cechy = ShoperHelper.PobierzWariantyDlaTowaru(wTERP, grupywariantow);
-                ShoperWariant wariantsklepu = listaObecnychWariantowNaSklepie.LastOrDefault(x => x.code == wTERP.Symbol);
+                Dictionary<int, int> cechy = ShoperHelper.PobierzWariantyDlaTowaru(wariantERP, grupywariantow);
+                ShoperWariant wariantsklepu = listaObecnychWariantowNaSklepie.LastOrDefault(x => x.code == wariantERP.Symbol);
                 if (wariantsklepu == null)
                 {
                     //Sprawdź czy nie został wystawiony pod ten symbol inny wariant 
 
                     var wSklepIstniejacenaInnymProdukcie =
-                        listaWszystkichWariantowObecnieNaSklepie.Where(x => x.code == wTERP.Symbol).ToList();
+                        listaWszystkichWariantowObecnieNaSklepie.Where(x => x.code == wariantERP.Symbol).ToList();
                     if (wSklepIstniejacenaInnymProdukcie.Any())
                     {
                         foreach (ShoperWariant wspolnySymbol in wSklepIstniejacenaInnymProdukcie)
@@ -1124,8 +1124,8 @@ namespace ShoperSklep
                         }
                     }
 
-                    ShoperAPI.AddVariant(KluczSesji, wTERP, ojciecRodziny, wirtualnyTowarSklepID.product_id, cechy,
-                        wirtualnyTowarSklepID.tax_id, 0, 0, false);
+                    ShoperAPI.AddVariant(KluczSesji, wariantERP, ojciecRodziny, wirtualnyTowarSklep.product_id, cechy,
+                        wirtualnyTowarSklep.tax_id, 0, 0, false);
                 }
                 else
                 {
@@ -1133,7 +1133,7 @@ namespace ShoperSklep
 
                     if (wariantsklepu.price_type == 1 )
                     {
-                        if ((Decimal)wariantsklepu.price != wTERP.CenaBrutto && (Decimal)wariantsklepu.price != wTERP.CenaPromocyjnaBrutto)
+                        if ((Decimal)wariantsklepu.price != wariantERP.CenaBrutto && (Decimal)wariantsklepu.price != wariantERP.CenaPromocyjnaBrutto)
                         {
                             czyAktualizacja = true;
                         }
@@ -1142,10 +1142,10 @@ namespace ShoperSklep
                     //Jeżeli stan jest inny ale stan ERP wynosi ponad 10 oraz stan na sklepie powyżej 10, wtedy tego nie aktualizujemy
                     if (!czyAktualizacja)
                     {
-                        if ((decimal)wariantsklepu.stock != wTERP.StanDostepnyTowaru)
+                        if ((decimal)wariantsklepu.stock != wariantERP.StanDostepnyTowaru)
                         {
                             
-                            if ((decimal)wariantsklepu.stock>10 && wTERP.StanDostepnyTowaru>10)
+                            if ((decimal)wariantsklepu.stock>10 && wariantERP.StanDostepnyTowaru>10)
                             {
                                 Log.Tip($"Wariant {wariantsklepu.code} - jest różnica w stanach, ale stan >10, więc nie aktualizuje danych na sklepie");
                             }
@@ -1159,8 +1159,8 @@ namespace ShoperSklep
 
                     if (czyAktualizacja)
                     {
-                        ShoperAPI.SaveVariant(KluczSesji, wTERP, wariantsklepu,  cechy,
-                            wirtualnyTowarSklepID.tax_id, wirtualnyTowarSklepID.category_id, 0,false, ojciecRodziny);
+                        ShoperAPI.SaveVariant(KluczSesji, wariantERP, wariantsklepu,  cechy,
+                            wirtualnyTowarSklep.tax_id, wirtualnyTowarSklep.category_id, 0,false, ojciecRodziny);
                     }
                     
 
@@ -1171,11 +1171,11 @@ namespace ShoperSklep
 
             if (listaObecnychWariantowNaSklepie.Any())
             {
-                foreach (ShoperWariant pozostalyWalarnt in listaObecnychWariantowNaSklepie)
+                foreach (ShoperWariant pozostalyWariant in listaObecnychWariantowNaSklepie)
                 {
                     Log.Error(
-                        $"Usuwanie wariantu który wydaje się być przestarzały - kod produktu: {pozostalyWalarnt.code}");
-                    ShoperAPI.deleteVariant(pozostalyWalarnt.stock_id, KluczSesji);
+                        $"Usuwanie wariantu który wydaje się być przestarzały - kod produktu: {pozostalyWariant.code}");
+                    ShoperAPI.deleteVariant(pozostalyWariant.stock_id, KluczSesji);
                 }
             }
         }
@@ -1252,9 +1252,9 @@ namespace ShoperSklep
             {
                 foreach (KategorieDrzewo drzewo_child in drzewo.children)
                 {
-                    bool najdeno = OdkryjCaleDrzewoKategorii(SzukaneId, drzewo_child, ref idDoOdkrycia);
+                    bool znaleziono = OdkryjCaleDrzewoKategorii(SzukaneId, drzewo_child, ref idDoOdkrycia);
 
-                    if (najdeno)
+                    if (znaleziono)
                     {
                         idDoOdkrycia.Add(drzewo.id);
                         return true;
@@ -1627,7 +1627,7 @@ namespace ShoperSklep
            
            
 
-            List<ShoperZdjecie> daDodania = new List<ShoperZdjecie>();
+            List<ShoperZdjecie> doDodania = new List<ShoperZdjecie>();
 
             foreach (Zdjecie zdjecie in towarXML.Zdjęcia)
             {
@@ -1656,7 +1656,7 @@ namespace ShoperSklep
                     {
                      
                             zdjSklepowe.zJakiegoProvidera = towarXML.Provider;
-                            daDodania.Add(zdjSklepowe);
+                            doDodania.Add(zdjSklepowe);
                         
                     }
                 }
@@ -1667,7 +1667,7 @@ namespace ShoperSklep
                 
             }
             
-            return daDodania;
+            return doDodania;
         }
 
         private ShoperZdjecie CzyZdjecieJuzJestNaSklepie(int idTowaruSklepu, List<Images> listaZdjecZeSklepu,
@@ -1747,11 +1747,11 @@ namespace ShoperSklep
                             }
                         }
 
-                        bool czyProdmieniljzdjecie = false;
+                        bool czyPodmienionoZdjecie = false;
 
                         if (istniejekolwiekzdjeciewsklepie)
                         {
-                            czyProdmieniljzdjecie = false;
+                            czyPodmienionoZdjecie = false;
                         }
                         else
                         {
@@ -1762,7 +1762,7 @@ namespace ShoperSklep
                             {
                                 ShoperLib.deleteProductPhoto(KluczSesji, idTowaruSklepu, ZdjecieS.gfx_id);
                                 
-                                czyProdmieniljzdjecie = true;
+                                czyPodmienionoZdjecie = true;
                             
                             }
                             catch (Exception e) 
@@ -1777,7 +1777,7 @@ namespace ShoperSklep
                         if (istniejaceZdjecieBaza != null)
                         {
                             //Jeżeli zaszła podmiana zdjęcia musimy usunąć zdjęcie z jego powiązań
-                           if (czyProdmieniljzdjecie)
+                           if (czyPodmienionoZdjecie)
                             {
                                 if (istniejaceZdjecieBaza.sklepID.Contains(idTowaruSklepu))
                                 {
@@ -1807,7 +1807,7 @@ namespace ShoperSklep
                         else
                         {
                             
-                            if (!czyProdmieniljzdjecie)
+                            if (!czyPodmienionoZdjecie)
                             {
                                 TabelaIdentyfikatorowZdjecMD5 nowyImg = new TabelaIdentyfikatorowZdjecMD5(
                                     zdjecie.ZdjecieNazwaCzysta,
@@ -1816,7 +1816,7 @@ namespace ShoperSklep
                                 Polaczenie.Instancja.DodajZdjecieMD5(nowyImg);
                             }
                         }
-                        if (czyProdmieniljzdjecie)
+                        if (czyPodmienionoZdjecie)
                         {
                             Log.Tip($"Zdjecie do dodania dla produktu:{towarErp.NazwaTowaru} nazwa zdjecia: {zdjecie.ZdjecieNazwaCzysta}",true,false);
                             return new ShoperZdjecie(idTowaruSklepu, null, zdjecie.ZdjecieNazwaCzysta,
@@ -1854,7 +1854,7 @@ namespace ShoperSklep
 
                 List<ShoperWariant> produktywarianty = new List<ShoperWariant>();
                 ShoperAPI.getVariants(KluczSesji, ref produktywarianty);
-                List<OptionGroupList> grupywariantow = ShoperAPI.Wariaty_PobierzListeGrupCech(KluczSesji);
+                List<OptionGroupList> grupywariantow = ShoperAPI.Warianty_PobierzListeGrupCech(KluczSesji);
 
                 Dictionary<string, Towar> NadrzednyWariantSlownik = SlownikOjcowDlaRodzin(towaryXml);
                 ShoperAPI.updateProducts(KluczSesji, produktySklepowe, towaryXml, produktywarianty, grupywariantow,
@@ -1898,7 +1898,7 @@ namespace ShoperSklep
 
         public List<string> PobierzDostawy()
         {
-            return ShoperAPI.getDeilvery(KluczSesji);
+            return ShoperAPI.getDelivery(KluczSesji);
         }
 
         public void UsunProducentow()

@@ -228,13 +228,13 @@ namespace iStoreSklep
                     // Each ID returned here comes from the products list, so the lookup is
                     // expected to find it. A null result would throw on .Symbol.
                     var towarSklepowySymbol = products.FirstOrDefault(a => a.Id == idsklepowe).Symbol;
-                    var ekskluzywnyTowar = listaXML.FirstOrDefault(a => a.Symbol == towarSklepowySymbol);
-                    if (ekskluzywnyTowar != null)
+                    var towarKsiegowy = listaXML.FirstOrDefault(a => a.Symbol == towarSklepowySymbol);
+                    if (towarKsiegowy != null)
                     {
                         // A link is logged as matched only when the add reports exactly one row.
-                        if (TabelaIdentyfikatorowHelpers.DodajIdentyfikator(new TabelaIdentyfikatorow(ekskluzywnyTowar.Provider, Program.ProviderSklepowy.NazwaSklepu(), ekskluzywnyTowar.ID.Value, idsklepowe)) == 1)
+                        if (TabelaIdentyfikatorowHelpers.DodajIdentyfikator(new TabelaIdentyfikatorow(towarKsiegowy.Provider, Program.ProviderSklepowy.NazwaSklepu(), towarKsiegowy.ID.Value, idsklepowe)) == 1)
                         {
-                            Log.Tip($"Zmatchowano towar {ekskluzywnyTowar.Symbol} po symbolu");
+                            Log.Tip($"Zmatchowano towar {towarKsiegowy.Symbol} po symbolu");
                         }
                     }
                 }
@@ -305,15 +305,15 @@ namespace iStoreSklep
 
                     // NazwaGrupy may list several categories joined by ";". Each one found becomes
                     // a cross-category, and names that are not found are ignored.
-                    foreach (string katKrosKlala in produkt.NazwaGrupy.Split(new string[] { ";" },
+                    foreach (string nazwaKategoriiKrosowanej in produkt.NazwaGrupy.Split(new string[] { ";" },
                                  StringSplitOptions.RemoveEmptyEntries))
                     {
                         string krosnazwaKategorii = "";
-                        int idkatKrosKlala = iStoreHelper.ZnajdźKategorie(categories, listaKategorii,
-                            katKrosKlala, out krosnazwaKategorii);
-                        if (idkatKrosKlala != 0)
+                        int idKategoriiKrosowanej = iStoreHelper.ZnajdźKategorie(categories, listaKategorii,
+                            nazwaKategoriiKrosowanej, out krosnazwaKategorii);
+                        if (idKategoriiKrosowanej != 0)
                         {
-                            krosowaneKategorie.Add(idkatKrosKlala);
+                            krosowaneKategorie.Add(idKategoriiKrosowanej);
                         }
                     }
 
@@ -398,13 +398,13 @@ namespace iStoreSklep
 
                     List<int> krosowaneKategorie = new List<int>(100);
 
-                    foreach (string katKrosKlala in produkt.NazwaGrupy.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string nazwaKategoriiKrosowanej in produkt.NazwaGrupy.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         string krosnazwaKategorii = "";
-                        int idkatKrosKlala = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, katKrosKlala, out krosnazwaKategorii);
-                        if (idkatKrosKlala != 0)
+                        int idKategoriiKrosowanej = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, nazwaKategoriiKrosowanej, out krosnazwaKategorii);
+                        if (idKategoriiKrosowanej != 0)
                         {
-                            krosowaneKategorie.Add(idkatKrosKlala);
+                            krosowaneKategorie.Add(idKategoriiKrosowanej);
                         }
                     }
                     #endregion
@@ -434,15 +434,15 @@ namespace iStoreSklep
             // Pairs each family name with a gross price, so a family whose members share one price
             // yields one pair. Example: family "A" with items at 10, 10 and 12 yields ("A", 10)
             // and ("A", 12).
-            List<s<string, Decimal>> distinct = listaXML.Where(p => !string.IsNullOrEmpty(p.Rodzina)).GroupBy(p => new s<string, Decimal>(p.Rodzina, p.CenaBrutto)).Select(prod => new s<string, Decimal>(prod.Key.Rodzina, prod.Key.CenaBrutto)).ToList();
+            List<RodzinaCena<string, Decimal>> distinct = listaXML.Where(p => !string.IsNullOrEmpty(p.Rodzina)).GroupBy(p => new RodzinaCena<string, Decimal>(p.Rodzina, p.CenaBrutto)).Select(prod => new RodzinaCena<string, Decimal>(prod.Key.Rodzina, prod.Key.CenaBrutto)).ToList();
             Log.StatusReset();
             Log.StatusMax(distinct.Count);
-            var listaRodVal = new List<string>();
+            var odrzuconeRodziny = new List<string>();
 
             foreach (var produktrodziny in distinct)
             {
                 // Skips a family already rejected for mixed prices.
-                if (listaRodVal.Contains(produktrodziny.Rodzina))
+                if (odrzuconeRodziny.Contains(produktrodziny.Rodzina))
                     continue;
 
                 var towarykrososwaneizrodziny = listaXML.Where(a => a.Rodzina == produktrodziny.Rodzina && a.CenaBrutto == produktrodziny.CenaBrutto).ToList();
@@ -461,7 +461,7 @@ namespace iStoreSklep
                     }
                     // Recording the family here stops the next pair of the same family, such as
                     // ("A", 12), from logging the same error again.
-                    listaRodVal.Add(produktrodziny.Rodzina);
+                    odrzuconeRodziny.Add(produktrodziny.Rodzina);
                     continue;
                 }
 
@@ -512,13 +512,13 @@ namespace iStoreSklep
 
                     List<int> krosowaneKategorie = new List<int>(100);
 
-                    foreach (string katKrosKlala in produkt.NazwaGrupy.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string nazwaKategoriiKrosowanej in produkt.NazwaGrupy.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         string krosnazwaKategorii = "";
-                        int idkatKrosKlala = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, katKrosKlala, out krosnazwaKategorii);
-                        if (idkatKrosKlala != 0)
+                        int idKategoriiKrosowanej = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, nazwaKategoriiKrosowanej, out krosnazwaKategorii);
+                        if (idKategoriiKrosowanej != 0)
                         {
-                            krosowaneKategorie.Add(idkatKrosKlala);
+                            krosowaneKategorie.Add(idKategoriiKrosowanej);
                         }
                     }
 
@@ -588,8 +588,8 @@ namespace iStoreSklep
                         Log.StatusPerformStep(++ilewyslaneTotalne);
                         continue;
                     }
-                    string Kategoriaglowna;
-                    int idkatlist = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, produkt.NazwaGrupy, out Kategoriaglowna);
+                    string nazwaKategorii;
+                    int idkatlist = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, produkt.NazwaGrupy, out nazwaKategorii);
                     if (idkatlist == 0)
                     {
                         Log.Error("Nie znaleziono kategorii dla towaru " + produkt.Symbol);
@@ -599,14 +599,14 @@ namespace iStoreSklep
 
                     List<int> krosowaneKategorie = new List<int>(100);
 
-                    foreach (string katKrosKlala in produkt.NazwaGrupy.Split(new string[] { ";" },
+                    foreach (string nazwaKategoriiKrosowanej in produkt.NazwaGrupy.Split(new string[] { ";" },
                                  StringSplitOptions.RemoveEmptyEntries))
                     {
                         string krosnazwaKategorii = "";
-                        int idkatKrosKlala = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, katKrosKlala, out krosnazwaKategorii);
-                        if (idkatKrosKlala != 0)
+                        int idKategoriiKrosowanej = iStoreHelper.ZnajdźKategorie(categories, listaKategorii, nazwaKategoriiKrosowanej, out krosnazwaKategorii);
+                        if (idKategoriiKrosowanej != 0)
                         {
-                            krosowaneKategorie.Add(idkatKrosKlala);
+                            krosowaneKategorie.Add(idKategoriiKrosowanej);
                         }
                     }
 
@@ -739,12 +739,12 @@ namespace iStoreSklep
             {
                 // Photos are sent as Base64 of the lower-cased path. An empty encoding skips the
                 // file.
-                var string3 = iStoreLib.EncodeTo64(z.ToLower());
+                var zdjecieBase64 = iStoreLib.EncodeTo64(z.ToLower());
                 // A file already recorded for this product is not uploaded again.
                 var listaIstniejacychWTowarze = listaIDZdjec.Where(a => a.IDTowaru == p.Id && a.NazwaPliku == z).ToList();
-                if (listaIstniejacychWTowarze.Count == 0 && !string.IsNullOrEmpty(string3))
+                if (listaIstniejacychWTowarze.Count == 0 && !string.IsNullOrEmpty(zdjecieBase64))
                 {
-                    int id = iStoreLib.addPhoto(string3, p.Id.Value, firstAdd);
+                    int id = iStoreLib.addPhoto(zdjecieBase64, p.Id.Value, firstAdd);
                     if (id > 0)
                     {
                         if (Konfiguracja.Debug)
@@ -833,7 +833,7 @@ namespace iStoreSklep
 
             Log.Tip("Aktualizowanie na sklepie towarów z rodzinami");
             ilewyslaneTotalne = 0;
-            List<s<string, Decimal>> distinct = listaXMLMala.Where(p => !string.IsNullOrEmpty(p.Rodzina)).GroupBy(p => new s<string, Decimal>(p.Rodzina, p.CenaBrutto)).Select(prod => new s<string, Decimal>(prod.Key.Rodzina, prod.Key.CenaBrutto)).ToList();
+            List<RodzinaCena<string, Decimal>> distinct = listaXMLMala.Where(p => !string.IsNullOrEmpty(p.Rodzina)).GroupBy(p => new RodzinaCena<string, Decimal>(p.Rodzina, p.CenaBrutto)).Select(prod => new RodzinaCena<string, Decimal>(prod.Key.Rodzina, prod.Key.CenaBrutto)).ToList();
             Log.StatusReset();
             Log.StatusMax(distinct.Count);
 
@@ -929,7 +929,7 @@ namespace iStoreSklep
                 // has no entry, FirstOrDefault returns null and .Name throws.
                 string wysylkaNazwa = order.DeliveryCompany.Name.FirstOrDefault(a => a.Symbol == symbolJęzyka).Name;
                 string platnoscNazwa = order.PaymentServiceType.Names.FirstOrDefault(a => a.Symbol == symbolJęzyka).Name;
-                string typDocymenu = "Zamówienie od klienta";
+                string typDokumentu = "Zamówienie od klienta";
 
                 string imienazwisko = order.Client.ContactAddress.FirstName + " " + order.Client.ContactAddress.LastName;
                 string adres = order.Client.ContactAddress.Street;
@@ -944,7 +944,7 @@ namespace iStoreSklep
                 // Other orders use the contact address.
                 if (order.Invoice)
                 {
-                    typDocymenu = "Faktura"; 
+                    typDokumentu = "Faktura"; 
                     imienazwisko = order.Client.InvoiceAddress.FirstName + " " + order.Client.InvoiceAddress.LastName;
                     adres = order.Client.InvoiceAddress.Street;
                     kod = order.Client.InvoiceAddress.Postcode;
@@ -979,7 +979,7 @@ namespace iStoreSklep
 				</wysylka>
 				<platnosc_nazwa><![CDATA[{platnoscNazwa}]]></platnosc_nazwa>
 				<uwagi><![CDATA[{order.Comments}]]></uwagi>
-                <typ_dokumentu><![CDATA[{typDocymenu}]]></typ_dokumentu>
+                <typ_dokumentu><![CDATA[{typDokumentu}]]></typ_dokumentu>
     </zamowienie>";
             }
 

@@ -3,9 +3,9 @@ namespace iStoreSklep
     /// <summary>
     /// Para rodzina i cena brutto. A struct, so two pairs with the same values are equal: the family passes group by it.
     /// </summary>
-    public struct s<T1, T2>
+    public struct RodzinaCena<T1, T2>
     {
-        public s(T1 rodzina, T2 cenaBrutto)
+        public RodzinaCena(T1 rodzina, T2 cenaBrutto)
         {
             Rodzina = rodzina;
             CenaBrutto = cenaBrutto;
