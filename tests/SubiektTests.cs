@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 015 Subiekt: the provider loaded from bin/ as the host loads it, the Sfera stand-in (stubs/InsERT)
+    /// SubiektProvider: the provider loaded from bin/ as the host loads it, the Sfera stand-in (stubs/InsERT)
     /// holding the ERP's records in memory. SQL Server does not run here: the database server setting
     /// points at a closed local port, so the database side stops at the connection.
     /// </summary>

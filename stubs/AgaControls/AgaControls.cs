@@ -1,4 +1,4 @@
-// Stand-in for the Aga.Controls tree library: only the types and properties that 007's settings-tab designer code sets (TreeViewAdv is unused there, kept as an empty control).
+// Stand-in for the Aga.Controls tree library: only the types and properties that HurtowniaProvider's settings-tab designer code sets (TreeViewAdv is unused there, kept as an empty control).
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

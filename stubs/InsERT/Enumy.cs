@@ -1,4 +1,4 @@
-// Stand-in for the Subiekt GT "Sfera" COM type library: the enums 015 uses that its own InsERT folder lacks.
+// Stand-in for the Subiekt GT "Sfera" COM type library: the enums SubiektProvider uses that its own InsERT folder lacks.
 namespace InsERT
 {
     /// <summary>How GT.Uruchom treats an instance that is already running.</summary>

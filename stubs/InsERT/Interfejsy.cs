@@ -1,4 +1,4 @@
-// Stand-in for the Subiekt GT "Sfera" COM type library: the interop interfaces 015 uses that its own
+// Stand-in for the Subiekt GT "Sfera" COM type library: the interop interfaces SubiektProvider uses that its own
 // InsERT folder lacks (base interfaces, the Subiekt application object, items, products).
 namespace InsERT
 {

@@ -1,4 +1,4 @@
-// Stand-in for the ObjectListView control library (BrightIdeasSoftware): only the members 007's settings tab uses, drawn on a plain WinForms ListView.
+// Stand-in for the ObjectListView control library (BrightIdeasSoftware): only the members HurtowniaProvider's settings tab uses, drawn on a plain WinForms ListView.
 using System;
 using System.Collections;
 using System.Collections.Generic;

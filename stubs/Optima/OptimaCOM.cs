@@ -1,5 +1,5 @@
-// Stand-in for the ERP's COM type library types that 019's interop declarations name but the
-// first commit lacks. Plain declarations only: 019 has no code that uses them, so they carry no
+// Stand-in for the ERP's COM type library types that OptimaProvider's interop declarations name but the
+// project lacks. Plain declarations only: OptimaProvider has no code that uses them, so they carry no
 // members. Compiled into OptimaProvider.
 
 namespace CDNBase

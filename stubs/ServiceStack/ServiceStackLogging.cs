@@ -1,4 +1,4 @@
-// Stand-in for ServiceStack.Interfaces (ServiceStack.Logging ILog/LogManager and the ServiceStack.DataAnnotations namespace), which NuGet does not serve here; 007's BazaLazy uses only these. Messages go to the trace output.
+// Stand-in for ServiceStack.Interfaces (ServiceStack.Logging ILog/LogManager and the ServiceStack.DataAnnotations namespace), which NuGet does not serve here; HurtowniaProvider's BazaLazy uses only these. Messages go to the trace output.
 using System;
 using System.Diagnostics;
 

@@ -1,4 +1,4 @@
-# Stand-in for the shop side of the file/FTP shop plug-ins (001 Cstore, 003 KQS, 008 Pusty, 018 FentaRia):
+# Stand-in for the shop side of the file/FTP shop plug-ins (CstoreSklep, KqsSklep, PustySklep, FentaRia):
 # the shop's HTTP scripts on 127.0.0.1. Packages are read from the local FTP server's folder, orders come
 # from the order file it is given, and every call it answers is recorded (JSON lines) in the record file.
 import argparse

@@ -1,4 +1,4 @@
-// Stand-in for ZLibNet's ZLibCompressor (a library not served by NuGet): the one member 009 calls,
+// Stand-in for ZLibNet's ZLibCompressor (a library not served by NuGet): the one member XLProvider calls,
 // handing the zlib stream on to DotNetZip.
 namespace ZLibNet
 {

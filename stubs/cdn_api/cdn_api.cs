@@ -1,5 +1,5 @@
 // Stand-in for cdn_api, the .NET wrapper over the XL ERP's native CDN_API.DLL (Windows only, not available here).
-// It holds the calls 009 makes and keeps in memory what it was asked to do: sessions, customers, order
+// It holds the calls XLProvider makes and keeps in memory what it was asked to do: sessions, customers, order
 // documents and their lines. Each call returns 0 on success or an error code whose text XLOpisBledu gives.
 using System;
 using System.Collections.Generic;

@@ -25,7 +25,7 @@ ENC = 'http://schemas.xmlsoap.org/soap/encoding/'
 XSI = 'http://www.w3.org/2001/XMLSchema-instance'
 TNS = 'http://api.istore.pl/'
 
-# Fields of the data classes, in the order of the client's classes (006 src/test/IstoreApi_SalesManagerApiService.2.cs).
+# Fields of the data classes, in the order of the client's classes (iStoreSklep src/test/IstoreApi_SalesManagerApiService.Typy.cs).
 TYPY = {
     'Product': [('Id', 'int?'), ('Symbol', 'string'), ('Ean', 'string'), ('Active', 'boolean'), ('Available', 'boolean'),
                 ('New', 'boolean'), ('Promotion', 'boolean'), ('Brutto', 'float'), ('Netto', 'float'),

@@ -29,7 +29,7 @@ namespace Evrotec
 
         /// <summary>
         /// Raised when the ticked entries change; the sender is the number of ticked entries (int),
-        /// which 015 reads to show its warehouse-sum option when more than one warehouse is ticked.
+        /// which SubiektProvider reads to show its warehouse-sum option when more than one warehouse is ticked.
         /// </summary>
         public event EventHandler SelectedItemChanged;
 

@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): start-up, databases and
-// login, written from 005's calls. A database is a plain XML data file (format: Dane.cs).
+// login, written from EnovaProvider's calls. A database is a plain XML data file (format: Dane.cs).
 using System;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): sessions, transactions,
-// tables, views and conditions, written from 005's calls. Data lives in memory (Soneta.Business.Db.Dane).
+// tables, views and conditions, written from EnovaProvider's calls. Data lives in memory (Soneta.Business.Db.Dane).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): customers, written from
-// 005's calls.
+// EnovaProvider's calls.
 using System;
 using System.Linq;
 using Soneta.Business;

@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): company data and VAT
-// rates, written from 005's calls.
+// rates, written from EnovaProvider's calls.
 using Soneta.Business;
 using Soneta.Types;
 

@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): trade documents and
-// their lines, written from 005's calls.
+// their lines, written from EnovaProvider's calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;

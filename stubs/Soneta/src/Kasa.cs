@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): payment methods and
-// the payments of documents, written from 005's calls.
+// the payments of documents, written from EnovaProvider's calls.
 using System;
 using Soneta.Business;
 

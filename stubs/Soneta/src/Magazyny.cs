@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): warehouses and stock,
-// written from 005's calls.
+// written from EnovaProvider's calls.
 using System;
 using Soneta.Business;
 using Soneta.Towary;

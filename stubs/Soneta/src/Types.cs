@@ -1,5 +1,5 @@
 // Stand-in of the ERP's SDK for running the plug-in here (EnovaProvider): value types, written
-// from 005's calls.
+// from EnovaProvider's calls.
 using System;
 
 namespace Soneta.Types
