@@ -218,6 +218,10 @@ namespace Tests
         public void PaczkaWFormacieProgramu_ZAdresuHurtowni()
         {
             Hurtownia("sync");
+            // S-2 is in two categories, each adding 5 zł to the feed's price
+            File.WriteAllText(profil + "hurtownia_kategorie.xml", @"<kategorie><kategoria opcje="""" cena=""0"" zaokraglanie=""False"" poziomCeny=""sugerowanej"" kategoriaNaSklepie=""""><nazwa>Dom</nazwa>
+<podkategoria1 opcje=""złotych"" cena=""5"" zaokraglanie=""False"" poziomCeny=""sugerowanej"" kategoriaNaSklepie=""""><nazwa>Meble</nazwa></podkategoria1></kategoria>
+<kategoria opcje=""złotych"" cena=""5"" zaokraglanie=""False"" poziomCeny=""sugerowanej"" kategoriaNaSklepie=""""><nazwa>Biuro</nazwa></kategoria></kategorie>");
             var duza = new DictionaryExt<int, Towar>();
             var mala = new DictionaryExt<int, Towar>();
 
@@ -228,6 +232,7 @@ namespace Tests
             Assert.Equal(new[] { "sync1.png" }, duza[201].Zdjęcia);
             Assert.Equal(Adres + "zdjecia/sync1.png", duza[201].HttpZdjęcia["sync1.png"]);
             Assert.Equal(3m, mala[201].StanDostepnyTowaru);
+            Assert.Equal(128m, duza[202].CenaBrutto);
         }
 
         [Fact]

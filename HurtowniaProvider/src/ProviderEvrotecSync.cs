@@ -93,6 +93,7 @@ namespace HurtowniaProvider
                 // joined with " / ". Example: "Audio/Kable/ >" becomes "Audio / Kable".
                 string[] kategorie = item.NazwaGrupy.Split(new [] { ';' });
                 item.NazwaGrupy = "";
+                decimal cenaBrutto = item.CenaBrutto, cenaNetto = item.CenaNetto;
                 foreach (var kategoria in kategorie)
                 {
                     var nazwaKat = kategoria.TrimEnd(new[] { '>' }).Trim();
@@ -119,11 +120,10 @@ namespace HurtowniaProvider
                         // jeżeli nie ma ręcznie ustawionej ceny? i nie wymieniamy
                         if (!ręcznieUstawionaCena)
                         {
-                            // Runs once for each mapped category. A product in two mapped
-                            // categories has its price recalculated twice, the second time from
-                            // the already changed value.
-                            item.CenaBrutto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, item.CenaBrutto, item.CenaBrutto, item.CenaBrutto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaBrutto);
-                            item.CenaNetto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, item.CenaNetto, item.CenaNetto, item.CenaNetto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaNetto);
+                            // Runs once for each mapped category, always from the feed's price;
+                            // the result is merged with the price so far.
+                            item.CenaBrutto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, cenaBrutto, cenaBrutto, cenaBrutto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaBrutto);
+                            item.CenaNetto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, cenaNetto, cenaNetto, cenaNetto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaNetto);
                         }
                     }
                     else
@@ -274,6 +274,7 @@ namespace HurtowniaProvider
                 {
                     string[] kategorie = item.NazwaGrupy.Split(new [] { ';' });
                     item.NazwaGrupy = "";
+                    decimal cenaBrutto = item.CenaBrutto, cenaNetto = item.CenaNetto;
                     foreach (var kategoria in kategorie)
                     {
                         var nazwaKat = kategoria.TrimEnd(new[] { '>' }).Trim();
@@ -295,8 +296,8 @@ namespace HurtowniaProvider
                             item.NazwaGrupy += (string.IsNullOrEmpty(HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].KategoriaSklepu) ? kategoriaTMP : HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].KategoriaSklepu) + ";";
                             // Category pricing always applies here because no symbol price is
                             // checked first.
-                            item.CenaBrutto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, item.CenaBrutto, item.CenaBrutto, item.CenaBrutto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaBrutto);
-                            item.CenaNetto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, item.CenaNetto, item.CenaNetto, item.CenaNetto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaNetto);
+                            item.CenaBrutto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, cenaBrutto, cenaBrutto, cenaBrutto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaBrutto);
+                            item.CenaNetto = HurtowniaProvider.Model.KategorieModel.ObliczNowąCenę(kategoriaTMP, item.ProducentNazwa, cenaNetto, cenaNetto, cenaNetto, HurtowniaProvider.Model.KategorieModel.ListaKategorii[kategoriaTMP].PrzeliczanieCen.PoziomCeny, item.CenaNetto);
                         }
                         else
                             item.NazwaGrupy += kategoriaTMP + ";";
