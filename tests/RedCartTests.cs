@@ -92,8 +92,9 @@ namespace Tests
             var id = Tabela("products").ToDictionary(p => p["fk_symbol"].ToString(), p => p["products_id"].ToString());
             var powiazania = Tabela("productsToCategories").Select(p => p["products_id"] + ">" + p["categories_id"]).OrderBy(p => p);
             Assert.Equal(new[] { id["S-1"] + ">1", id["M-1+A"] + ">" + Wiersz("categories", "name", "Młotki")["id"], id["K-1"] + ">" + Wiersz("categories", "name", "Kleje")["id"] }.OrderBy(p => p), powiazania);
-            // photos from the profile's hurtownia_zdjecia, sent once as JPEG
+            // photos from the profile's hurtownia_zdjecia, sent once as JPEG; S-1's one replaces the shop's two
             var zdjecia = Tabela("gallery");
+            Assert.Equal(1, zdjecia.Count(z => z["products_id"].ToString() == id["S-1"]));
             Assert.Equal(2, zdjecia.Count(z => z["products_id"].ToString() == id["M-1+A"]));
             Assert.Equal(1, zdjecia.Count(z => z["products_id"].ToString() == id["K-1"]));
             Assert.All(zdjecia, z => Assert.True((bool)z["jpeg"]));

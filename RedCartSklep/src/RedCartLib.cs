@@ -466,7 +466,7 @@ namespace RedCartSklep
             var produkty = new List<Zdjecia>(ilosc);
             for (int i = 0; i < ilosc; i += 100)
             {
-                object decodedDataReceived = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 100));
 
                 if (decodedDataReceived is Dictionary<string, object>)
                 {
@@ -598,7 +598,7 @@ namespace RedCartSklep
             var produkty = new List<int>(ilosc);
             for (int i = 0; i < ilosc; i += 100)
             {
-                object decodedDataReceived = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 200));
+                object decodedDataReceived = sendApiRequest(klucz, "gallery", "select", string.Format("options[offset]={0}&options[limit]={1}", i, 100));
 
                 if (decodedDataReceived is Dictionary<string, object>)
                 {
@@ -632,10 +632,14 @@ namespace RedCartSklep
             foreach (BuforTowaru produkt in produkty)
             {
                 // Photos are re-sent for a product only when the shop's photo count differs from
-                // the local count; all local photos are then added again, without removing the
-                // shop's existing ones.
+                // the local count; all local photos are then added again, in place of the shop's
+                // existing ones, which stay only when there is no local photo.
                 var zdjeciaNaSklepie = listaZdjecSklepu.Where(a => a.IDTowaru == produkt.IDTowaru).ToList();
                 if (zdjeciaNaSklepie.Count != produkt.Towar.Zdjęcia.Count)
+                {
+                    if (produkt.Towar.Zdjęcia.Count > 0)
+                        foreach (var stare in zdjeciaNaSklepie)
+                            deleteProduktPhoto(klucz, stare.ID);
                     foreach (string zdjecie in produkt.Towar.Zdjęcia)
                     {
                         string z = EncodeTo64(zdjecie);
@@ -644,6 +648,7 @@ namespace RedCartSklep
                         zdjeciaBuilder.AppendFormat("parameters[{0}][products_id]={1}&parameters[{0}][image_data]={2}&parameters[{0}][image_ext]=jpg&", licznik, produkt.IDTowaru, HttpUtility.UrlEncode(z));
                         licznik++;
                     }
+                }
             }
 
             // All photos go in one request; the reply is not examined and the method always

@@ -74,7 +74,7 @@ namespace RedCartSklep
         {
             return new Dictionary<string, object>(2){
             {"products_id", produkt.ProducentID},
-            {"tax_value", produkt.ProducentID}};
+            {"tax_value", "1." + ((int)produkt.StawkaVAT).ToString("00")}};
         }
 
     }

@@ -26,7 +26,7 @@ namespace RedCartSklep.Orders
         private int _confirm;
         private string _notes;
         private int _currency_id;
-        private int _currency_rate;
+        private decimal _currency_rate;
         private decimal _paid;
         private string _ip_address;
         private decimal _shipping_vat_value;
@@ -56,7 +56,7 @@ namespace RedCartSklep.Orders
         public int confirm { get { return _confirm; } set { _confirm = value; } }
         public string notes { get { return _notes; } set { _notes = value; } }
         public int currency_id { get { return _currency_id; } set { _currency_id = value; } }
-        public int currency_rate { get { return _currency_rate; } set { _currency_rate = value; } }
+        public decimal currency_rate { get { return _currency_rate; } set { _currency_rate = value; } }
         public decimal paid { get { return _paid; } set { _paid = value; } }
         public string ip_address { get { return _ip_address; } set { _ip_address = value; } }
         public decimal shipping_vat_value { get { return _shipping_vat_value; } set { _shipping_vat_value = value; } }
@@ -91,9 +91,7 @@ namespace RedCartSklep.Orders
             if (o.ContainsKey("confirm")) confirm = Convert.ToInt32(o["confirm"]);
             if (o.ContainsKey("notes")) notes = o["notes"].ToString();
             if (o.ContainsKey("currency_id")) currency_id = Convert.ToInt32(o["currency_id"]);
-            // currency_rate is an int, so Convert.ToInt32 throws FormatException on text with a
-            // fraction such as "1.5".
-            if (o.ContainsKey("currency_rate")) currency_rate = Convert.ToInt32(o["currency_rate"]);
+            if (o.ContainsKey("currency_rate")) currency_rate = SynchronizatorECommerce2Ksiegowy.Helpers.ParserPrzecinekKropka(o["currency_rate"].ToString());
             if (o.ContainsKey("paid")) paid = SynchronizatorECommerce2Ksiegowy.Helpers.ParserPrzecinekKropka(o["paid"].ToString());
             if (o.ContainsKey("ip_address")) ip_address = o["ip_address"].ToString();
             if (o.ContainsKey("shipping_vat_value")) shipping_vat_value = SynchronizatorECommerce2Ksiegowy.Helpers.ParserPrzecinekKropka(o["shipping_vat_value"].ToString());
