@@ -98,6 +98,10 @@ namespace Tests
             var drugie = Zamowienie(new Towar { Symbol = "A1", Ilosc = 1, WartoscNetto = 10 });
             XLLib.DodajZamowienie(drugie, new KeyValuePair<int?, string>(7, "KOWALSKI"));
             Assert.StartsWith("ZS-" + (naglowek.Numer + 1) + "/", drugie.NowyDokument);
+
+            // A customer not found in the database is added, and its card closed.
+            drugie.Klient.Adres.Email = "nowy@example.com";
+            Assert.True(Api.Kontrahenci[XLLib.DodajKlienta(drugie.Klient)].Zamknieta);
         }
 
         [Fact]

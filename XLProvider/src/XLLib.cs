@@ -255,11 +255,12 @@ namespace XLProvider
             try
             {
                 bool powtorz = true;
+                bool dodany = false;
                 while (powtorz)
                 {
-                    // If nothing is found the customer is created and the lookup repeats until a
-                    // row is found. A customer that the insert does not make findable by this
-                    // condition keeps the loop going.
+                    // If nothing is found the customer is created once and the lookup repeats. A
+                    // customer that the insert does not make findable by this condition leaves
+                    // the key null, and the order is refused for want of a customer.
                     powtorz = false;
 
                     // The format is applied to the result of the previous pass. The string then
@@ -285,9 +286,10 @@ namespace XLProvider
                     results.Close();
                     results.Dispose();
 
-                    if (res.Key == null)
+                    if (res.Key == null && !dodany)
                     {
                         powtorz = true;
+                        dodany = true;
                         DodajKlienta(klient);
                     }
                 }
@@ -605,9 +607,12 @@ namespace XLProvider
                 ErrorAPI(ApiVersion, 14, _infoKlient);
             }
 
-            // The card is closed even when newKontrId is still 0, but only on success, since
-            // ErrorAPI throws.
-            cdn_api.cdn_api.XLZamknijKontrahenta(newKontrId, new XLZamkniecieKontrahentaInfo_21());
+            // The card is closed only on success, since ErrorAPI throws. Function 15 marks the
+            // close in the error message.
+            _infoKlient = cdn_api.cdn_api.XLZamknijKontrahenta(newKontrId, new XLZamkniecieKontrahentaInfo_21 { Wersja = ApiVersion });
+
+            if (_infoKlient != 0)
+                ErrorAPI(ApiVersion, 15, _infoKlient);
 
             return newKontrId;
         }

@@ -31,7 +31,7 @@ namespace cdn_api
         public string Akronim; public string EMail; public string NipE; public string Nazwa1; public string Nazwa2; public string KodP; public string Ulica; public string Miasto; public string Kraj;
     }
 
-    public class XLZamkniecieKontrahentaInfo_21 { }
+    public class XLZamkniecieKontrahentaInfo_21 { public int Wersja; }
 
     /// <summary>An order document opened through the stand-in, with its lines.</summary>
     public class DokumentZam
@@ -185,6 +185,7 @@ namespace cdn_api
             lock (blokada)
             {
                 KartaKontrahenta karta;
+                if (info.Wersja == 0) return Wynik($"XLZamknijKontrahenta({kontrahent})", 1);
                 if (!Kontrahenci.TryGetValue(kontrahent, out karta) || karta.Zamknieta) return Wynik($"XLZamknijKontrahenta({kontrahent})", 11);
                 karta.Zamknieta = true;
                 return Wynik($"XLZamknijKontrahenta({kontrahent})", 0);
