@@ -236,7 +236,7 @@ ISNULL(towar.tw_CzasDostawy, 0) as DostepnoscTowaru,
 CenaNetto = tc_CenaNetto{0},
 CenaBrutto = tc_CenaBrutto{0},
 {5}
-StanDostepnyTowaru =  (select SUM(case when st_Stan - st_StanRez < 0 THEN 0 ELSE (st_Stan - st_StanRez)  END) from tw_Stan WHERE {2} AND st_TowId = tw_id),
+StanDostepnyTowaru =  (select SUM(case when st_Stan - st_StanRez < 0 THEN 0 ELSE (st_Stan - st_StanRez)  END) from tw_Stan WHERE ({2}) AND st_TowId = tw_id),
 ISNULL(grupa.grt_Nazwa,'') as NazwaGrupy,
 ISNULL(vat.vat_Stawka,0) as StawkaVAT,
 Opis = case {1}
@@ -282,11 +282,10 @@ AND cena.tc_CenaNetto{0} > 0 AND (klient.kh_Typ = 1 OR towar.tw_IdProducenta IS 
 
             string[] magazyny = Konfiguracja.Instancja.SymbolNazwaMagazynuSystemuKsiegowego;
             // Builds "st_MagId = a OR st_MagId = b" from the configured ids, skipping empty
-            // entries. The OR is only added before a non-empty entry after the first, so an empty
-            // first entry leaves a leading " OR ".
+            // entries. The OR is only added before a non-empty entry that follows another one.
             for (int i = 0; i < magazyny.Length; i++)
             {
-                if (i > 0 && magazyny[i] != "")
+                if (filtrMagazynow != "" && magazyny[i] != "")
                     filtrMagazynow += " OR ";
                 if (magazyny[i] != "")
                     filtrMagazynow += "st_MagId = " + magazyny[i];

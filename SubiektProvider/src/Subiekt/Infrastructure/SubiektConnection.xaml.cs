@@ -32,7 +32,7 @@ namespace Subiekt.Infrastructure
 		private void saveConfig_Click(object sender, RoutedEventArgs e)
 		{
 			IsEnabled = false;
-			var instanceName = "";
+			var instanceName = sqlInstance_Copy.Text;
 
 			// Runs on a worker thread so the UI stays responsive; the control stays disabled until
 			// the continuation re-enables it, which blocks repeated clicks.
