@@ -154,7 +154,7 @@ namespace ShoperSklep
 
             Dictionary<string, object> pDictionary = new Dictionary<string, object>(100);
             pDictionary.Add("producer_id", towarparam.ProducentID);
-            pDictionary.Add("tax_id", towarparam.ProducentID);
+            pDictionary.Add("tax_id", tax_id);
             return pDictionary;
         }
     }

@@ -344,8 +344,8 @@ namespace WFMagProvider
             foreach (Towar towar in towary)
             {
                 // NazwaGrupy starts as the raw KOD_TREE. It is replaced with the full category
-                // path when one is known, and otherwise stays the code.
-                if (drzewoKategorii.ContainsKey(towar.NazwaGrupy.TrimEnd()))
+                // path when one is known, and otherwise stays the code (null with no category).
+                if (towar.NazwaGrupy != null && drzewoKategorii.ContainsKey(towar.NazwaGrupy.TrimEnd()))
                     towar.NazwaGrupy = drzewoKategorii[towar.NazwaGrupy.TrimEnd()];
             }
             if (!string.IsNullOrEmpty(Konfiguracja.Instancja.PolaWlasnePodstawoweAtrybutyDoEksportu))
@@ -597,9 +597,10 @@ namespace WFMagProvider
             WfMagLib.RodzajDokumentu result = WfMagLib.RodzajDokumentu.Zamowienie;
             try
             {
-                // An unparsable setting leaves Zamowienie as the default, because TryParse does
-                // not throw on bad text.
-                Enum.TryParse<WfMagLib.RodzajDokumentu>(Konfiguracja.Instancja.TypDokumentuWstawianegoDoSystemuKsiegowego, true, out result);
+                // An unparsable setting gives Zamowienie, because a failed TryParse sets the
+                // default value, Faktura.
+                if (!Enum.TryParse<WfMagLib.RodzajDokumentu>(Konfiguracja.Instancja.TypDokumentuWstawianegoDoSystemuKsiegowego, true, out result))
+                    result = WfMagLib.RodzajDokumentu.Zamowienie;
             }
             catch (Exception ex)
             {
